@@ -1,0 +1,1873 @@
+using GTA;
+using GTA.Math;
+using System;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Linq;
+using System.Media;
+using Control = GTA.Control;
+using GTA.Native;
+using GTA.UI;
+using LemonUI;
+using LemonUI.Menus;
+
+namespace CalveTix
+{
+	public partial class WeaponShopScript : Script
+	{
+		/// <summary>
+		/// Builds the whole weapon shop under weaponsMenu: it fills the tint and component lookup
+		/// lists, then creates the Gear, Throwables, Mk2 and All Weapons submenus and the
+		/// release-grouped special weapon menus, and wires every purchase handler. Each submenu has
+		/// to be added to the parent menu, to modLemonUIObjectPool and to GLemonUIMenusNativeMenus.
+		/// Without the pool entry it is never processed or drawn. Without the list entry it misses
+		/// the input settings applied in the loop at the end.
+		/// </summary>
+		public void SetupWeapons(ObjectPool modLemonUIObjectPool, NativeMenu weaponsMenu, List<NativeMenu> GLemonUIMenusNativeMenus)
+		{
+			
+			// The pool and the root menu are kept in class lists so other code can reach every
+			// shop instance this method has built. Calling the method again adds another pair
+			// rather than replacing the first.
+			GunlockerPools.Add(modLemonUIObjectPool);
+			GunlockerInitialMenus.Add(weaponsMenu);
+			
+			
+			// A list item's selected index is the position of its name in this list. Appending
+			// only adds new indexes, but inserting or reordering changes which tint a given index
+			// stands for.
+			NormalTints.Add("Normal");
+			NormalTints.Add("Green");
+			NormalTints.Add("Gold");
+			NormalTints.Add("Pink");
+			NormalTints.Add("Army");
+			NormalTints.Add("LSPD");
+			NormalTints.Add("Orange");
+			NormalTints.Add("Platinum");
+			
+			
+			// The Mk2 tint names are used in the same positional way as NormalTints. The order
+			// here decides the index handed to the tint purchase handler.
+			Tints.Add("Classic Black");
+			Tints.Add("Classic Gray");
+			Tints.Add("Classic Two-Tone");
+			Tints.Add("Classic White");
+			
+			Tints.Add("Classic Beige");
+			
+			Tints.Add("Classic Green");
+			
+			Tints.Add("Classic Blue");
+			
+			Tints.Add("Classic Earth");
+			
+			Tints.Add("Classic Brown & Black");
+			
+			Tints.Add("Red Contrast");
+			
+			Tints.Add("Blue Contrast");
+			
+			Tints.Add("Yellow Contrast");
+			
+			Tints.Add("Orange Contrast");
+			
+			Tints.Add("Bold Pink");
+			
+			Tints.Add("Bold Purple & Yellow");
+			Tints.Add("Bold Orange");
+			Tints.Add("Bold Green & Purple");
+			Tints.Add("Bold Red & Black");
+			Tints.Add("Bold Green & Black");
+			Tints.Add("Bold Cyan & Black");
+			Tints.Add("Bold Yellow & Black");
+			Tints.Add("Bold Red & White");
+			Tints.Add("Bold Blue & White");
+			Tints.Add("Metallic Gold");
+			Tints.Add("Metallic Platinum");
+			Tints.Add("Metallic Gray & Lilac");
+			Tints.Add("Metallic Purple & Lime");
+			Tints.Add("Metallic Red");
+			Tints.Add("Metallic Green");
+			Tints.Add("Metallic Blue");
+			Tints.Add("Metallic White & Aqua");
+			Tints.Add("Metallic Red & Yellow");
+			
+			
+			// Livery tint names are positional too. Some entries end in a trailing space, so any
+			// code that compares them as text must match that spacing exactly.
+			LiveryTint.Add("Grey");
+			LiveryTint.Add("Dark Grey");
+			LiveryTint.Add("Black");
+			LiveryTint.Add("White");
+			LiveryTint.Add("Blue ");
+			LiveryTint.Add("Cyan");
+			LiveryTint.Add("Aqua");
+			LiveryTint.Add("Cool Blue");
+			LiveryTint.Add("Dark Blue");
+			LiveryTint.Add("Royal Blue");
+			LiveryTint.Add("Plum");
+			LiveryTint.Add("Dark Purple");
+			LiveryTint.Add("Purple");
+			LiveryTint.Add("Red");
+			LiveryTint.Add("Wine Red");
+			LiveryTint.Add("Magenta");
+			LiveryTint.Add("Pink ");
+			LiveryTint.Add("Salmon");
+			LiveryTint.Add("Hot Pink");
+			LiveryTint.Add("Rust Orange ");
+			LiveryTint.Add("Brown");
+			LiveryTint.Add("Earth");
+			LiveryTint.Add("Orange");
+			LiveryTint.Add("Light Orange");
+			LiveryTint.Add("Dark Yellow");
+			LiveryTint.Add("Yellow");
+			LiveryTint.Add("Light Brown");
+			LiveryTint.Add("Lime Green");
+			LiveryTint.Add("Olive");
+			LiveryTint.Add("Moss");
+			LiveryTint.Add("Turquoise");
+			LiveryTint.Add("Dark Green");
+			
+
+			// These are the weapons offered by the Mk2 list, in display order. Each is built from
+			// a raw hash value because it is used as a WeaponHash even when the enum has no named
+			// member for it.
+			Mk2Weapons.Add((WeaponHash)961495388u);
+			Mk2Weapons.Add((WeaponHash)2228681469u);
+			Mk2Weapons.Add((WeaponHash)3686625920u);
+			Mk2Weapons.Add((WeaponHash)177293209u);
+			Mk2Weapons.Add((WeaponHash)1785463520u);
+			Mk2Weapons.Add((WeaponHash)3219281620u);
+			Mk2Weapons.Add((WeaponHash)1432025498u);
+			Mk2Weapons.Add((WeaponHash)3415619887u);
+			Mk2Weapons.Add((WeaponHash)2024373456u);
+			Mk2Weapons.Add((WeaponHash)2285322324u);
+			Mk2Weapons.Add((WeaponHash)2526821735u);
+			Mk2Weapons.Add((WeaponHash)4208062921u);
+
+			// These two component hashes are the only entries in the Mk2 component picker. The
+			// unchecked cast lets a hex literal above int.MaxValue wrap to the negative int the
+			// enum is based on.
+			Components.Add((WeaponComponentHash)unchecked((int)(0xBE5EEA16)));
+			Components.Add((WeaponComponentHash)unchecked((int)(0xB1214F9B)));
+			
+
+			// Every submenu reuses the root banner text, so the shop keeps one title at every
+			// depth of the menu.
+			submenuGear = new NativeMenu(weaponsMenu.BannerText.Text, "Gear");
+			weaponsMenu.AddSubMenu(submenuGear);
+			modLemonUIObjectPool.Add(submenuGear);
+			GLemonUIMenusNativeMenus.Add(submenuGear);
+			// Moving the highlight in Gear calls OnGearSelected, which runs on every index change
+			// and not only when an item is activated.
+			submenuGear.SelectedIndexChanged += OnGearSelected;
+			NativeItem submenuGearitem1 = new NativeItem("Rebreather : $25,000");
+			submenuGear.Add(submenuGearitem1);
+			submenuGearitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				// The balance check runs first on both paths. Turning the rebreather off also
+				// needs at least 25,000, although only turning it on takes the money.
+				if (Game.Player.Money >= 25000)
+				{
+	
+					if (RebreatherEquipped == false)
+					{
+						Game.Player.Money -= 25000;
+						RebreatherEquipped = true;
+					}
+					else
+					{
+						RebreatherEquipped = false;
+					}
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			NativeItem submenuGearitem2 = new NativeItem("100 Health: $1,000");
+			submenuGear.Add(submenuGearitem2);
+			submenuGearitem2.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 1000)
+				{
+					// This assigns an absolute value rather than adding to current health, so
+					// buying it again only restores the value to 200.
+					Game.Player.Character.Health = 200;
+					Game.Player.Money -= 1000;
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			NativeItem submenuGearitem3 = new NativeItem("100 Armour: $2,500");
+			submenuGear.Add(submenuGearitem3);
+			submenuGearitem3.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 2500)
+				{
+					// Armour is likewise set to a fixed 200, not increased. Repeated purchases at
+					// full armour still cost 2,500 each.
+					Game.Player.Character.Armor = 200;
+					Game.Player.Money -= 2500;
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+
+			submenuThrowables = new NativeMenu(weaponsMenu.BannerText.Text, "Throwables");
+			weaponsMenu.AddSubMenu(submenuThrowables);
+			modLemonUIObjectPool.Add(submenuThrowables);
+			GLemonUIMenusNativeMenus.Add(submenuThrowables);
+			NativeItem submenuthrowables1 = new NativeItem("1x Grenade: $150");
+			submenuThrowables.Add(submenuthrowables1);
+			submenuthrowables1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 150)
+				{
+					// Give adds one throwable. The two native calls below then read a value for
+					// the same weapon and set the ped's ammo to that value plus one. The weapon
+					// hash comes from GET_HASH_KEY on the weapon name, so the name string must
+					// match the game's weapon name exactly.
+					Game.Player.Character.Weapons.Give(WeaponHash.Grenade, 1, true, false);
+					Game.Player.Money -= 150;
+					// ammoType is the value returned by GET_PED_AMMO_TYPE_FROM_WEAPON. It is used
+					// only as the base for the SET_PED_AMMO call that follows.
+					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_GRENADE"));
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_GRENADE"), ammoType + 1, true);
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			NativeItem submenuthrowables2 = new NativeItem("1x Sticky Bomb: $400");
+			submenuThrowables.Add(submenuthrowables2);
+			submenuthrowables2.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 400)
+				{
+					// Same shape as the grenade: give one, then set ammo from the value read for
+					// WEAPON_STICKYBOMB plus one.
+					Game.Player.Character.Weapons.Give(WeaponHash.StickyBomb, 1, true, false);
+					Game.Player.Money -= 400;
+					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_STICKYBOMB"));
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_STICKYBOMB"), ammoType + 1, true);
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			NativeItem submenuthrowables3 = new NativeItem("1x Proximity Mine: $750");
+			submenuThrowables.Add(submenuthrowables3);
+			submenuthrowables3.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 750)
+				{
+					// Same give-then-set pattern keyed on WEAPON_PROXMINE. The item label and the
+					// name string must stay in step if either changes.
+					Game.Player.Character.Weapons.Give(WeaponHash.ProximityMine, 1, true, false);
+					Game.Player.Money -= 750;
+					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PROXMINE"));
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PROXMINE"), ammoType + 1, true);
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			NativeItem submenuthrowables5 = new NativeItem("1x Pipe Bomb: $250");
+			submenuThrowables.Add(submenuthrowables5);
+			submenuthrowables5.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 250)
+				{
+					// Same pattern keyed on WEAPON_PIPEBOMB.
+					Game.Player.Character.Weapons.Give(WeaponHash.PipeBomb, 1, true, false);
+					Game.Player.Money -= 250;
+					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PIPEBOMB"));
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PIPEBOMB"), ammoType + 1, true);
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			NativeItem submenuthrowables6 = new NativeItem("1x Tear Gas: $150");
+			submenuThrowables.Add(submenuthrowables6);
+			submenuthrowables6.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 150)
+				{
+					// The Tear Gas item gives WeaponHash.SmokeGrenade and keys the ammo calls on
+					// WEAPON_SMOKEGRENADE. The label and the weapon used are deliberately
+					// different names here.
+					Game.Player.Character.Weapons.Give(WeaponHash.SmokeGrenade, 1, true, false);
+					Game.Player.Money -= 150;
+					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_SMOKEGRENADE"));
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_SMOKEGRENADE"), ammoType + 1, true);
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			NativeItem submenuthrowables7 = new NativeItem("1x Molotov: $1,500");
+			submenuThrowables.Add(submenuthrowables7);
+			submenuthrowables7.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 1500)
+				{
+					// Same pattern keyed on WEAPON_MOLOTOV.
+					Game.Player.Character.Weapons.Give(WeaponHash.Molotov, 1, true, false);
+					Game.Player.Money -= 1500;
+					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_MOLOTOV"));
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_MOLOTOV"), ammoType + 1, true);
+				}
+				else
+				{
+					Notification.Show("You cannot afford this", false);
+				}
+			};
+			// This handler is attached after all throwable items exist. Changing the highlight in
+			// this menu calls OnThrowableSelected.
+			submenuThrowables.SelectedIndexChanged += OnThrowableSelected;
+			submenu3 = new NativeMenu(weaponsMenu.BannerText.Text, "Mk2 Weapons (Advanced)");
+			weaponsMenu.AddSubMenu(submenu3);
+			modLemonUIObjectPool.Add(submenu3);
+			GLemonUIMenusNativeMenus.Add(submenu3);
+			// weaponCost is the number the Mk2 purchase handler works with. The label on BuyWeapon
+			// is a separate literal, so the two must be edited together.
+			weaponCost = 98750;
+			// The list holds boxed WeaponHash values taken from Mk2Weapons. Handlers that read the
+			// selected item must cast it back to WeaponHash.
+			WeaponList2 = new NativeListItem<object>("Weapon : ", Mk2Weapons.ToArray());
+
+			BuyWeapon = new NativeItem("Buy Weapon ~g~$98,750");
+			submenu3.Add(BuyWeapon);
+			submenu3.Add(WeaponList2);
+			// WeaponList2 gets a second ItemChanged subscriber further down (HandleWeaponChanged).
+			// Both run on every change, in subscription order, with OnItemChanged first.
+			WeaponList2.ItemChanged += OnItemChanged;
+			BuyWeapon.Activated += BuyWeapon2;
+			// The dashed items are plain separators. Activating them does nothing because they
+			// have no handlers.
+			NativeItem s = new NativeItem("-------------------------------------------------------------");
+			submenu3.Add(s);
+
+			ColourSelectList = new NativeListItem<object>("Component  : ", Components.ToArray());
+			submenu3.Add(ColourSelectList);
+
+			// ToString("N") uses the current culture with two decimals, so a CPrice of 5000 shows
+			// as "5,000.00" under en-US. The label is built once here and does not follow later
+			// changes to CPrice unless other code rewrites it.
+			Enable = new NativeItem("Enable Component : $" + CPrice.ToString("N"));
+			submenu3.Add(Enable);
+
+			// Disable is local, but its handler is attached below, so the item stays reachable
+			// through the menu.
+			NativeItem Disable = new NativeItem("Disable Component");
+			submenu3.Add(Disable);
+
+			NativeItem s1 = new NativeItem("-------------------------------------------------------------");
+			submenu3.Add(s1);
+
+			// The Mk2 tint picker shows the long Tints list. The Normal-weapon pickers use
+			// NormalTints instead, so the indexes mean different tints in the two kinds of list.
+			TintList = new NativeListItem<object>("Tint ", Tints.ToArray());
+			submenu3.Add(TintList);
+
+			NativeItem BuyTint = new NativeItem("Buy Tint: $10,000");
+			submenu3.Add(BuyTint);
+
+			NativeItem s2 = new NativeItem("-------------------------------------------------------------");
+			submenu3.Add(s2);
+
+			LiveryList = new NativeListItem<object>("Livery Tint ", LiveryTint.ToArray());
+			submenu3.Add(LiveryList);
+
+			NativeItem BuyLTint = new NativeItem("Buy Livery Tint: $10,000");
+			submenu3.Add(BuyLTint);
+
+			// BuyTint has two Activated subscribers: ApplyWeaponTint and the empty delegate added
+			// a few lines below. They run in subscription order.
+			BuyTint.Activated += ApplyWeaponTint;
+			BuyLTint.Activated += ApplyWeaponLivery;
+			// Subscribed after OnItemChanged, so any state that handler sets is already in place
+			// when HandleWeaponChanged runs.
+			WeaponList2.ItemChanged += HandleWeaponChanged;
+			ColourSelectList.ItemChanged += HandleComponentChanged;
+			BuyTint.Activated += delegate (object sender, EventArgs item) 
+			{
+                  	
+			};
+			// Enable and Disable share the component chosen in ColourSelectList. The selected list
+			// entry decides which hash they act on.
+			Enable.Activated += OnComponentSelected;
+			Disable.Activated += OnComponentDeselected;
+			
+			// submenu4 only groups the release menus. It has no items of its own apart from the
+			// submenu entries added below.
+			NativeMenu submenu4 = new NativeMenu(weaponsMenu.BannerText.Text, "Weapons By DLC (2018 -> 2023)");
+			weaponsMenu.AddSubMenu(submenu4);
+			modLemonUIObjectPool.Add(submenu4);
+			GLemonUIMenusNativeMenus.Add(submenu4);
+			submenu2 = new NativeMenu(weaponsMenu.BannerText.Text, "Arena War Weapons");
+			submenu4.AddSubMenu(submenu2);
+			modLemonUIObjectPool.Add(submenu2);
+			GLemonUIMenusNativeMenus.Add(submenu2);
+			
+			NativeMenu submenu2_1 = new NativeMenu(weaponsMenu.BannerText.Text, "Up-N-Atomizer");
+			submenu2.AddSubMenu(submenu2_1);
+			modLemonUIObjectPool.Add(submenu2_1);
+			GLemonUIMenusNativeMenus.Add(submenu2_1);
+			
+			NativeMenu submenu2_2 = new NativeMenu(weaponsMenu.BannerText.Text, "Hell Bringer");
+			submenu2.AddSubMenu(submenu2_2);
+			modLemonUIObjectPool.Add(submenu2_2);
+			GLemonUIMenusNativeMenus.Add(submenu2_2);
+			
+			NativeMenu submenu2_3 = new NativeMenu(weaponsMenu.BannerText.Text, "Widowmaker");
+			submenu2.AddSubMenu(submenu2_3);
+			modLemonUIObjectPool.Add(submenu2_3);
+			GLemonUIMenusNativeMenus.Add(submenu2_3);
+			
+			// A highlight change among the three Arena War entries calls OnPresetGunSelected with
+			// the new index. The order in which the three submenus are added above decides which
+			// index stands for which weapon.
+			submenu2.SelectedIndexChanged += OnPresetGunSelected;
+			
+			
+			
+			submenu1 = new NativeMenu(weaponsMenu.BannerText.Text, "All Weapons");
+			weaponsMenu.AddSubMenu(submenu1);
+			modLemonUIObjectPool.Add(submenu1);
+			GLemonUIMenusNativeMenus.Add(submenu1);
+
+			listofweapons = new List<object>();
+			// Enum.GetValues returns every value WeaponHash declares, in ascending order of the
+			// underlying value, so this list grows automatically when the enum gains members.
+			allweaponhashes = (WeaponHash[])Enum.GetValues(typeof(WeaponHash));
+			for (int i = 0; i < allweaponhashes.Length; i++)
+			{
+				// The values are boxed into object because NativeListItem<object> takes an object
+				// array.
+				listofweapons.Add(allweaponhashes[i]);
+			}
+			
+			WeaponList = new NativeListItem<object>("Weapon: ", listofweapons.ToArray());
+			submenu1.Add(WeaponList);
+			// This price is the fallback for weapons with no WeaponPrices entry. The lookup below
+			// runs once, during construction, against the item that is initially selected.
+			float weaponPrice = 10000;
+			foreach (WeaponPrice Item in WeaponPrices)
+			{
+				// The dynamic cast makes the comparison happen at run time between the boxed enum
+				// value and Item.WeaponHash. The loop has no break, so if the list has duplicates,
+				// the last matching entry's price wins.
+				if ((dynamic)listofweapons[WeaponList.SelectedIndex] == Item.WeaponHash)
+				{
+					weaponPrice = Item.Price;
+				}
+			}
+			// weaponPrice is a float formatted with "N", so the default of 10000 appears as
+			// "~g~$10,000.00" under en-US. The ~g~ prefix is the game's green text code.
+			getWeapon = new NativeItem("Buy Weapon : ~g~$" + weaponPrice.ToString("N"));
+			submenu1.Add(getWeapon);
+			Divider = new NativeItem("");
+			submenu1.Add(Divider);
+			// The blank divider is disabled so it cannot be activated and reads only as spacing.
+			Divider.Enabled = false;
+			NWTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			submenu1.Add(NWTint);
+			NWBuyTint = new NativeItem("Buy Tint: $1,000");
+			submenu1.Add(NWBuyTint);
+			Devider = new NativeItem("-----------------------------------------------------------");
+			submenu1.Add(Devider);
+			// Subscribed after the Buy item exists, so OnItemChanged2 can rely on getWeapon
+			// already being set.
+			WeaponList.ItemChanged += OnItemChanged2;
+			NativeItem submenu2_1item1 = new NativeItem("Up-N-Atomizer : $399,000");
+			submenu2_1.Add(submenu2_1item1);
+			// Selected fires when the item is highlighted, not when it is activated. It sets up
+			// the preview state, and the Activated handler further down does the buying.
+			submenu2_1item1.Selected += delegate(object sender, SelectedEventArgs item)
+			{
+				// UpdateGun is cleared and any existing Gun entity is deleted before the preview
+				// data is reloaded. This keeps two preview objects from existing at once.
+				CurrentEquippedGun = 2939590305;
+				UpdateGun = false;
+				if (Gun != null)
+				{
+					Gun.Delete();
+				}
+				WeaponHash PackageHash = (WeaponHash)2939590305u;
+				// Both branches reload the gun data. Only a weapon the player already owns is also
+				// switched to, because Select needs the weapon to be in the inventory.
+				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
+				{
+
+				   ReloadGunData(PackageHash);
+				}
+				else
+				{
+					Game.Player.Character.Weapons.Select(PackageHash, true);
+				   ReloadGunData(PackageHash);
+				} 
+			};
+			NativeItem submenu2_1item2 = new NativeItem("X-Mas Tint : $500,000");
+			submenu2_1.Add(submenu2_1item2);
+			submenu2_1item2.Activated += delegate(object sender, EventArgs item)
+			{
+
+				// The component toggle below reads Weapons.Current, so Select must come first.
+				// Without it the component state of whatever weapon was in hand would be changed.
+				if (Game.Player.Money >= 500000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2939590305u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)2939590305u);
+						// The price is taken only when the tint is being switched on. Switching it
+						// off is free, but still has to pass the 500,000 balance check above.
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xD7DBF707))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xD7DBF707))].Active = false;
+
+							// Each time a component is toggled,
+							// SetSaveWeaonToMk2AmmoGiverThisFrame is called for the weapon hash.
+							// ReloadGunData then runs after both branches.
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2939590305u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xD7DBF707))].Active)
+						{
+							Game.Player.Money -= 500000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xD7DBF707))].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2939590305u);
+						}
+
+                        ReloadGunData((WeaponHash)2939590305u);
+					}
+					else
+					{
+						Notification.Show("Player does not have this weapon", false);
+					}
+				}
+				else
+				{
+					Notification.Show("Player does not have enough money for this tint", false);
+				}
+			};
+			// Each special weapon gets its own tint list built from NormalTints, so its selection
+			// is tracked separately from every other weapon's picker.
+			UpNAttomizerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			submenu2_1.Add(UpNAttomizerTint);
+			NativeItem submenu2_1item4 = new NativeItem("Buy Tint: $1,000");
+			submenu2_1.Add(submenu2_1item4);
+			submenu2_1item4.Activated += ApplyUpNAttomizerTint;
+			NativeItem submenu2_2item1 = new NativeItem("Unholy Hellbringer : $449,000");
+			submenu2_2.Add(submenu2_2item1);
+			submenu2_2item1.Selected += delegate(object sender, SelectedEventArgs item)
+			{
+				// Same highlight behaviour as the Up-N-Atomizer entry. CurrentEquippedGun holds
+				// the same number as the hash cast just below.
+				CurrentEquippedGun = 1198256469;
+				UpdateGun = false;
+				if (Gun != null)
+				{
+					Gun.Delete();
+				}
+				WeaponHash PackageHash = (WeaponHash)1198256469u;
+				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
+				{
+				   ReloadGunData(PackageHash);
+				}
+				else
+				{
+					Game.Player.Character.Weapons.Select(PackageHash, true);
+				   ReloadGunData(PackageHash);
+				}
+			};
+			HellbringerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			submenu2_2.Add(HellbringerTint);
+			NativeItem submenu2_2item4 = new NativeItem("Buy Tint: $1,000");
+			submenu2_2.Add(submenu2_2item4);
+			submenu2_2item4.Activated += ApplyHellbringerTint;
+			NativeItem submenu2_3item1 = new NativeItem("Widowmaker : $499,000");
+			submenu2_3.Add(submenu2_3item1);
+			submenu2_3item1.Selected += delegate(object sender, SelectedEventArgs item)
+			{
+				// Same highlight behaviour for the Widowmaker, keyed on its own hash.
+				CurrentEquippedGun = 3056410471;
+				UpdateGun = false;
+				if (Gun != null)
+				{
+					Gun.Delete();
+				}
+				WeaponHash PackageHash = (WeaponHash)3056410471u;
+				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
+				{
+				   ReloadGunData(PackageHash);
+				}
+				else
+				{
+					Game.Player.Character.Weapons.Select(PackageHash, true);
+				   ReloadGunData(PackageHash);
+				}
+			};
+			WidowmakerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			submenu2_3.Add(WidowmakerTint);
+			NativeItem submenu2_3item4 = new NativeItem("Buy Tint: $1,000");
+			submenu2_3.Add(submenu2_3item4);
+			submenu2_3item4.Activated += ApplyWidowmakerTint;
+			// These Activated handlers do the buying for the Arena War items whose Selected
+			// handlers are set above. Both events live on the same NativeItem.
+			submenu2_1item1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 399000)
+				{
+					Game.Player.Money = Game.Player.Money - 399000;
+					// The native GIVE_WEAPON_TO_PED is given 999999 ammo and two true flags. The
+					// Give wrapper used elsewhere passes 9999 instead, so ammo amounts differ
+					// between sections.
+					Function.Call(Hash.GIVE_WEAPON_TO_PED, Game.Player.Character, 2939590305, 999999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					// Setting ShowScaleform with a title and description raises the purchase
+					// banner. Passed_Index is reset to 0 each time, so every purchase starts the
+					// banner from its first state.
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Up-N-Atomizer~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			submenu2_2item1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 449000)
+				{
+					Game.Player.Money = Game.Player.Money - 449000;
+					Function.Call(Hash.GIVE_WEAPON_TO_PED, Game.Player.Character, 1198256469, 999999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Unholy Hellbringer~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			submenu2_3item1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 499000)
+				{
+					Game.Player.Money = Game.Player.Money - 499000;
+					Function.Call(Hash.GIVE_WEAPON_TO_PED, Game.Player.Character, 3056410471, 999999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Widow maker~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			
+			CarbineVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Cayo Perico Weapons");
+			submenu4.AddSubMenu(CarbineVariantMenu);
+			modLemonUIObjectPool.Add(CarbineVariantMenu);
+			GLemonUIMenusNativeMenus.Add(CarbineVariantMenu);
+			NativeItem CayoPericoPistolitem = new NativeItem("Perico Pistol : $1,100,000");
+			CarbineVariantMenu.Add(CayoPericoPistolitem);
+			// Highlighting the Perico Pistol loads its preview. The same menu also holds submenu
+			// entries, whose highlight goes to OnCarbineVariantSelected instead.
+			CayoPericoPistolitem.Selected += delegate(object sender, SelectedEventArgs item)
+			{
+				CurrentEquippedGun = 1470379660;
+				UpdateGun = false;
+				if (Gun != null)
+				{
+					Gun.Delete();
+				}
+				WeaponHash PackageHash = (WeaponHash)1470379660u;
+				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
+				{
+				   ReloadGunData(PackageHash);
+				}
+				else
+				{
+					Game.Player.Character.Weapons.Select(PackageHash, true);
+				   ReloadGunData(PackageHash);
+				}
+			};
+			NativeMenu MilitaryRifle = new NativeMenu(weaponsMenu.BannerText.Text, "Military Rifle");
+			CarbineVariantMenu.AddSubMenu(MilitaryRifle);
+			modLemonUIObjectPool.Add(MilitaryRifle);
+			GLemonUIMenusNativeMenus.Add(MilitaryRifle);
+			// This handler sees every highlight change in the Cayo Perico menu, including the
+			// pistol item and the two weapon submenus added after it.
+			CarbineVariantMenu.SelectedIndexChanged += OnCarbineVariantSelected;
+			NativeItem MilitaryRifleitem = new NativeItem("Military Rifle : $397,500");
+			MilitaryRifle.Add(MilitaryRifleitem);
+
+			NativeItem MilitaryRifleitem1 = new NativeItem("Default Clip : $9,000");
+			MilitaryRifle.Add(MilitaryRifleitem1);
+
+			NativeItem MilitaryRifleitem2 = new NativeItem("Extended Clip : $42,000");
+			MilitaryRifle.Add(MilitaryRifleitem2);
+
+			NativeItem MilitaryRifleitem3 = new NativeItem("IronSights : $13,000");
+			MilitaryRifle.Add(MilitaryRifleitem3);
+
+			NativeItem MilitaryRifleitem4 = new NativeItem("Scope : $15,000");
+			MilitaryRifle.Add(MilitaryRifleitem4);
+
+			NativeItem MilitaryRifleitem5 = new NativeItem("Flashlight : $23,000");
+			MilitaryRifle.Add(MilitaryRifleitem5);
+
+			NativeItem MilitaryRifleitem6 = new NativeItem("Suppressor : $25,000");
+			MilitaryRifle.Add(MilitaryRifleitem6);
+
+			// The field is named MarksmanRifleTint, but it is the tint picker of the Military
+			// Rifle submenu and is read by ApplyMarksmanRifleTint.
+			MarksmanRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			MilitaryRifle.Add(MarksmanRifleTint);
+			NativeItem MilitaryRifleitemtint = new NativeItem("Buy Tint: $10,000");
+			MilitaryRifle.Add(MilitaryRifleitemtint);
+			MilitaryRifleitemtint.Activated += ApplyMarksmanRifleTint;
+			
+			NativeMenu CombatShotgun = new NativeMenu(weaponsMenu.BannerText.Text, "Combat Shotgun");
+			CarbineVariantMenu.AddSubMenu(CombatShotgun);
+			modLemonUIObjectPool.Add(CombatShotgun);
+			GLemonUIMenusNativeMenus.Add(CombatShotgun);
+			NativeItem CombatShotgununitem = new NativeItem("Combat Shotgun : $295,000");
+			CombatShotgun.Add(CombatShotgununitem);
+
+			NativeItem CombatShotgunununitem1 = new NativeItem("Flashlight : $29,000");
+			CombatShotgun.Add(CombatShotgunununitem1);
+
+			NativeItem CombatShotgunununitem2 = new NativeItem("Suppressor : $35,000");
+			CombatShotgun.Add(CombatShotgunununitem2);
+
+			
+			CombatShotgunTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			CombatShotgun.Add(CombatShotgunTint);
+
+			NativeItem CombatShotgunB_Tint = new NativeItem("Buy Tint: $10,000");
+			CombatShotgun.Add(CombatShotgunB_Tint);
+
+			CombatShotgunB_Tint.Activated += ApplyCombatShotgunTint;
+			
+			CayoPericoPistolitem.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 1100000)
+				{
+					Game.Player.Money = Game.Player.Money - 1100000;
+					// Weapons.Give with 9999 ammo and equip set to true, so the new weapon is put
+					// in hand immediately.
+					Game.Player.Character.Weapons.Give(WeaponHash.PericoPistol, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Perico Pistol~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			// The balance check and the deduction use 397000, while the label shows $397,500.
+			// Change both if the price changes.
+			MilitaryRifleitem.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 397000)
+				{
+					Game.Player.Money = Game.Player.Money - 397000;
+					Game.Player.Character.Weapons.Give((WeaponHash)2636060646u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Military Rifle~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			CombatShotgununitem.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 295000)
+				{
+					Game.Player.Money = Game.Player.Money - 295000;
+					Game.Player.Character.Weapons.Give(WeaponHash.CombatShotgun, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Combat Shotgun~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			// In this handler and in the Military Rifle attachment handlers below, the price is
+			// taken on every activation that passes the balance check. That happens before the
+			// ownership test and whichever way the component is toggled.
+			CombatShotgunununitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 29000)
+				{
+					Game.Player.Money = Game.Player.Money - 29000;
+					// Select makes the shotgun current so that Weapons.Current below refers to it.
+					// When the weapon is not owned, the component step is skipped but the
+					// notification still shows.
+					if (Game.Player.Character.Weapons.HasWeapon(WeaponHash.CombatShotgun))
+					{
+						Game.Player.Character.Weapons.Select(WeaponHash.CombatShotgun);
+						// The else-if repeats the negated test. The two branches together turn the
+						// component off if it is active and on if it is not.
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame(WeaponHash.CombatShotgun);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame(WeaponHash.CombatShotgun);
+						}
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			CombatShotgunununitem2.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 35000)
+				{
+					Game.Player.Money = Game.Player.Money - 35000;
+					if (Game.Player.Character.Weapons.HasWeapon(WeaponHash.CombatShotgun))
+					{
+						Game.Player.Character.Weapons.Select(WeaponHash.CombatShotgun);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame(WeaponHash.CombatShotgun);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame(WeaponHash.CombatShotgun);
+						}
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			MilitaryRifleitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 9000)
+				{
+					Game.Player.Money = Game.Player.Money - 9000;
+					// ReloadGunData runs after the toggle, whatever its direction, so the preview
+					// reflects the new component state.
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x2D46D83B].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x2D46D83B].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x2D46D83B].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x2D46D83B].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+                        ReloadGunData((WeaponHash)2636060646u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			MilitaryRifleitem2.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 42000)
+				{
+					Game.Player.Money = Game.Player.Money - 42000;
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
+						// This and the scope handler skip the SetSaveWeaonToMk2AmmoGiverThisFrame
+						// call that the other attachments make. They only toggle the component and
+						// reload the gun data.
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x684ACE42].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x684ACE42].Active = false;
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x684ACE42].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x684ACE42].Active = true;
+						}
+                        ReloadGunData((WeaponHash)2636060646u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			MilitaryRifleitem3.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 13000)
+				{
+					Game.Player.Money = Game.Player.Money - 13000;
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x6B82F395].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x6B82F395].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x6B82F395].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x6B82F395].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+                        ReloadGunData((WeaponHash)2636060646u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			MilitaryRifleitem4.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 15000)
+				{
+					Game.Player.Money = Game.Player.Money - 15000;
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xAA2C45B4))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xAA2C45B4))].Active = false;
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xAA2C45B4))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xAA2C45B4))].Active = true;
+						}
+                        ReloadGunData((WeaponHash)2636060646u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			MilitaryRifleitem5.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 23000)
+				{
+					Game.Player.Money = Game.Player.Money - 23000;
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+                        ReloadGunData((WeaponHash)2636060646u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			MilitaryRifleitem6.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 25000)
+				{
+					Game.Player.Money = Game.Player.Money - 25000;
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
+						}
+                        ReloadGunData((WeaponHash)2636060646u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+
+			// The Contract items set up their previews on highlight, the same way as the Arena War
+			// entries.
+			TacticalWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Contract Weapons");
+			submenu4.AddSubMenu(TacticalWeaponsMenu);
+			modLemonUIObjectPool.Add(TacticalWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(TacticalWeaponsMenu);
+			NativeItem StunGunMp = new NativeItem("StunGunMp : $337,500");
+			TacticalWeaponsMenu.Add(StunGunMp);
+			StunGunMp.Selected += delegate(object sender, SelectedEventArgs item)
+			{
+				// CurrentEquippedGun is set to a literal, while the preview loads the hash cast on
+				// the line marked PackageHash. The two numbers are written separately here.
+				CurrentEquippedGun = 1171102963;
+				UpdateGun = false;
+				if (Gun != null)
+				{
+					Gun.Delete();
+				}
+				WeaponHash PackageHash = (WeaponHash)911657153u;
+				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
+				{
+					ReloadGunData(PackageHash);
+				}
+				else
+				{
+					Game.Player.Character.Weapons.Select(PackageHash, true);
+				   ReloadGunData(PackageHash);
+				}
+			};
+			NativeItem EMPLauncher = new NativeItem("EMP Launcher : $472,000");
+			TacticalWeaponsMenu.Add(EMPLauncher);
+			EMPLauncher.Selected += delegate(object sender, SelectedEventArgs item)
+			{
+				CurrentEquippedGun = 3676729658;
+				UpdateGun = false;
+				if (Gun != null)
+				{
+					Gun.Delete();
+				}
+				WeaponHash PackageHash = (WeaponHash)3676729658u;
+				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
+				{
+					ReloadGunData(PackageHash);
+				}
+				else
+				{
+					Game.Player.Character.Weapons.Select(PackageHash, true);
+				   ReloadGunData(PackageHash);
+				}
+			};
+			NativeItem FertilizerCan = new NativeItem("Fertilizer Can : $100,000");
+			TacticalWeaponsMenu.Add(FertilizerCan);
+			FertilizerCan.Selected += delegate(object sender, SelectedEventArgs item)
+			{
+				CurrentEquippedGun = 406929569;
+				UpdateGun = false;
+				if (Gun != null)
+				{
+					Gun.Delete();
+				}
+				WeaponHash PackageHash = (WeaponHash)406929569u;
+				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
+				{
+					ReloadGunData(PackageHash);
+				}
+				else
+				{
+					Game.Player.Character.Weapons.Select(PackageHash, true);
+				   ReloadGunData(PackageHash);
+				}
+			};
+			NativeMenu Heavy_Rifle = new NativeMenu(weaponsMenu.BannerText.Text, "Heavy Rifle");
+			TacticalWeaponsMenu.AddSubMenu(Heavy_Rifle);
+			modLemonUIObjectPool.Add(Heavy_Rifle);
+			GLemonUIMenusNativeMenus.Add(Heavy_Rifle);
+			// OnTierCarbineSelected sees every highlight change in this menu, covering the three
+			// weapon items and the Heavy Rifle submenu entry.
+			TacticalWeaponsMenu.SelectedIndexChanged += OnTierCarbineSelected;
+			NativeItem HRifle = new NativeItem("Heavy Rifle : $405,000");
+			Heavy_Rifle.Add(HRifle);
+
+			// Items labelled $0 are still routed through the same toggle handlers as the paid
+			// attachments.
+			NativeItem DefaultClipItem = new NativeItem("Default Clip : $0");
+			Heavy_Rifle.Add(DefaultClipItem);
+
+			NativeItem ExtendedClipItem = new NativeItem("Extended Clip : $54,625");
+			Heavy_Rifle.Add(ExtendedClipItem);
+
+			NativeItem IronSightsItem = new NativeItem("IronSights : $0");
+			Heavy_Rifle.Add(IronSightsItem);
+
+			NativeItem Scope = new NativeItem("Scope : $30,875");
+			Heavy_Rifle.Add(Scope);
+
+			NativeItem FlashLightItem = new NativeItem("Flashlight : $13,062");
+			Heavy_Rifle.Add(FlashLightItem);
+
+			NativeItem SuppressorItem = new NativeItem("Suppressor : $49,875");
+			Heavy_Rifle.Add(SuppressorItem);
+
+			NativeItem GripItem = new NativeItem("Grip : $9,547");
+			Heavy_Rifle.Add(GripItem);
+
+			NativeItem Finish = new NativeItem("Families Finish : $500,000");
+			Heavy_Rifle.Add(Finish);
+
+			HeavyRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			Heavy_Rifle.Add(HeavyRifleTint);
+			NativeItem HRFT_Buy = new NativeItem("Buy Tint: $10,000");
+			Heavy_Rifle.Add(HRFT_Buy);
+
+			HRFT_Buy.Activated += ApplyHeavyRifleTint;
+			StunGunMp.Activated += delegate(object sender, EventArgs item)
+			{
+				// The hash comes from GET_HASH_KEY on the weapon name and is then cast to
+				// WeaponHash. This works even when the enum has no named member for it.
+				int PackageHash = Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_STUNGUN_MP");
+				if (Game.Player.Money >= 337500)
+				{
+					Game.Player.Money = Game.Player.Money - 337500;
+					Game.Player.Character.Weapons.Give((WeaponHash)PackageHash, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   // ReloadGunData is called both before and after the banner fields are set, so
+				   // the preview is reloaded twice per purchase.
+				   ReloadGunData((WeaponHash)PackageHash);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Stun Gun MP~w~ has been added to your Inventory";
+				 
+				   ReloadGunData((WeaponHash)PackageHash);
+			 
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			EMPLauncher.Activated += delegate(object sender, EventArgs item)
+			{
+				int PackageHash = Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_EMPLAUNCHER");
+				if (Game.Player.Money >= 472000)
+				{
+					Game.Player.Money = Game.Player.Money - 472000;
+					Game.Player.Character.Weapons.Give((WeaponHash)PackageHash, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~EMP Launcher~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			FertilizerCan.Activated += delegate(object sender, EventArgs item)
+			{
+				int PackageHash = Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_FERTILIZERCAN");
+				if (Game.Player.Money >= 100000)
+				{
+					Game.Player.Money = Game.Player.Money - 100000;
+					Game.Player.Character.Weapons.Give((WeaponHash)PackageHash, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+					ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Fertilizer Can~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			// These raw hashes are stored in fields for the Heavy Rifle toggle methods wired just
+			// below. They must be assigned before any of those handlers can run.
+			heavyRifle = 3347935668u;
+			DefaultClip = 1525977990u;
+			ExtendedClip = 1824470811u;
+			IronSights = 3017917522u;
+			ScopeMedium = 2698550338u;
+			FlashLight = 2076495324u;
+			Suppressor = 2205435306u;
+			Grip = 202788691u;
+			Camo01 = 3969903833u;
+			HRifle.Activated += PurchaseHeavyRifle;
+			DefaultClipItem.Activated += ToggleHeavyRifleDefaultClip;
+			ExtendedClipItem.Activated += ToggleHeavyRifleExtendedClip;
+			IronSightsItem.Activated += ToggleHeavyRifleIronSights;
+			Scope.Activated += ToggleHeavyRifleScopeMedium;
+			FlashLightItem.Activated += ToggleHeavyRifleFlashLight;
+			SuppressorItem.Activated += ToggleHeavyRifleSuppressor;
+			Finish.Activated += ToggleHeavyRifleCamo;
+			GripItem.Activated += ToggleHeavyRifleGrip;
+
+			TCEW = new NativeMenu(weaponsMenu.BannerText.Text, "The Criminal Enterprise Weapons");
+			submenu4.AddSubMenu(TCEW);
+			modLemonUIObjectPool.Add(TCEW);
+			GLemonUIMenusNativeMenus.Add(TCEW);
+			// Highlight changes in this release menu go to OnTierExoticWeaponSelected. Its submenu
+			// entries are indexed in the order they are added.
+			TCEW.SelectedIndexChanged += OnTierExoticWeaponSelected;
+			NativeMenu PrecisionRifle = new NativeMenu(weaponsMenu.BannerText.Text, "PrecisionRifle");
+			TCEW.AddSubMenu(PrecisionRifle);
+			modLemonUIObjectPool.Add(PrecisionRifle);
+			GLemonUIMenusNativeMenus.Add(PrecisionRifle);
+			NativeMenu ServiceRifle = new NativeMenu(weaponsMenu.BannerText.Text, "Service Rifle");
+			TCEW.AddSubMenu(ServiceRifle);
+			modLemonUIObjectPool.Add(ServiceRifle);
+			GLemonUIMenusNativeMenus.Add(ServiceRifle);
+			NativeItem PrecisionRifleitem1 = new NativeItem("Precision Rifle : $398,000");
+			PrecisionRifle.Add(PrecisionRifleitem1);
+			PrecisionRifleitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 398000)
+				{
+					Game.Player.Money = Game.Player.Money - 398000;
+					Game.Player.Character.Weapons.Give((WeaponHash)1853742572u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)1853742572u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Precision Rifle~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+
+			// The Precision Rifle tint list has its own label and is read by
+			// ApplyPrecisionRifleTint.
+			PrecisionRifleT = new NativeListItem<object>("Precision Rifle Tint ", NormalTints.ToArray());
+			PrecisionRifle.Add(PrecisionRifleT);
+			NativeItem PrecisionRiflenewitem2 = new NativeItem("Buy Precision Rifle Tint: $10,000");
+			PrecisionRifle.Add(PrecisionRiflenewitem2);
+			PrecisionRiflenewitem2.Activated += ApplyPrecisionRifleTint;
+			NativeItem ServiceRifleitem1 = new NativeItem("Service Carbine : $660,000");
+			ServiceRifle.Add(ServiceRifleitem1);
+			ServiceRifleitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 660000)
+				{
+					Game.Player.Money = Game.Player.Money - 660000;
+					Game.Player.Character.Weapons.Give((WeaponHash)3520460075u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)3520460075u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Service Carbine~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			NativeItem ServiceRifleitem2 = new NativeItem("Extended Clip : $42,000");
+			ServiceRifle.Add(ServiceRifleitem2);
+			ServiceRifleitem2.Activated += delegate(object sender, EventArgs item)
+			{
+				// From here on, most attachment handlers take the price only when switching the
+				// component on. Switching it off is free, but still has to pass the balance check.
+				if (Game.Player.Money >= 42000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3520460075u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)3520460075u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x8594554F))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x8594554F))].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)3520460075u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x8594554F))].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 42000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x8594554F))].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)3520460075u);
+						}
+					   ReloadGunData((WeaponHash)3520460075u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem ServiceRifleitem3 = new NativeItem("Grip : $23,000");
+			ServiceRifle.Add(ServiceRifleitem3);
+			ServiceRifleitem3.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 23000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3520460075u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)3520460075u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x0C164F53].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x0C164F53].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)3520460075u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x0C164F53].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 23000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x0C164F53].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)3520460075u);
+						}
+					   ReloadGunData((WeaponHash)3520460075u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem ServiceRifleitem4 = new NativeItem("Flashlight : $23,000");
+			ServiceRifle.Add(ServiceRifleitem4);
+			ServiceRifleitem4.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 23000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3520460075u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)3520460075u);
+						// The flashlight handler toggles and reloads without calling
+						// SetSaveWeaonToMk2AmmoGiverThisFrame.
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9DB1E023))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9DB1E023))].Active = false;
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9DB1E023))].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 23000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9DB1E023))].Active = true;
+						}
+                        ReloadGunData((WeaponHash)3520460075u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem ServiceRifleitem5 = new NativeItem("Suppressor : $25,000");
+			ServiceRifle.Add(ServiceRifleitem5);
+			ServiceRifleitem5.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 25000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3520460075u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)3520460075u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)3520460075u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 25000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)3520460075u);
+						}
+                        ReloadGunData((WeaponHash)3520460075u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			
+			
+			ServiceCarbineT = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			ServiceRifle.Add(ServiceCarbineT);
+			NativeItem ServiceRifleitemTints_Buy = new NativeItem("Buy Service Carbine Tint: $10,000");
+			ServiceRifle.Add(ServiceRifleitemTints_Buy);
+			ServiceRifleitemTints_Buy.Activated += ApplyServiceCarbineTint;
+			
+			LscSmgVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Los Santos Drug Wars Weapons");
+			submenu4.AddSubMenu(LscSmgVariantMenu);
+			modLemonUIObjectPool.Add(LscSmgVariantMenu);
+			GLemonUIMenusNativeMenus.Add(LscSmgVariantMenu);
+			// Highlight changes in the Drug Wars menu go to OnLscSmgVariantSelected, indexed by
+			// the order of the three submenus added below.
+			LscSmgVariantMenu.SelectedIndexChanged += OnLscSmgVariantSelected;
+			NativeMenu LSDWW_WM29 = new NativeMenu(weaponsMenu.BannerText.Text, "WM29 Pistol");
+			LscSmgVariantMenu.AddSubMenu(LSDWW_WM29);
+			modLemonUIObjectPool.Add(LSDWW_WM29);
+			GLemonUIMenusNativeMenus.Add(LSDWW_WM29);
+			NativeItem LSIWW_WM29ARitem1 = new NativeItem("WM29 Pistol : $398,000");
+			LSDWW_WM29.Add(LSIWW_WM29ARitem1);
+			LSIWW_WM29ARitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 398000)
+				{
+					Game.Player.Money = Game.Player.Money - 398000;
+					Game.Player.Character.Weapons.Give((WeaponHash)465894841u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)465894841u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~WM29 Pistol~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			NativeItem LSDWW_WM29ARitem2 = new NativeItem("Suppressor : $25,000");
+			LSDWW_WM29.Add(LSDWW_WM29ARitem2);
+			LSDWW_WM29ARitem2.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 25000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)465894841u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)465894841u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1E02B7E0].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1E02B7E0].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)465894841u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1E02B7E0].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 25000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1E02B7E0].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)465894841u);
+						}
+                        ReloadGunData((WeaponHash)465894841u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeMenu LSDWW_Railgun = new NativeMenu(weaponsMenu.BannerText.Text, "Railgun XM3");
+			LscSmgVariantMenu.AddSubMenu(LSDWW_Railgun);
+			modLemonUIObjectPool.Add(LSDWW_Railgun);
+			GLemonUIMenusNativeMenus.Add(LSDWW_Railgun);
+			NativeItem LSDWW_RailgunARitem1 = new NativeItem("XM3 Railgun : $398,000");
+			LSDWW_Railgun.Add(LSDWW_RailgunARitem1);
+			LSDWW_RailgunARitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 398000)
+				{
+					Game.Player.Money = Game.Player.Money - 398000;
+					Game.Player.Character.Weapons.Give((WeaponHash)4272043364u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)4272043364u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~XM3 Railgun~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			NativeMenu LSDWW_CandyCane = new NativeMenu(weaponsMenu.BannerText.Text, "Candy Cane");
+			LscSmgVariantMenu.AddSubMenu(LSDWW_CandyCane);
+			modLemonUIObjectPool.Add(LSDWW_CandyCane);
+			GLemonUIMenusNativeMenus.Add(LSDWW_CandyCane);
+			NativeItem LSDWW_CandyCaneARitem1 = new NativeItem("Candy Cane : $398,000");
+			LSDWW_CandyCane.Add(LSDWW_CandyCaneARitem1);
+			LSDWW_CandyCaneARitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 398000)
+				{
+					Game.Player.Money = Game.Player.Money - 398000;
+					Game.Player.Character.Weapons.Give((WeaponHash)1703483498u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)1703483498u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Candy Cane~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			NativeMenu SAMW = new NativeMenu(weaponsMenu.BannerText.Text, "San Andreas Mercanaries Weapons");
+			submenu4.AddSubMenu(SAMW);
+			modLemonUIObjectPool.Add(SAMW);
+			GLemonUIMenusNativeMenus.Add(SAMW);
+			// Highlight changes in the Mercenaries menu go to OnLscSmgPrimarySelected.
+			SAMW.SelectedIndexChanged += OnLscSmgPrimarySelected;
+			NativeMenu SAMW_Tactical_SMG = new NativeMenu(weaponsMenu.BannerText.Text, "Tactical SMG");
+			SAMW.AddSubMenu(SAMW_Tactical_SMG);
+			modLemonUIObjectPool.Add(SAMW_Tactical_SMG);
+			GLemonUIMenusNativeMenus.Add(SAMW_Tactical_SMG);
+			NativeItem SAMW_Tactical_SMGARitem1 = new NativeItem("Tactical SMG : $325,000");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem1);
+			SAMW_Tactical_SMGARitem1.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 325000)
+				{
+					Game.Player.Money = Game.Player.Money - 325000;
+					Game.Player.Character.Weapons.Give((WeaponHash)350597077u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)350597077u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Tactical SMG~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			NativeItem SAMW_Tactical_SMGARitem2 = new NativeItem("Default Clip : $0");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem2);
+			SAMW_Tactical_SMGARitem2.Activated += delegate(object sender, EventArgs item)
+			{
+				// With a price of 0 this check passes for any balance that is not negative, so the
+				// default clip toggles at no cost.
+				if (Game.Player.Money >= 0)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)350597077u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x383664EE].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x383664EE].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)350597077u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x383664EE].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 0;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x383664EE].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)350597077u);
+						}
+                        ReloadGunData((WeaponHash)350597077u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem SAMW_Tactical_SMGARitem3 = new NativeItem("Extended Clip : $27,500");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem3);
+			SAMW_Tactical_SMGARitem3.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 27500)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)350597077u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1286198E].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1286198E].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)350597077u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1286198E].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 27500;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1286198E].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)350597077u);
+						}
+                        ReloadGunData((WeaponHash)350597077u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem SAMW_Tactical_SMGARitem4 = new NativeItem("Suppressor : $25,000");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem4);
+			SAMW_Tactical_SMGARitem4.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 25000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)350597077u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active = false;
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 25000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xA73D4664))].Active = true;
+						}
+                        ReloadGunData((WeaponHash)350597077u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem SAMW_Tactical_SMGARitem5 = new NativeItem("Macro Scope : $32,500");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem5);
+			SAMW_Tactical_SMGARitem5.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 32500)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)350597077u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9D2FBF29))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9D2FBF29))].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)350597077u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9D2FBF29))].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 32500;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x9D2FBF29))].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)350597077u);
+						}
+                        ReloadGunData((WeaponHash)350597077u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			// TacSMGTint is read by ApplyTacSmgTint. The Battle Rifle below uses its own local
+			// list with ApplyTacSmgTintSecond.
+			TacSMGTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			SAMW_Tactical_SMG.Add(TacSMGTint);
+			NativeItem SAMW_Tactical_SMGenable_Tint_Buy = new NativeItem("Buy Tint: $10,000");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGenable_Tint_Buy);
+			SAMW_Tactical_SMGenable_Tint_Buy.Activated += ApplyTacSmgTint;
+			TacticalSuppressedWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Chop Shop Weapons");
+			submenu4.AddSubMenu(TacticalSuppressedWeaponsMenu);
+			modLemonUIObjectPool.Add(TacticalSuppressedWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(TacticalSuppressedWeaponsMenu);
+			TacticalSuppressedWeaponsMenu.SelectedIndexChanged += OnTierSpecialWeaponSelected;
+			NativeMenu TCSUW_Battle_Rifle = new NativeMenu(weaponsMenu.BannerText.Text, "Battle Rifle");
+			TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Battle_Rifle);
+			modLemonUIObjectPool.Add(TCSUW_Battle_Rifle);
+			GLemonUIMenusNativeMenus.Add(TCSUW_Battle_Rifle);
+			NativeItem TCSUW_Battle_RifleAR1 = new NativeItem("Battle Rifle : $497,500");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR1);
+			TCSUW_Battle_RifleAR1.Activated += delegate(object sender, EventArgs item)
+			{
+				// The check and the deduction use 497000, while the label shows $497,500.
+				if (Game.Player.Money >= 497000)
+				{
+					Game.Player.Money = Game.Player.Money - 497000;
+					Game.Player.Character.Weapons.Give((WeaponHash)1924557585u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)1924557585u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Battle Rifle~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			NativeItem TCSUW_Battle_RifleAR2 = new NativeItem("Default Clip : $0");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR2);
+			TCSUW_Battle_RifleAR2.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 0)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1924557585u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)1924557585u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xEE91D10E))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xEE91D10E))].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)1924557585u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xEE91D10E))].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 0;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xEE91D10E))].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)1924557585u);
+						}
+                        ReloadGunData((WeaponHash)1924557585u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem TCSUW_Battle_RifleAR3 = new NativeItem("Extended Clip : $27,500");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR3);
+			TCSUW_Battle_RifleAR3.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 27500)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1924557585u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)1924557585u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1D7E2EEA].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1D7E2EEA].Active = false;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)1924557585u);
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1D7E2EEA].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 27500;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x1D7E2EEA].Active = true;
+							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)1924557585u);
+						}
+                        ReloadGunData((WeaponHash)1924557585u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			NativeItem TCSUW_Battle_RifleAR4 = new NativeItem("Suppressor : $25,000");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR4);
+			TCSUW_Battle_RifleAR4.Activated += delegate(object sender, EventArgs item)
+			{
+				if (Game.Player.Money >= 25000)
+				{
+					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1924557585u))
+					{
+						Game.Player.Character.Weapons.Select((WeaponHash)1924557585u);
+						if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
+						{
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = false;
+						}
+						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
+						{
+							Game.Player.Money = Game.Player.Money - 25000;
+							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = true;
+						}
+                        ReloadGunData((WeaponHash)1924557585u);
+					}
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
+				}
+			};
+			
+			
+			// BattleRifleWT is local, so no field points at this list. Any handler reading its
+			// selection must get to it through the menu.
+			NativeListItem<object> BattleRifleWT = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			TCSUW_Battle_Rifle.Add(BattleRifleWT);
+			NativeItem TCSUW_Battle_RifleWeapon_Tint_Buy = new NativeItem("Buy Tint: $10,000");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleWeapon_Tint_Buy);
+			TCSUW_Battle_RifleWeapon_Tint_Buy.Activated += ApplyTacSmgTintSecond;
+			NativeMenu TCSUW_Snowball_Launcher = new NativeMenu(weaponsMenu.BannerText.Text, "Snowball Launcher");
+			TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Snowball_Launcher);
+			modLemonUIObjectPool.Add(TCSUW_Snowball_Launcher);
+			GLemonUIMenusNativeMenus.Add(TCSUW_Snowball_Launcher);
+			NativeItem TCSUW_Snowball_LauncherAR1 = new NativeItem("Snowball Launcher : $497,500");
+			TCSUW_Snowball_Launcher.Add(TCSUW_Snowball_LauncherAR1);
+			TCSUW_Snowball_LauncherAR1.Activated += delegate(object sender, EventArgs item)
+			{
+				// The Snowball Launcher handler checks and deducts 325000, while its label shows
+				// $497,500. The label and the amount are separate literals.
+				if (Game.Player.Money >= 325000)
+				{
+					Game.Player.Money = Game.Player.Money - 325000;
+					Game.Player.Character.Weapons.Give((WeaponHash)62870901u, 9999, true, true);
+					Notification.Show("Agent 14: Have fun with your new toy", false);
+				   ReloadGunData((WeaponHash)62870901u);
+				   ShowScaleform = true;
+					Passed_Index = 0;
+					scaleformTitle = "Weapon Purchased";
+					scaleformDescription = "~g~Snowball Launcher~w~ has been added to your Inventory";
+				}
+				else
+				{
+					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
+				}
+			};
+			
+			// Mouse input and control blocking are switched off on the root, its parent and every
+			// registered submenu, so the game keeps taking input while the shop is open. This must
+			// run after all submenus exist, because the loop only covers menus already in
+			// GLemonUIMenusNativeMenus.
+			weaponsMenu.ResetCursorWhenOpened = false;
+			weaponsMenu.UseMouse = false;
+			weaponsMenu.DisableControls = false;
+			
+			// The root may be nested in another menu. Its parent gets the same settings so that
+			// moving back up does not re-enable the mouse or block controls.
+			if (weaponsMenu.Parent != null)
+			{
+				weaponsMenu.Parent.ResetCursorWhenOpened = false;
+				weaponsMenu.Parent.UseMouse = false;
+				weaponsMenu.Parent.DisableControls = false;
+			}
+			
+			foreach(NativeMenu mp in GLemonUIMenusNativeMenus)
+			{
+				mp.ResetCursorWhenOpened = false;
+				mp.UseMouse = false;
+				mp.DisableControls = false;
+			}
+		}
+		
+	}
+}

@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GTA;
+using GTA.Native;
+using GTA.Math;
+using LemonUI;
+using LemonUI.Menus;
+
+namespace CalveTix
+{
+    public partial class WeaponShopScript : Script
+    {
+        private sealed partial class ComponentMenuHandler
+        {
+            /// <summary>
+            /// Rebuilds the weapon's part of submenu1 whenever the highlighted weapon changes:
+            /// removes the previous weapon's items, then adds this weapon's price, attachment
+            /// buttons and tint pickers.
+            /// </summary>
+            internal void OnItemChanged2(object sender, ItemChangedEventArgs<object> item)
+            {
+                int index = 0;
+                index = WeaponList.SelectedIndex;
+                // 10000 is the fallback price when no WeaponPrices entry matches; if several
+                // entries match, the last one wins.
+                WeaponPrice = 10000;
+                foreach (WeaponShopScript.WeaponPrice item2 in WeaponPrices)
+                {
+                    if (listofweapons[index] == item2.WeaponHash)
+                    {
+                        WeaponPrice = item2.Price;
+                    }
+                }
+
+                // The same index drives allweaponhashes and listofweapons, so both lists must stay
+                // in the same order as WeaponList.
+                Owner.currenthash = Owner.allweaponhashes[index];
+                Owner.submenu1.Remove(Owner.getWeapon);
+                Owner.submenu1.Remove(Owner.Devider);
+                Owner.submenu1.Remove(Owner.Divider);
+                Owner.submenu1.Remove(Owner.NWBuyTint);
+                Owner.submenu1.Remove(Owner.NWTint);
+                if (Owner.LWTint != null)
+                {
+                    Owner.submenu1.Remove(Owner.LWTint);
+                }
+                if (Owner.LWBuyTint != null)
+                {
+                    Owner.submenu1.Remove(Owner.LWBuyTint);
+                }
+                if (Owner.NormalWeaponsButtons.Count > 0)
+                {
+                    foreach(WeaponComponentHashButton item3 in Owner.NormalWeaponsButtons)
+                    {
+                        Owner.submenu1.Remove(item3.Button);
+                    }
+                }
+                // Emptied after the old buttons leave the menu so that it only ever lists buttons
+                // currently shown.
+                Owner.NormalWeaponsButtons.Clear();
+                foreach (PurchaseableWeapon purchaseableWeapon2 in WeaponMods)
+                {
+                    if (purchaseableWeapon2.Weapon == listofweapons[WeaponList.SelectedIndex])
+                    {
+                        foreach (WeaponModification weaponModification in purchaseableWeapon2.WeaponMods)
+                        {
+                            if (purchaseableWeapon2.Weapon == listofweapons[WeaponList.SelectedIndex])
+                            {
+                                NativeItem nativeItem = new NativeItem("Buy " + weaponModification.ComponentNameID + " for ~g~$" + weaponModification.PriceID.ToString("N"));
+                                Owner.submenu1.Add(nativeItem);
+                                WeaponComponentHashButton weaponComponentHashButton = new WeaponComponentHashButton(nativeItem, purchaseableWeapon2.Weapon, weaponModification.WeaponName, weaponModification.ComponentHashID, weaponModification.ComponentNameID, weaponModification.PriceID);
+                                Owner.NormalWeaponsButtons.Add(weaponComponentHashButton);
+                            }
+                        }
+                    }
+                }
+                Owner.getWeapon = new NativeItem("Buy Weapon : ~g~$" + WeaponPrice.ToString("N"));
+                // Fixed positions 1 and 2 put the buy item and the disabled divider just after the
+                // first entry, ahead of the attachment buttons added above.
+                Owner.submenu1.Add(1, Owner.getWeapon);
+                Owner.Divider = new NativeItem("");
+                Owner.submenu1.Add(2, Owner.Divider);
+                Owner.Divider.Enabled = false;
+                // Only these Mk2 models get the Tints list plus a livery tint picker; every other
+                // weapon gets NormalTints and no livery items.
+                if (listofweapons[index] == WeaponHash.AssaultrifleMk2 || listofweapons[index] == WeaponHash.BullpupRifleMk2 || listofweapons[index] == WeaponHash.CarbineRifleMk2 || listofweapons[index] == WeaponHash.CombatMGMk2 || listofweapons[index] == WeaponHash.HeavySniperMk2 || listofweapons[index] == WeaponHash.MarksmanRifleMk2 || listofweapons[index] == WeaponHash.PistolMk2 || listofweapons[index] == WeaponHash.PumpShotgunMk2 || listofweapons[index] == WeaponHash.RevolverMk2 || listofweapons[index] == WeaponHash.SMGMk2 || listofweapons[index] == WeaponHash.SNSPistolMk2 || listofweapons[index] == WeaponHash.SpecialCarbineMk2)
+                {
+                    Owner.NWTint = new NativeListItem<object>("Tint ", Owner.Tints.ToArray());
+                    Owner.submenu1.Add(Owner.NWTint);
+                    Owner.NWBuyTint = new NativeItem("Buy Tint: $1,000");
+                    Owner.submenu1.Add(Owner.NWBuyTint);
+                    Owner.LWTint = new NativeListItem<object>("Livery Tint ", Owner.LiveryTint.ToArray());
+                    Owner.submenu1.Add(Owner.LWTint);
+                    Owner.LWBuyTint = new NativeItem("Buy Livery Tint: $1,000");
+                    Owner.submenu1.Add(Owner.LWBuyTint);
+                }
+                else
+                {
+                    // Clearing LWBuyTint here means the null checks above skip removing it on the
+                    // next change. LWTint keeps its old reference, so the next change calls Remove
+                    // on an item that is no longer in the menu.
+                    Owner.LWBuyTint = null;
+                    Owner.NWTint = new NativeListItem<object>("Tint ", Owner.NormalTints.ToArray());
+                    Owner.submenu1.Add(Owner.NWTint);
+                    Owner.NWBuyTint = new NativeItem("Buy Tint: $1,000");
+                    Owner.submenu1.Add(Owner.NWBuyTint);
+                }
+                if (Game.Player.Character.Weapons.HasWeapon(listofweapons[WeaponList.SelectedIndex]))
+                {
+                    // A weapon the player owns is drawn in hand; an unowned one only sets
+                    // OverideSelection so it can be shown as a preview without being given.
+                    OverideSelection = false;
+                    Game.Player.Character.Weapons.Select(listofweapons[WeaponList.SelectedIndex], true);
+                    CurrentEquippedGun = (uint)(listofweapons[WeaponList.SelectedIndex]);
+                    ReloadGunData((WeaponHash)listofweapons[WeaponList.SelectedIndex]);
+                }
+                else
+                {
+                    OverideSelection = true;
+                    CurrentEquippedGun = (uint)(listofweapons[WeaponList.SelectedIndex]);
+                    ReloadGunData((WeaponHash)listofweapons[WeaponList.SelectedIndex]);
+                }
+                // Runs last so the purchase state sees the final WeaponPrice and the rebuilt
+                // items.
+                Owner.CheckNormalWeapon(WeaponPrice);
+            }
+        }
+    }
+
+}

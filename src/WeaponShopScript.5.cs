@@ -1,0 +1,450 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using GTA;
+using GTA.Native;
+using GTA.UI;
+using LemonUI;
+using LemonUI.Menus;
+using WeaponComponent = GTA.WeaponComponent;
+using WeaponHash = GTA.WeaponHash;
+using Font = GTA.UI.Font;
+
+#pragma warning disable 4014
+
+namespace CalveTix
+{
+    public partial class WeaponShopScript : Script
+    {
+        /// <summary>
+        /// Rebuilds the display-stand weapon for the given hash. It does nothing unless DisplayGun
+        /// is set. Any previous model, stand and component props are deleted first, so calling it
+        /// again replaces the display rather than stacking copies.
+        /// </summary>
+        public static void ReloadGunData(WeaponHash hash)
+        {
+            if (DisplayGun)
+            {
+                if (OverideSelection)
+                    OverideSelection = false;
+                // These flags are reset before any waiting happens, because the method yields to
+                // the game in the asset wait loop and in the retry loop below.
+                UpdateGun = false;
+                CanCreateGun = true;
+                CreatedGun = true;
+                if (Gun != null)
+                    Gun.Delete();
+                if (GunObject != null)
+                    GunObject.Delete();
+                foreach (Prop gunComponent in GunComponents)
+                    if (gunComponent != null)
+                        gunComponent.Delete();
+                // These three are raw unsigned component or weapon hashes. combatHash is checked
+                // twice: once to choose the special model here, and again later as a component on
+                // the "Heavy Rifle".
+                uint unHash = 2636060646;
+                uint specialCarbineBarrelHash = 1824470811;
+                uint combatHash = 3969903833;
+                // The weapon asset has to be loaded before CREATE_WEAPON_OBJECT can build the
+                // model. This loop waits one tick at a time and has no timeout, so an asset that
+                // never loads keeps the script waiting here forever.
+                Function.Call(Hash.REQUEST_WEAPON_ASSET, (uint)hash, 31, 0);
+                while (!Function.Call<bool>(Hash.HAS_WEAPON_ASSET_LOADED, (uint)hash))
+                    Script.Wait(1);
+                // flag1 records whether one of the branches below already created Gun with a
+                // special component model. If none did, a plain weapon object is created
+                // afterwards.
+                bool flag1 = false;
+                // num holds the model returned by LoadComponentModel. It is passed as the
+                // component-model argument of CREATE_WEAPON_OBJECT, and 0 means no special part.
+                int num = 0;
+                // Each branch below only runs when the player owns that weapon. The component
+                // checks read Weapons.Current, not the weapon named by hash, so the result depends
+                // on which weapon the player has equipped at that moment.
+                if ((uint)hash == unHash)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        // Components that change the base mesh must be chosen when the object is
+                        // created, so they go through the num argument instead of being added
+                        // later with GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT.
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)combatHash].Active)
+                        {
+                            flag1 = true;
+                            uint hash1 = 3969903833;
+                            num = LoadComponentModel(hash1);
+                            // The object is spawned at 1000,1000,1000, away from the shop, and is
+                            // only put in place when it is attached to the stand further down.
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.APPistol)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModAppistol].Active)
+                        {
+                            flag1 = true;
+                            uint hash2 = 1657753414;
+                            num = LoadComponentModel(hash2);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.PumpShotgun)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModPumpshotgun].Active)
+                        {
+                            flag1 = true;
+                            uint hash3 = 4052644405;
+                            num = LoadComponentModel(hash3);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                        else if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)330905451].Active)
+                        {
+                            flag1 = true;
+                            uint hash4 = 330905451;
+                            num = LoadComponentModel(hash4);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.MicroSMG)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModMicroSmg].Active)
+                        {
+                            flag1 = true;
+                            uint hash5 = 2012362801;
+                            num = LoadComponentModel(hash5);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                        else if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2728189138)].Active)
+                        {
+                            flag1 = true;
+                            uint hash6 = 2728189138;
+                            num = LoadComponentModel(hash6);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.CombatPistol)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)1400690398].Active)
+                        {
+                            flag1 = true;
+                            uint hash7 = 1400690398;
+                            num = LoadComponentModel(hash7);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.HeavySniper)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2275693123)].Active)
+                        {
+                            flag1 = true;
+                            uint hash8 = 2275693123;
+                            num = LoadComponentModel(hash8);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.SpecialCarbine)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)297570058].Active)
+                        {
+                            flag1 = true;
+                            uint hash9 = 297570058;
+                            num = LoadComponentModel(hash9);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.UpNAtomizer)
+                {
+                    if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)3621517063)].Active)
+                        {
+                            flag1 = true;
+                            uint hash10 = 3621517063;
+                            num = LoadComponentModel(hash10);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        }
+                    }
+                }
+                else if (hash == WeaponHash.Bat)
+                {
+                    // The bat and knife branches do not check HasWeapon, and every if is
+                    // independent. When more than one of these components is active, each match
+                    // creates another Gun and the last match in the list wins. The earlier objects
+                    // are left without a reference.
+                    uint hash11 = 716207715;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    // hash11 is reused for each listed variant. The cast through int keeps hashes
+                    // above int.MaxValue valid: for example, 3781598220 becomes -513369076.
+                    hash11 = 1045616099;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 1336277129;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 3781598220;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 3847267296;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 4145760117;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 446271089;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 2068729789;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 166784288;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash11 = 1761389338;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash11);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                }
+                else if (hash == WeaponHash.Knife)
+                {
+                    uint hash12 = 370527443;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 2055456612;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 1690606566;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 2524544839;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 3372082259;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 2661650347;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 2833490983;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 1109907117;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 3014965697;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                    hash12 = 2235227338;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    {
+                        flag1 = true;
+                        num = LoadComponentModel(hash12);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                    }
+                }
+                // If no special model was chosen, a plain weapon object is created. Creation can
+                // fail for the first few frames, so it is retried once per frame up to 25 times,
+                // giving 26 attempts in all. After that the code carries on even if Gun still does
+                // not exist.
+                if (!flag1)
+                {
+                    Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, 0);
+                    int num1 = 0;
+                    while (!Gun.Exists() && num1 < 25)
+                    {
+                        ++num1;
+                        Script.Wait(0);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, 0);
+                    }
+                }
+                // The stand is an invisible, frozen prop placed at GunLockerMarker. It is frozen
+                // so the attached weapon does not fall or drift.
+                GunObject = World.CreateProp(RequestModel(1415744902U), GunLockerMarker, false, false);
+                GunObject.IsPositionFrozen = true;
+                // The weapon is attached at GunOffset and rotated only around Z by GunHeading, so
+                // changing either value moves or turns the weapon on the stand.
+                Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, (Entity)Gun, (Entity)GunObject, 0, GunOffset.X + 0.0f, GunOffset.Y + 0.0f, GunOffset.Z + 0.0f, 0.0f, 0.0f, GunHeading, 0.0f, 0, 0, 0, 0, 2, 1);
+                // Setting opacity to 0 hides the stand itself while the weapon attached to it
+                // stays visible.
+                GunObject.Opacity = 0;
+                // The asset request is released once the object exists. Any later use of this
+                // weapon's asset needs a new request.
+                Function.Call(Hash.REMOVE_WEAPON_ASSET, (uint)hash);
+                if (Game.Player.Character.Weapons.HasWeapon(hash))
+                {
+                    // The weapon is selected so that Weapons.Current refers to it. Every
+                    // component, tint and livery read below goes through Current, so this must
+                    // happen before those reads.
+                    Game.Player.Character.Weapons.Select(hash, true);
+                    // Every known component value is tried in turn. A component is applied only if
+                    // this weapon accepts it and the player has it active. The empty catch means a
+                    // value that fails to look up is skipped without stopping the loop.
+                    foreach (ExpandedWeaponComponentHash component in (ExpandedWeaponComponentHash[])Enum.GetValues(typeof(ExpandedWeaponComponentHash)))
+                    {
+                            try
+                            {
+                                // GetHashCode on an enum returns its underlying integer value,
+                                // which is what the native call expects.
+                                if (Function.Call<bool>(Hash.DOES_WEAPON_TAKE_WEAPON_COMPONENT, (uint)hash, component.GetHashCode()))
+                                {
+                                    if (Game.Player.Character.Weapons.Current.Components[component].Active)
+                                        Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, component.GetHashCode());
+                                }
+                            }
+                            catch
+                            {
+
+                            }
+                    }
+                    // These weapons are matched by their localized display name, so the checks
+                    // only fire when the game's text matches this English string exactly. Their
+                    // extra components are added after the loop above.
+                    if (Game.Player.Character.Weapons.Current.LocalizedName.Equals("Heavy Rifle"))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)specialCarbineBarrelHash].Active)
+                        {
+                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)specialCarbineBarrelHash;
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                        }
+                            
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)combatHash].Active)
+                        {
+                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)combatHash;
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                        }
+                    }
+                    if (Game.Player.Character.Weapons.Current.LocalizedName.Equals("Service Carbine"))
+                    {
+                        if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2241090895)].Active)
+                        {
+                            // Each notification shows when that component is copied onto the
+                            // display weapon.
+                            Notification.Show("Extended Clip On");
+                            WeaponComponentHash weaponComponentHash = unchecked((WeaponComponentHash)2241090895);
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                        }
+                        if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2645680163)].Active)
+                        {
+                            Notification.Show("Flash On");
+                            WeaponComponentHash weaponComponentHash = unchecked((WeaponComponentHash)2645680163);
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                        }
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)202788691].Active)
+                        {
+                            Notification.Show("Grip On");
+                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)202788691;
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                        }
+                        if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2805810788)].Active)
+                        {
+                            WeaponComponentHash weaponComponentHash = unchecked((WeaponComponentHash)2805810788);
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                        }
+                    }
+
+                    // Tint and livery are applied last, after every component has been attached to
+                    // the object.
+                    WeaponTint tint = Game.Player.Character.Weapons.Current.Tint;
+                    Function.Call(Hash.SET_WEAPON_OBJECT_TINT_INDEX, (Entity)Gun, (int)tint);
+                    int currentWeaponLivery = GetWeaponLivery(Game.Player.Character.Weapons.Current);
+                    SetWeaponObjectLivery(Game.Player.Character.Weapons.Current, currentWeaponLivery);
+                }
+            }
+        }
+    }
+}
