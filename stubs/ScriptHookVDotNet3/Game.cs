@@ -11,12 +11,21 @@ namespace GTA
     {
         public static int GameTime => GameState.GameTime;
 
+        public static float LastFrameTime => GameState.LastFrameTime;
+
         public static Player Player => GameState.Player;
 
         /// <summary>This is the PC version, played with mouse and keyboard.</summary>
         public static InputMethod LastInputMethod => InputMethod.MouseAndKeyboard;
 
         public static bool IsControlPressed(Control control) => GameState.IsPressed(control);
+
+        public static bool IsControlJustPressed(Control control) => GameState.IsJustPressed(control);
+
+        /// <summary>A held control reads 1, else 0.</summary>
+        public static float GetControlValueNormalized(Control control) => GameState.Value(control);
+
+        public static void DisableControlThisFrame(Control control) => GameState.Disabled.Add(control);
     }
 
     public sealed class Player

@@ -36,6 +36,9 @@ namespace GTA
         internal static readonly HashSet<Control> Disabled = new HashSet<Control>();
         static readonly Dictionary<string, string> lastDrawn = new Dictionary<string, string>();
 
+        /// <summary>Seconds that the last frame took.</summary>
+        public static float LastFrameTime => FrameMs / 1000f;
+
         static GameState() => Reset();
 
         /// <summary>A fresh game: time 0, no input, a new player with no money.</summary>
@@ -67,6 +70,8 @@ namespace GTA
         internal static bool IsPressed(Control control) => !Disabled.Contains(control) && (held.Contains(control) || oneFrame.Contains(control));
 
         internal static bool IsJustPressed(Control control) => !Disabled.Contains(control) && justPressed.Contains(control);
+
+        internal static float Value(Control control) => IsPressed(control) ? 1f : 0f;
 
         /// <summary>Runs one frame: every script whose interval has passed gets its Tick.</summary>
         public static void RunFrame(IEnumerable<Script> scripts)
@@ -158,12 +163,16 @@ namespace GTA
             Console.WriteLine(line);
         }
 
-        /// <summary>Prints what is drawn every frame, only when it differs from what its kind drew last.</summary>
-        public static void Draw(string kind, string text)
+        /// <summary>
+        /// Prints what is drawn every frame, only when it differs from what its kind last drew at
+        /// the same place (the key: a screen position, a slot).
+        /// </summary>
+        public static void Draw(string kind, string key, string text)
         {
-            if (lastDrawn.TryGetValue(kind, out string last) && last == text)
+            string place = kind + "@" + key;
+            if (lastDrawn.TryGetValue(place, out string last) && last == text)
                 return;
-            lastDrawn[kind] = text;
+            lastDrawn[place] = text;
             Print(kind, text);
         }
     }
