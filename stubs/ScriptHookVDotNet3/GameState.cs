@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace GTA
 {
-    public static class GameState
+    public static partial class GameState
     {
         /// <summary>Game time that one frame takes, in milliseconds.</summary>
         public const int FrameMs = 16;
