@@ -25,6 +25,9 @@ namespace CalveTix
 		/// </summary>
 		public void SetupWeapons(ObjectPool modLemonUIObjectPool, NativeMenu weaponsMenu, List<NativeMenu> GLemonUIMenusNativeMenus)
 		{
+			// The menus' handlers and the items they read live in a handler that reaches this
+			// script through Owner.
+			ComponentMenuHandler handler = new ComponentMenuHandler { Owner = this };
 			
 			// The pool and the root menu are kept in class lists so other code can reach every
 			// shop instance this method has built. Calling the method again adds another pair
@@ -154,15 +157,15 @@ namespace CalveTix
 
 			// Every submenu reuses the root banner text, so the shop keeps one title at every
 			// depth of the menu.
-			submenuGear = new NativeMenu(weaponsMenu.BannerText.Text, "Gear");
-			weaponsMenu.AddSubMenu(submenuGear);
-			modLemonUIObjectPool.Add(submenuGear);
-			GLemonUIMenusNativeMenus.Add(submenuGear);
+			handler.submenuGear = new NativeMenu(weaponsMenu.BannerText.Text, "Gear");
+			weaponsMenu.AddSubMenu(handler.submenuGear);
+			modLemonUIObjectPool.Add(handler.submenuGear);
+			GLemonUIMenusNativeMenus.Add(handler.submenuGear);
 			// Moving the highlight in Gear calls OnGearSelected, which runs on every index change
 			// and not only when an item is activated.
-			submenuGear.SelectedIndexChanged += OnGearSelected;
+			handler.submenuGear.SelectedIndexChanged += handler.OnGearSelected;
 			NativeItem submenuGearitem1 = new NativeItem("Rebreather : $25,000");
-			submenuGear.Add(submenuGearitem1);
+			handler.submenuGear.Add(submenuGearitem1);
 			submenuGearitem1.Activated += delegate(object sender, EventArgs item)
 			{
 				// The balance check runs first on both paths. Turning the rebreather off also
@@ -186,7 +189,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem submenuGearitem2 = new NativeItem("100 Health: $1,000");
-			submenuGear.Add(submenuGearitem2);
+			handler.submenuGear.Add(submenuGearitem2);
 			submenuGearitem2.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 1000)
@@ -202,7 +205,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem submenuGearitem3 = new NativeItem("100 Armour: $2,500");
-			submenuGear.Add(submenuGearitem3);
+			handler.submenuGear.Add(submenuGearitem3);
 			submenuGearitem3.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 2500)
@@ -218,12 +221,12 @@ namespace CalveTix
 				}
 			};
 
-			submenuThrowables = new NativeMenu(weaponsMenu.BannerText.Text, "Throwables");
-			weaponsMenu.AddSubMenu(submenuThrowables);
-			modLemonUIObjectPool.Add(submenuThrowables);
-			GLemonUIMenusNativeMenus.Add(submenuThrowables);
+			handler.submenuThrowables = new NativeMenu(weaponsMenu.BannerText.Text, "Throwables");
+			weaponsMenu.AddSubMenu(handler.submenuThrowables);
+			modLemonUIObjectPool.Add(handler.submenuThrowables);
+			GLemonUIMenusNativeMenus.Add(handler.submenuThrowables);
 			NativeItem submenuthrowables1 = new NativeItem("1x Grenade: $150");
-			submenuThrowables.Add(submenuthrowables1);
+			handler.submenuThrowables.Add(submenuthrowables1);
 			submenuthrowables1.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 150)
@@ -245,7 +248,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem submenuthrowables2 = new NativeItem("1x Sticky Bomb: $400");
-			submenuThrowables.Add(submenuthrowables2);
+			handler.submenuThrowables.Add(submenuthrowables2);
 			submenuthrowables2.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 400)
@@ -263,7 +266,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem submenuthrowables3 = new NativeItem("1x Proximity Mine: $750");
-			submenuThrowables.Add(submenuthrowables3);
+			handler.submenuThrowables.Add(submenuthrowables3);
 			submenuthrowables3.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 750)
@@ -281,7 +284,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem submenuthrowables5 = new NativeItem("1x Pipe Bomb: $250");
-			submenuThrowables.Add(submenuthrowables5);
+			handler.submenuThrowables.Add(submenuthrowables5);
 			submenuthrowables5.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 250)
@@ -298,7 +301,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem submenuthrowables6 = new NativeItem("1x Tear Gas: $150");
-			submenuThrowables.Add(submenuthrowables6);
+			handler.submenuThrowables.Add(submenuthrowables6);
 			submenuthrowables6.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 150)
@@ -317,7 +320,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem submenuthrowables7 = new NativeItem("1x Molotov: $1,500");
-			submenuThrowables.Add(submenuthrowables7);
+			handler.submenuThrowables.Add(submenuthrowables7);
 			submenuthrowables7.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 1500)
@@ -335,80 +338,80 @@ namespace CalveTix
 			};
 			// This handler is attached after all throwable items exist. Changing the highlight in
 			// this menu calls OnThrowableSelected.
-			submenuThrowables.SelectedIndexChanged += OnThrowableSelected;
-			submenu3 = new NativeMenu(weaponsMenu.BannerText.Text, "Mk2 Weapons (Advanced)");
-			weaponsMenu.AddSubMenu(submenu3);
-			modLemonUIObjectPool.Add(submenu3);
-			GLemonUIMenusNativeMenus.Add(submenu3);
+			handler.submenuThrowables.SelectedIndexChanged += handler.OnThrowableSelected;
+			handler.submenu3 = new NativeMenu(weaponsMenu.BannerText.Text, "Mk2 Weapons (Advanced)");
+			weaponsMenu.AddSubMenu(handler.submenu3);
+			modLemonUIObjectPool.Add(handler.submenu3);
+			GLemonUIMenusNativeMenus.Add(handler.submenu3);
 			// weaponCost is the number the Mk2 purchase handler works with. The label on BuyWeapon
 			// is a separate literal, so the two must be edited together.
-			weaponCost = 98750;
+			handler.weaponCost = 98750;
 			// The list holds boxed WeaponHash values taken from Mk2Weapons. Handlers that read the
 			// selected item must cast it back to WeaponHash.
-			WeaponList2 = new NativeListItem<object>("Weapon : ", Mk2Weapons.ToArray());
+			handler.WeaponList2 = new NativeListItem<object>("Weapon : ", Mk2Weapons.ToArray());
 
-			BuyWeapon = new NativeItem("Buy Weapon ~g~$98,750");
-			submenu3.Add(BuyWeapon);
-			submenu3.Add(WeaponList2);
+			handler.BuyWeapon = new NativeItem("Buy Weapon ~g~$98,750");
+			handler.submenu3.Add(handler.BuyWeapon);
+			handler.submenu3.Add(handler.WeaponList2);
 			// WeaponList2 gets a second ItemChanged subscriber further down (HandleWeaponChanged).
 			// Both run on every change, in subscription order, with OnItemChanged first.
-			WeaponList2.ItemChanged += OnItemChanged;
-			BuyWeapon.Activated += BuyWeapon2;
+			handler.WeaponList2.ItemChanged += handler.OnItemChanged;
+			handler.BuyWeapon.Activated += handler.BuyWeapon2;
 			// The dashed items are plain separators. Activating them does nothing because they
 			// have no handlers.
 			NativeItem s = new NativeItem("-------------------------------------------------------------");
-			submenu3.Add(s);
+			handler.submenu3.Add(s);
 
 			ColourSelectList = new NativeListItem<object>("Component  : ", Components.ToArray());
-			submenu3.Add(ColourSelectList);
+			handler.submenu3.Add(ColourSelectList);
 
 			// ToString("N") uses the current culture with two decimals, so a CPrice of 5000 shows
 			// as "5,000.00" under en-US. The label is built once here and does not follow later
 			// changes to CPrice unless other code rewrites it.
 			Enable = new NativeItem("Enable Component : $" + CPrice.ToString("N"));
-			submenu3.Add(Enable);
+			handler.submenu3.Add(Enable);
 
 			// Disable is local, but its handler is attached below, so the item stays reachable
 			// through the menu.
 			NativeItem Disable = new NativeItem("Disable Component");
-			submenu3.Add(Disable);
+			handler.submenu3.Add(Disable);
 
 			NativeItem s1 = new NativeItem("-------------------------------------------------------------");
-			submenu3.Add(s1);
+			handler.submenu3.Add(s1);
 
 			// The Mk2 tint picker shows the long Tints list. The Normal-weapon pickers use
 			// NormalTints instead, so the indexes mean different tints in the two kinds of list.
-			TintList = new NativeListItem<object>("Tint ", Tints.ToArray());
-			submenu3.Add(TintList);
+			handler.TintList = new NativeListItem<object>("Tint ", Tints.ToArray());
+			handler.submenu3.Add(handler.TintList);
 
 			NativeItem BuyTint = new NativeItem("Buy Tint: $10,000");
-			submenu3.Add(BuyTint);
+			handler.submenu3.Add(BuyTint);
 
 			NativeItem s2 = new NativeItem("-------------------------------------------------------------");
-			submenu3.Add(s2);
+			handler.submenu3.Add(s2);
 
-			LiveryList = new NativeListItem<object>("Livery Tint ", LiveryTint.ToArray());
-			submenu3.Add(LiveryList);
+			handler.LiveryList = new NativeListItem<object>("Livery Tint ", LiveryTint.ToArray());
+			handler.submenu3.Add(handler.LiveryList);
 
 			NativeItem BuyLTint = new NativeItem("Buy Livery Tint: $10,000");
-			submenu3.Add(BuyLTint);
+			handler.submenu3.Add(BuyLTint);
 
 			// BuyTint has two Activated subscribers: ApplyWeaponTint and the empty delegate added
 			// a few lines below. They run in subscription order.
-			BuyTint.Activated += ApplyWeaponTint;
-			BuyLTint.Activated += ApplyWeaponLivery;
+			BuyTint.Activated += handler.ApplyWeaponTint;
+			BuyLTint.Activated += handler.ApplyWeaponLivery;
 			// Subscribed after OnItemChanged, so any state that handler sets is already in place
 			// when HandleWeaponChanged runs.
-			WeaponList2.ItemChanged += HandleWeaponChanged;
-			ColourSelectList.ItemChanged += HandleComponentChanged;
+			handler.WeaponList2.ItemChanged += handler.HandleWeaponChanged;
+			ColourSelectList.ItemChanged += handler.HandleComponentChanged;
 			BuyTint.Activated += delegate (object sender, EventArgs item) 
 			{
                   	
 			};
 			// Enable and Disable share the component chosen in ColourSelectList. The selected list
 			// entry decides which hash they act on.
-			Enable.Activated += OnComponentSelected;
-			Disable.Activated += OnComponentDeselected;
+			Enable.Activated += handler.OnComponentSelected;
+			Disable.Activated += handler.OnComponentDeselected;
 			
 			// submenu4 only groups the release menus. It has no items of its own apart from the
 			// submenu entries added below.
@@ -416,30 +419,30 @@ namespace CalveTix
 			weaponsMenu.AddSubMenu(submenu4);
 			modLemonUIObjectPool.Add(submenu4);
 			GLemonUIMenusNativeMenus.Add(submenu4);
-			submenu2 = new NativeMenu(weaponsMenu.BannerText.Text, "Arena War Weapons");
-			submenu4.AddSubMenu(submenu2);
-			modLemonUIObjectPool.Add(submenu2);
-			GLemonUIMenusNativeMenus.Add(submenu2);
+			handler.submenu2 = new NativeMenu(weaponsMenu.BannerText.Text, "Arena War Weapons");
+			submenu4.AddSubMenu(handler.submenu2);
+			modLemonUIObjectPool.Add(handler.submenu2);
+			GLemonUIMenusNativeMenus.Add(handler.submenu2);
 			
 			NativeMenu submenu2_1 = new NativeMenu(weaponsMenu.BannerText.Text, "Up-N-Atomizer");
-			submenu2.AddSubMenu(submenu2_1);
+			handler.submenu2.AddSubMenu(submenu2_1);
 			modLemonUIObjectPool.Add(submenu2_1);
 			GLemonUIMenusNativeMenus.Add(submenu2_1);
 			
 			NativeMenu submenu2_2 = new NativeMenu(weaponsMenu.BannerText.Text, "Hell Bringer");
-			submenu2.AddSubMenu(submenu2_2);
+			handler.submenu2.AddSubMenu(submenu2_2);
 			modLemonUIObjectPool.Add(submenu2_2);
 			GLemonUIMenusNativeMenus.Add(submenu2_2);
 			
 			NativeMenu submenu2_3 = new NativeMenu(weaponsMenu.BannerText.Text, "Widowmaker");
-			submenu2.AddSubMenu(submenu2_3);
+			handler.submenu2.AddSubMenu(submenu2_3);
 			modLemonUIObjectPool.Add(submenu2_3);
 			GLemonUIMenusNativeMenus.Add(submenu2_3);
 			
 			// A highlight change among the three Arena War entries calls OnPresetGunSelected with
 			// the new index. The order in which the three submenus are added above decides which
 			// index stands for which weapon.
-			submenu2.SelectedIndexChanged += OnPresetGunSelected;
+			handler.submenu2.SelectedIndexChanged += handler.OnPresetGunSelected;
 			
 			
 			
@@ -448,7 +451,7 @@ namespace CalveTix
 			modLemonUIObjectPool.Add(submenu1);
 			GLemonUIMenusNativeMenus.Add(submenu1);
 
-			listofweapons = new List<object>();
+			handler.listofweapons = new List<object>();
 			// Enum.GetValues returns every value WeaponHash declares, in ascending order of the
 			// underlying value, so this list grows automatically when the enum gains members.
 			allweaponhashes = (WeaponHash[])Enum.GetValues(typeof(WeaponHash));
@@ -456,11 +459,11 @@ namespace CalveTix
 			{
 				// The values are boxed into object because NativeListItem<object> takes an object
 				// array.
-				listofweapons.Add(allweaponhashes[i]);
+				handler.listofweapons.Add(allweaponhashes[i]);
 			}
 			
-			WeaponList = new NativeListItem<object>("Weapon: ", listofweapons.ToArray());
-			submenu1.Add(WeaponList);
+			handler.WeaponList = new NativeListItem<object>("Weapon: ", handler.listofweapons.ToArray());
+			submenu1.Add(handler.WeaponList);
 			// This price is the fallback for weapons with no WeaponPrices entry. The lookup below
 			// runs once, during construction, against the item that is initially selected.
 			float weaponPrice = 10000;
@@ -469,7 +472,7 @@ namespace CalveTix
 				// The dynamic cast makes the comparison happen at run time between the boxed enum
 				// value and Item.WeaponHash. The loop has no break, so if the list has duplicates,
 				// the last matching entry's price wins.
-				if ((dynamic)listofweapons[WeaponList.SelectedIndex] == Item.WeaponHash)
+				if ((dynamic)handler.listofweapons[handler.WeaponList.SelectedIndex] == Item.WeaponHash)
 				{
 					weaponPrice = Item.Price;
 				}
@@ -490,7 +493,7 @@ namespace CalveTix
 			submenu1.Add(Devider);
 			// Subscribed after the Buy item exists, so OnItemChanged2 can rely on getWeapon
 			// already being set.
-			WeaponList.ItemChanged += OnItemChanged2;
+			handler.WeaponList.ItemChanged += handler.OnItemChanged2;
 			NativeItem submenu2_1item1 = new NativeItem("Up-N-Atomizer : $399,000");
 			submenu2_1.Add(submenu2_1item1);
 			// Selected fires when the item is highlighted, not when it is activated. It sets up
@@ -563,11 +566,11 @@ namespace CalveTix
 			};
 			// Each special weapon gets its own tint list built from NormalTints, so its selection
 			// is tracked separately from every other weapon's picker.
-			UpNAttomizerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			submenu2_1.Add(UpNAttomizerTint);
+			handler.UpNAttomizerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			submenu2_1.Add(handler.UpNAttomizerTint);
 			NativeItem submenu2_1item4 = new NativeItem("Buy Tint: $1,000");
 			submenu2_1.Add(submenu2_1item4);
-			submenu2_1item4.Activated += ApplyUpNAttomizerTint;
+			submenu2_1item4.Activated += handler.ApplyUpNAttomizerTint;
 			NativeItem submenu2_2item1 = new NativeItem("Unholy Hellbringer : $449,000");
 			submenu2_2.Add(submenu2_2item1);
 			submenu2_2item1.Selected += delegate(object sender, SelectedEventArgs item)
@@ -591,11 +594,11 @@ namespace CalveTix
 				   ReloadGunData(PackageHash);
 				}
 			};
-			HellbringerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			submenu2_2.Add(HellbringerTint);
+			handler.HellbringerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			submenu2_2.Add(handler.HellbringerTint);
 			NativeItem submenu2_2item4 = new NativeItem("Buy Tint: $1,000");
 			submenu2_2.Add(submenu2_2item4);
-			submenu2_2item4.Activated += ApplyHellbringerTint;
+			submenu2_2item4.Activated += handler.ApplyHellbringerTint;
 			NativeItem submenu2_3item1 = new NativeItem("Widowmaker : $499,000");
 			submenu2_3.Add(submenu2_3item1);
 			submenu2_3item1.Selected += delegate(object sender, SelectedEventArgs item)
@@ -618,11 +621,11 @@ namespace CalveTix
 				   ReloadGunData(PackageHash);
 				}
 			};
-			WidowmakerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			submenu2_3.Add(WidowmakerTint);
+			handler.WidowmakerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			submenu2_3.Add(handler.WidowmakerTint);
 			NativeItem submenu2_3item4 = new NativeItem("Buy Tint: $1,000");
 			submenu2_3.Add(submenu2_3item4);
-			submenu2_3item4.Activated += ApplyWidowmakerTint;
+			submenu2_3item4.Activated += handler.ApplyWidowmakerTint;
 			// These Activated handlers do the buying for the Arena War items whose Selected
 			// handlers are set above. Both events live on the same NativeItem.
 			submenu2_1item1.Activated += delegate(object sender, EventArgs item)
@@ -683,12 +686,12 @@ namespace CalveTix
 				}
 			};
 			
-			CarbineVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Cayo Perico Weapons");
-			submenu4.AddSubMenu(CarbineVariantMenu);
-			modLemonUIObjectPool.Add(CarbineVariantMenu);
-			GLemonUIMenusNativeMenus.Add(CarbineVariantMenu);
+			handler.CarbineVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Cayo Perico Weapons");
+			submenu4.AddSubMenu(handler.CarbineVariantMenu);
+			modLemonUIObjectPool.Add(handler.CarbineVariantMenu);
+			GLemonUIMenusNativeMenus.Add(handler.CarbineVariantMenu);
 			NativeItem CayoPericoPistolitem = new NativeItem("Perico Pistol : $1,100,000");
-			CarbineVariantMenu.Add(CayoPericoPistolitem);
+			handler.CarbineVariantMenu.Add(CayoPericoPistolitem);
 			// Highlighting the Perico Pistol loads its preview. The same menu also holds submenu
 			// entries, whose highlight goes to OnCarbineVariantSelected instead.
 			CayoPericoPistolitem.Selected += delegate(object sender, SelectedEventArgs item)
@@ -711,12 +714,12 @@ namespace CalveTix
 				}
 			};
 			NativeMenu MilitaryRifle = new NativeMenu(weaponsMenu.BannerText.Text, "Military Rifle");
-			CarbineVariantMenu.AddSubMenu(MilitaryRifle);
+			handler.CarbineVariantMenu.AddSubMenu(MilitaryRifle);
 			modLemonUIObjectPool.Add(MilitaryRifle);
 			GLemonUIMenusNativeMenus.Add(MilitaryRifle);
 			// This handler sees every highlight change in the Cayo Perico menu, including the
 			// pistol item and the two weapon submenus added after it.
-			CarbineVariantMenu.SelectedIndexChanged += OnCarbineVariantSelected;
+			handler.CarbineVariantMenu.SelectedIndexChanged += handler.OnCarbineVariantSelected;
 			NativeItem MilitaryRifleitem = new NativeItem("Military Rifle : $397,500");
 			MilitaryRifle.Add(MilitaryRifleitem);
 
@@ -740,14 +743,14 @@ namespace CalveTix
 
 			// The field is named MarksmanRifleTint, but it is the tint picker of the Military
 			// Rifle submenu and is read by ApplyMarksmanRifleTint.
-			MarksmanRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			MilitaryRifle.Add(MarksmanRifleTint);
+			handler.MarksmanRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			MilitaryRifle.Add(handler.MarksmanRifleTint);
 			NativeItem MilitaryRifleitemtint = new NativeItem("Buy Tint: $10,000");
 			MilitaryRifle.Add(MilitaryRifleitemtint);
-			MilitaryRifleitemtint.Activated += ApplyMarksmanRifleTint;
+			MilitaryRifleitemtint.Activated += handler.ApplyMarksmanRifleTint;
 			
 			NativeMenu CombatShotgun = new NativeMenu(weaponsMenu.BannerText.Text, "Combat Shotgun");
-			CarbineVariantMenu.AddSubMenu(CombatShotgun);
+			handler.CarbineVariantMenu.AddSubMenu(CombatShotgun);
 			modLemonUIObjectPool.Add(CombatShotgun);
 			GLemonUIMenusNativeMenus.Add(CombatShotgun);
 			NativeItem CombatShotgununitem = new NativeItem("Combat Shotgun : $295,000");
@@ -760,13 +763,13 @@ namespace CalveTix
 			CombatShotgun.Add(CombatShotgunununitem2);
 
 			
-			CombatShotgunTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			CombatShotgun.Add(CombatShotgunTint);
+			handler.CombatShotgunTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			CombatShotgun.Add(handler.CombatShotgunTint);
 
 			NativeItem CombatShotgunB_Tint = new NativeItem("Buy Tint: $10,000");
 			CombatShotgun.Add(CombatShotgunB_Tint);
 
-			CombatShotgunB_Tint.Activated += ApplyCombatShotgunTint;
+			CombatShotgunB_Tint.Activated += handler.ApplyCombatShotgunTint;
 			
 			CayoPericoPistolitem.Activated += delegate(object sender, EventArgs item)
 			{
@@ -1049,12 +1052,12 @@ namespace CalveTix
 
 			// The Contract items set up their previews on highlight, the same way as the Arena War
 			// entries.
-			TacticalWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Contract Weapons");
-			submenu4.AddSubMenu(TacticalWeaponsMenu);
-			modLemonUIObjectPool.Add(TacticalWeaponsMenu);
-			GLemonUIMenusNativeMenus.Add(TacticalWeaponsMenu);
+			handler.TacticalWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Contract Weapons");
+			submenu4.AddSubMenu(handler.TacticalWeaponsMenu);
+			modLemonUIObjectPool.Add(handler.TacticalWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.TacticalWeaponsMenu);
 			NativeItem StunGunMp = new NativeItem("StunGunMp : $337,500");
-			TacticalWeaponsMenu.Add(StunGunMp);
+			handler.TacticalWeaponsMenu.Add(StunGunMp);
 			StunGunMp.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				// CurrentEquippedGun is set to a literal, while the preview loads the hash cast on
@@ -1077,7 +1080,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem EMPLauncher = new NativeItem("EMP Launcher : $472,000");
-			TacticalWeaponsMenu.Add(EMPLauncher);
+			handler.TacticalWeaponsMenu.Add(EMPLauncher);
 			EMPLauncher.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				CurrentEquippedGun = 3676729658;
@@ -1098,7 +1101,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem FertilizerCan = new NativeItem("Fertilizer Can : $100,000");
-			TacticalWeaponsMenu.Add(FertilizerCan);
+			handler.TacticalWeaponsMenu.Add(FertilizerCan);
 			FertilizerCan.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				CurrentEquippedGun = 406929569;
@@ -1119,12 +1122,12 @@ namespace CalveTix
 				}
 			};
 			NativeMenu Heavy_Rifle = new NativeMenu(weaponsMenu.BannerText.Text, "Heavy Rifle");
-			TacticalWeaponsMenu.AddSubMenu(Heavy_Rifle);
+			handler.TacticalWeaponsMenu.AddSubMenu(Heavy_Rifle);
 			modLemonUIObjectPool.Add(Heavy_Rifle);
 			GLemonUIMenusNativeMenus.Add(Heavy_Rifle);
 			// OnTierCarbineSelected sees every highlight change in this menu, covering the three
 			// weapon items and the Heavy Rifle submenu entry.
-			TacticalWeaponsMenu.SelectedIndexChanged += OnTierCarbineSelected;
+			handler.TacticalWeaponsMenu.SelectedIndexChanged += handler.OnTierCarbineSelected;
 			NativeItem HRifle = new NativeItem("Heavy Rifle : $405,000");
 			Heavy_Rifle.Add(HRifle);
 
@@ -1154,12 +1157,12 @@ namespace CalveTix
 			NativeItem Finish = new NativeItem("Families Finish : $500,000");
 			Heavy_Rifle.Add(Finish);
 
-			HeavyRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			Heavy_Rifle.Add(HeavyRifleTint);
+			handler.HeavyRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			Heavy_Rifle.Add(handler.HeavyRifleTint);
 			NativeItem HRFT_Buy = new NativeItem("Buy Tint: $10,000");
 			Heavy_Rifle.Add(HRFT_Buy);
 
-			HRFT_Buy.Activated += ApplyHeavyRifleTint;
+			HRFT_Buy.Activated += handler.ApplyHeavyRifleTint;
 			StunGunMp.Activated += delegate(object sender, EventArgs item)
 			{
 				// The hash comes from GET_HASH_KEY on the weapon name and is then cast to
@@ -1224,38 +1227,38 @@ namespace CalveTix
 			};
 			// These raw hashes are stored in fields for the Heavy Rifle toggle methods wired just
 			// below. They must be assigned before any of those handlers can run.
-			heavyRifle = 3347935668u;
-			DefaultClip = 1525977990u;
-			ExtendedClip = 1824470811u;
-			IronSights = 3017917522u;
-			ScopeMedium = 2698550338u;
-			FlashLight = 2076495324u;
-			Suppressor = 2205435306u;
-			Grip = 202788691u;
-			Camo01 = 3969903833u;
-			HRifle.Activated += PurchaseHeavyRifle;
-			DefaultClipItem.Activated += ToggleHeavyRifleDefaultClip;
-			ExtendedClipItem.Activated += ToggleHeavyRifleExtendedClip;
-			IronSightsItem.Activated += ToggleHeavyRifleIronSights;
-			Scope.Activated += ToggleHeavyRifleScopeMedium;
-			FlashLightItem.Activated += ToggleHeavyRifleFlashLight;
-			SuppressorItem.Activated += ToggleHeavyRifleSuppressor;
-			Finish.Activated += ToggleHeavyRifleCamo;
-			GripItem.Activated += ToggleHeavyRifleGrip;
+			handler.heavyRifle = 3347935668u;
+			handler.DefaultClip = 1525977990u;
+			handler.ExtendedClip = 1824470811u;
+			handler.IronSights = 3017917522u;
+			handler.ScopeMedium = 2698550338u;
+			handler.FlashLight = 2076495324u;
+			handler.Suppressor = 2205435306u;
+			handler.Grip = 202788691u;
+			handler.Camo01 = 3969903833u;
+			HRifle.Activated += handler.PurchaseHeavyRifle;
+			DefaultClipItem.Activated += handler.ToggleHeavyRifleDefaultClip;
+			ExtendedClipItem.Activated += handler.ToggleHeavyRifleExtendedClip;
+			IronSightsItem.Activated += handler.ToggleHeavyRifleIronSights;
+			Scope.Activated += handler.ToggleHeavyRifleScopeMedium;
+			FlashLightItem.Activated += handler.ToggleHeavyRifleFlashLight;
+			SuppressorItem.Activated += handler.ToggleHeavyRifleSuppressor;
+			Finish.Activated += handler.ToggleHeavyRifleCamo;
+			GripItem.Activated += handler.ToggleHeavyRifleGrip;
 
-			TCEW = new NativeMenu(weaponsMenu.BannerText.Text, "The Criminal Enterprise Weapons");
-			submenu4.AddSubMenu(TCEW);
-			modLemonUIObjectPool.Add(TCEW);
-			GLemonUIMenusNativeMenus.Add(TCEW);
+			handler.TCEW = new NativeMenu(weaponsMenu.BannerText.Text, "The Criminal Enterprise Weapons");
+			submenu4.AddSubMenu(handler.TCEW);
+			modLemonUIObjectPool.Add(handler.TCEW);
+			GLemonUIMenusNativeMenus.Add(handler.TCEW);
 			// Highlight changes in this release menu go to OnTierExoticWeaponSelected. Its submenu
 			// entries are indexed in the order they are added.
-			TCEW.SelectedIndexChanged += OnTierExoticWeaponSelected;
+			handler.TCEW.SelectedIndexChanged += handler.OnTierExoticWeaponSelected;
 			NativeMenu PrecisionRifle = new NativeMenu(weaponsMenu.BannerText.Text, "PrecisionRifle");
-			TCEW.AddSubMenu(PrecisionRifle);
+			handler.TCEW.AddSubMenu(PrecisionRifle);
 			modLemonUIObjectPool.Add(PrecisionRifle);
 			GLemonUIMenusNativeMenus.Add(PrecisionRifle);
 			NativeMenu ServiceRifle = new NativeMenu(weaponsMenu.BannerText.Text, "Service Rifle");
-			TCEW.AddSubMenu(ServiceRifle);
+			handler.TCEW.AddSubMenu(ServiceRifle);
 			modLemonUIObjectPool.Add(ServiceRifle);
 			GLemonUIMenusNativeMenus.Add(ServiceRifle);
 			NativeItem PrecisionRifleitem1 = new NativeItem("Precision Rifle : $398,000");
@@ -1281,11 +1284,11 @@ namespace CalveTix
 
 			// The Precision Rifle tint list has its own label and is read by
 			// ApplyPrecisionRifleTint.
-			PrecisionRifleT = new NativeListItem<object>("Precision Rifle Tint ", NormalTints.ToArray());
-			PrecisionRifle.Add(PrecisionRifleT);
+			handler.PrecisionRifleT = new NativeListItem<object>("Precision Rifle Tint ", NormalTints.ToArray());
+			PrecisionRifle.Add(handler.PrecisionRifleT);
 			NativeItem PrecisionRiflenewitem2 = new NativeItem("Buy Precision Rifle Tint: $10,000");
 			PrecisionRifle.Add(PrecisionRiflenewitem2);
-			PrecisionRiflenewitem2.Activated += ApplyPrecisionRifleTint;
+			PrecisionRiflenewitem2.Activated += handler.ApplyPrecisionRifleTint;
 			NativeItem ServiceRifleitem1 = new NativeItem("Service Carbine : $660,000");
 			ServiceRifle.Add(ServiceRifleitem1);
 			ServiceRifleitem1.Activated += delegate(object sender, EventArgs item)
@@ -1426,21 +1429,21 @@ namespace CalveTix
 			};
 			
 			
-			ServiceCarbineT = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			ServiceRifle.Add(ServiceCarbineT);
+			handler.ServiceCarbineT = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			ServiceRifle.Add(handler.ServiceCarbineT);
 			NativeItem ServiceRifleitemTints_Buy = new NativeItem("Buy Service Carbine Tint: $10,000");
 			ServiceRifle.Add(ServiceRifleitemTints_Buy);
-			ServiceRifleitemTints_Buy.Activated += ApplyServiceCarbineTint;
+			ServiceRifleitemTints_Buy.Activated += handler.ApplyServiceCarbineTint;
 			
-			LscSmgVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Los Santos Drug Wars Weapons");
-			submenu4.AddSubMenu(LscSmgVariantMenu);
-			modLemonUIObjectPool.Add(LscSmgVariantMenu);
-			GLemonUIMenusNativeMenus.Add(LscSmgVariantMenu);
+			handler.LscSmgVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Los Santos Drug Wars Weapons");
+			submenu4.AddSubMenu(handler.LscSmgVariantMenu);
+			modLemonUIObjectPool.Add(handler.LscSmgVariantMenu);
+			GLemonUIMenusNativeMenus.Add(handler.LscSmgVariantMenu);
 			// Highlight changes in the Drug Wars menu go to OnLscSmgVariantSelected, indexed by
 			// the order of the three submenus added below.
-			LscSmgVariantMenu.SelectedIndexChanged += OnLscSmgVariantSelected;
+			handler.LscSmgVariantMenu.SelectedIndexChanged += handler.OnLscSmgVariantSelected;
 			NativeMenu LSDWW_WM29 = new NativeMenu(weaponsMenu.BannerText.Text, "WM29 Pistol");
-			LscSmgVariantMenu.AddSubMenu(LSDWW_WM29);
+			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_WM29);
 			modLemonUIObjectPool.Add(LSDWW_WM29);
 			GLemonUIMenusNativeMenus.Add(LSDWW_WM29);
 			NativeItem LSIWW_WM29ARitem1 = new NativeItem("WM29 Pistol : $398,000");
@@ -1493,7 +1496,7 @@ namespace CalveTix
 				}
 			};
 			NativeMenu LSDWW_Railgun = new NativeMenu(weaponsMenu.BannerText.Text, "Railgun XM3");
-			LscSmgVariantMenu.AddSubMenu(LSDWW_Railgun);
+			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_Railgun);
 			modLemonUIObjectPool.Add(LSDWW_Railgun);
 			GLemonUIMenusNativeMenus.Add(LSDWW_Railgun);
 			NativeItem LSDWW_RailgunARitem1 = new NativeItem("XM3 Railgun : $398,000");
@@ -1517,7 +1520,7 @@ namespace CalveTix
 				}
 			};
 			NativeMenu LSDWW_CandyCane = new NativeMenu(weaponsMenu.BannerText.Text, "Candy Cane");
-			LscSmgVariantMenu.AddSubMenu(LSDWW_CandyCane);
+			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_CandyCane);
 			modLemonUIObjectPool.Add(LSDWW_CandyCane);
 			GLemonUIMenusNativeMenus.Add(LSDWW_CandyCane);
 			NativeItem LSDWW_CandyCaneARitem1 = new NativeItem("Candy Cane : $398,000");
@@ -1545,7 +1548,7 @@ namespace CalveTix
 			modLemonUIObjectPool.Add(SAMW);
 			GLemonUIMenusNativeMenus.Add(SAMW);
 			// Highlight changes in the Mercenaries menu go to OnLscSmgPrimarySelected.
-			SAMW.SelectedIndexChanged += OnLscSmgPrimarySelected;
+			SAMW.SelectedIndexChanged += handler.OnLscSmgPrimarySelected;
 			NativeMenu SAMW_Tactical_SMG = new NativeMenu(weaponsMenu.BannerText.Text, "Tactical SMG");
 			SAMW.AddSubMenu(SAMW_Tactical_SMG);
 			modLemonUIObjectPool.Add(SAMW_Tactical_SMG);
@@ -1688,18 +1691,18 @@ namespace CalveTix
 			};
 			// TacSMGTint is read by ApplyTacSmgTint. The Battle Rifle below uses its own local
 			// list with ApplyTacSmgTintSecond.
-			TacSMGTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			SAMW_Tactical_SMG.Add(TacSMGTint);
+			handler.TacSMGTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			SAMW_Tactical_SMG.Add(handler.TacSMGTint);
 			NativeItem SAMW_Tactical_SMGenable_Tint_Buy = new NativeItem("Buy Tint: $10,000");
 			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGenable_Tint_Buy);
-			SAMW_Tactical_SMGenable_Tint_Buy.Activated += ApplyTacSmgTint;
-			TacticalSuppressedWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Chop Shop Weapons");
-			submenu4.AddSubMenu(TacticalSuppressedWeaponsMenu);
-			modLemonUIObjectPool.Add(TacticalSuppressedWeaponsMenu);
-			GLemonUIMenusNativeMenus.Add(TacticalSuppressedWeaponsMenu);
-			TacticalSuppressedWeaponsMenu.SelectedIndexChanged += OnTierSpecialWeaponSelected;
+			SAMW_Tactical_SMGenable_Tint_Buy.Activated += handler.ApplyTacSmgTint;
+			handler.TacticalSuppressedWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Chop Shop Weapons");
+			submenu4.AddSubMenu(handler.TacticalSuppressedWeaponsMenu);
+			modLemonUIObjectPool.Add(handler.TacticalSuppressedWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.TacticalSuppressedWeaponsMenu);
+			handler.TacticalSuppressedWeaponsMenu.SelectedIndexChanged += handler.OnTierSpecialWeaponSelected;
 			NativeMenu TCSUW_Battle_Rifle = new NativeMenu(weaponsMenu.BannerText.Text, "Battle Rifle");
-			TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Battle_Rifle);
+			handler.TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Battle_Rifle);
 			modLemonUIObjectPool.Add(TCSUW_Battle_Rifle);
 			GLemonUIMenusNativeMenus.Add(TCSUW_Battle_Rifle);
 			NativeItem TCSUW_Battle_RifleAR1 = new NativeItem("Battle Rifle : $497,500");
@@ -1816,9 +1819,9 @@ namespace CalveTix
 			TCSUW_Battle_Rifle.Add(BattleRifleWT);
 			NativeItem TCSUW_Battle_RifleWeapon_Tint_Buy = new NativeItem("Buy Tint: $10,000");
 			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleWeapon_Tint_Buy);
-			TCSUW_Battle_RifleWeapon_Tint_Buy.Activated += ApplyTacSmgTintSecond;
+			TCSUW_Battle_RifleWeapon_Tint_Buy.Activated += handler.ApplyTacSmgTintSecond;
 			NativeMenu TCSUW_Snowball_Launcher = new NativeMenu(weaponsMenu.BannerText.Text, "Snowball Launcher");
-			TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Snowball_Launcher);
+			handler.TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Snowball_Launcher);
 			modLemonUIObjectPool.Add(TCSUW_Snowball_Launcher);
 			GLemonUIMenusNativeMenus.Add(TCSUW_Snowball_Launcher);
 			NativeItem TCSUW_Snowball_LauncherAR1 = new NativeItem("Snowball Launcher : $497,500");

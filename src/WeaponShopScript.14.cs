@@ -32,7 +32,7 @@ namespace CalveTix
         /// Pairs a weapon with the attachments offered for it in the shop. WeaponMods is stored as
         /// given and may be null when the parameterless constructor is used.
         /// </summary>
-        public class PurchaseableWeapon
+        public partial class PurchaseableWeapon
         {
             public WeaponHash Weapon { get; set; }
             public List<WeaponModification> WeaponMods { get; set; }
@@ -47,7 +47,7 @@ namespace CalveTix
         /// Price is an int, while the handler's weaponCost and WeaponPrice fields are floats, so a
         /// value moved between them needs a conversion.
         /// </summary>
-        public class WeaponPrice
+        public partial class WeaponPrice
         {
             public WeaponHash WeaponHash { get; set; }
             public int Price { get; set; }
@@ -99,7 +99,7 @@ namespace CalveTix
         /// Groups an ExpandedWeaponHash with its component list. Components can be null if the
         /// parameterless constructor is used.
         /// </summary>
-        public class ExpandedWeaponData
+        public partial class ExpandedWeaponData
         {
             public ExpandedWeaponHash Weapon { get; set; }
             public List<ExpandedWeaponComponentHash> Components { get; set; }

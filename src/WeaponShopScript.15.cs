@@ -93,13 +93,13 @@ namespace CalveTix
                 {
                     Gun.Delete();
                 }
-                if (!(dynamic)Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if (!(dynamic)Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                 {
                     // The entry is cast to uint first and then to WeaponHash, so the value must be
                     // numeric at run time.
                     ReloadGunData((WeaponHash)(uint)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                 }
-                if ((dynamic)Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if ((dynamic)Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                 {
                     ReloadGunData((WeaponHash)(uint)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                 }

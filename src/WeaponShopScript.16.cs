@@ -27,11 +27,11 @@ namespace CalveTix
                 {
                     // If the weapon is already owned, no money is taken, but the purchase message
                     // is still shown and the save still runs.
-                    if (!GTA.Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                    if (!GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                     {
                         GTA.Game.Player.Money -= (int)weaponCost;
-                        GTA.Game.Player.Character.Weapons.Give(Owner.Mk2Weapons[WeaponList2.SelectedIndex], 9999, true, true);
-                        GTA.Game.Player.Character.Weapons.Select(Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                        GTA.Game.Player.Character.Weapons.Give((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], 9999, true, true);
+                        GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     }
                     // This reads the current weapon rather than the list entry, so after the
                     // Select above it is normally the bought weapon.
@@ -56,9 +56,9 @@ namespace CalveTix
             {
                 // Tinting requires ownership, and the weapon is equipped first so that
                 // Weapons.Current refers to it.
-                if (GTA.Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                 {
-                    GTA.Game.Player.Character.Weapons.Select(Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     CurrentEquippedGun = (uint)GTA.Game.Player.Character.Weapons.Current.Hash;
                     int selectedIndex = TintList.SelectedIndex;
                     // The tint is set both by native call and through the wrapper's Tint property,
@@ -69,7 +69,7 @@ namespace CalveTix
                     Player player = GTA.Game.Player;
                     // The tint charges a fixed 10000 without checking the player's balance.
                     player.Money = player.Money - 10000;
-                    ReloadGunData(Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
+                    ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                     SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                 }
                 else
@@ -80,9 +80,9 @@ namespace CalveTix
 
             internal void ApplyWeaponLivery(object sender, EventArgs item)
             {
-                if (GTA.Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                 {
-                    GTA.Game.Player.Character.Weapons.Select(Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     // LiveryColor is stored before SetWeaponLivery runs, which implies that call
                     // reads it.
                     LiveryColor = LiveryList.SelectedIndex;

@@ -26,9 +26,9 @@ namespace CalveTix
 
                     // The weapon is equipped only if the player already owns it. Unowned weapons
                     // can still be browsed and priced.
-                    if (Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                     {
-                        Game.Player.Character.Weapons.Select(Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                        Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     }
 
                     // Enum.GetValues yields one entry per named constant, so two names that share

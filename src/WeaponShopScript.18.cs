@@ -135,12 +135,12 @@ namespace CalveTix
                 // is not told when the balance is too low.
                 if (Game.Player.Money >= Owner.CPrice)
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                     {
                         Game.Player.Money -= (int)Owner.CPrice;
                         // The gun must be selected first because the component is applied through
                         // Weapons.Current, which is whichever gun is in hand.
-                        Game.Player.Character.Weapons.Select(Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                        Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                         GTA.WeaponComponentCollection components = Game.Player.Character.Weapons.Current.Components;
                         // Here the selected list entry is cast to a WeaponComponentHash, so the
                         // entry itself identifies the component.
@@ -165,11 +165,11 @@ namespace CalveTix
             /// </summary>
             internal void OnComponentDeselected(object sender, EventArgs item)
             {
-                if (Game.Player.Character.Weapons.HasWeapon(Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                 {
                     // As in the buy path, the gun is brought into hand so that Weapons.Current
                     // refers to it.
-                    Game.Player.Character.Weapons.Select(Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                    Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     // Here the component collection is indexed by the list position, not by a
                     // component hash.
                     Game.Player.Character.Weapons.Current.Components[Owner.ColourSelectList.SelectedIndex].Active = false;

@@ -27,7 +27,7 @@ namespace CalveTix
                 WeaponPrice = 10000;
                 foreach (WeaponShopScript.WeaponPrice item2 in WeaponPrices)
                 {
-                    if (listofweapons[index] == item2.WeaponHash)
+                    if ((WeaponHash)listofweapons[index] == item2.WeaponHash)
                     {
                         WeaponPrice = item2.Price;
                     }
@@ -61,11 +61,11 @@ namespace CalveTix
                 Owner.NormalWeaponsButtons.Clear();
                 foreach (PurchaseableWeapon purchaseableWeapon2 in WeaponMods)
                 {
-                    if (purchaseableWeapon2.Weapon == listofweapons[WeaponList.SelectedIndex])
+                    if (purchaseableWeapon2.Weapon == (WeaponHash)listofweapons[WeaponList.SelectedIndex])
                     {
                         foreach (WeaponModification weaponModification in purchaseableWeapon2.WeaponMods)
                         {
-                            if (purchaseableWeapon2.Weapon == listofweapons[WeaponList.SelectedIndex])
+                            if (purchaseableWeapon2.Weapon == (WeaponHash)listofweapons[WeaponList.SelectedIndex])
                             {
                                 NativeItem nativeItem = new NativeItem("Buy " + weaponModification.ComponentNameID + " for ~g~$" + weaponModification.PriceID.ToString("N"));
                                 Owner.submenu1.Add(nativeItem);
@@ -84,7 +84,7 @@ namespace CalveTix
                 Owner.Divider.Enabled = false;
                 // Only these Mk2 models get the Tints list plus a livery tint picker; every other
                 // weapon gets NormalTints and no livery items.
-                if (listofweapons[index] == WeaponHash.AssaultrifleMk2 || listofweapons[index] == WeaponHash.BullpupRifleMk2 || listofweapons[index] == WeaponHash.CarbineRifleMk2 || listofweapons[index] == WeaponHash.CombatMGMk2 || listofweapons[index] == WeaponHash.HeavySniperMk2 || listofweapons[index] == WeaponHash.MarksmanRifleMk2 || listofweapons[index] == WeaponHash.PistolMk2 || listofweapons[index] == WeaponHash.PumpShotgunMk2 || listofweapons[index] == WeaponHash.RevolverMk2 || listofweapons[index] == WeaponHash.SMGMk2 || listofweapons[index] == WeaponHash.SNSPistolMk2 || listofweapons[index] == WeaponHash.SpecialCarbineMk2)
+                if ((WeaponHash)listofweapons[index] == WeaponHash.AssaultrifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.BullpupRifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.CarbineRifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.CombatMGMk2 || (WeaponHash)listofweapons[index] == WeaponHash.HeavySniperMk2 || (WeaponHash)listofweapons[index] == WeaponHash.MarksmanRifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.PistolMk2 || (WeaponHash)listofweapons[index] == WeaponHash.PumpShotgunMk2 || (WeaponHash)listofweapons[index] == WeaponHash.RevolverMk2 || (WeaponHash)listofweapons[index] == WeaponHash.SMGMk2 || (WeaponHash)listofweapons[index] == WeaponHash.SNSPistolMk2 || (WeaponHash)listofweapons[index] == WeaponHash.SpecialCarbineMk2)
                 {
                     Owner.NWTint = new NativeListItem<object>("Tint ", Owner.Tints.ToArray());
                     Owner.submenu1.Add(Owner.NWTint);
@@ -106,12 +106,12 @@ namespace CalveTix
                     Owner.NWBuyTint = new NativeItem("Buy Tint: $1,000");
                     Owner.submenu1.Add(Owner.NWBuyTint);
                 }
-                if (Game.Player.Character.Weapons.HasWeapon(listofweapons[WeaponList.SelectedIndex]))
+                if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)listofweapons[WeaponList.SelectedIndex]))
                 {
                     // A weapon the player owns is drawn in hand; an unowned one only sets
                     // OverideSelection so it can be shown as a preview without being given.
                     OverideSelection = false;
-                    Game.Player.Character.Weapons.Select(listofweapons[WeaponList.SelectedIndex], true);
+                    Game.Player.Character.Weapons.Select((WeaponHash)listofweapons[WeaponList.SelectedIndex], true);
                     CurrentEquippedGun = (uint)(listofweapons[WeaponList.SelectedIndex]);
                     ReloadGunData((WeaponHash)listofweapons[WeaponList.SelectedIndex]);
                 }

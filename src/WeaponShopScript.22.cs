@@ -57,20 +57,6 @@ namespace CalveTix
             BrightYellow = 64
         }
         /// <summary>
-        /// Sound code paired with a message. default(ScaleformSound) is 0, which matches neither
-        /// member, so an unset value is distinguishable from both.
-        /// </summary>
-        public enum ScaleformSound
-        {
-            /// <summary>
-            /// Callers refer to these members by name, so renaming either one breaks every call
-            /// site that uses it.
-            /// </summary>
-            Positive = 1,
-
-            Nagative = 2
-        }
-        /// <summary>
         /// Game hashes for weapon attachments, finishes and magazines, stored as uint to match the
         /// game's unsigned 32-bit hashes. Several members share a value: the custom section reuses
         /// stock attachment hashes, and a few stock entries also coincide. C# allows this, but

@@ -15,6 +15,8 @@ using LemonUI.TimerBars;
 using LemonUI.Elements;
 using LemonUI.Menus;
 
+namespace CalveTix;
+
 public partial class WeaponShopScript : Script
 {
     /*--- If you want to load your own SHVDN config INI file, then call my LoadSHVDNIni function

@@ -6,9 +6,6 @@ namespace CalveTix
 {
     public partial class WeaponShopScript : Script
     {
-        public static Prop Gun;
-        public static Prop GunObject;
-
         private bool IsLuxe(uint component)
         {
             return component == 4052644405u ||

@@ -354,7 +354,7 @@ namespace CalveTix
                 }
                 // The stand is an invisible, frozen prop placed at GunLockerMarker. It is frozen
                 // so the attached weapon does not fall or drift.
-                GunObject = World.CreateProp(RequestModel(1415744902U), GunLockerMarker, false, false);
+                GunObject = World.CreateProp(RequestModel((int)1415744902U), GunLockerMarker, false, false);
                 GunObject.IsPositionFrozen = true;
                 // The weapon is attached at GunOffset and rotated only around Z by GunHeading, so
                 // changing either value moves or turns the weapon on the stand.
@@ -382,7 +382,7 @@ namespace CalveTix
                                 // which is what the native call expects.
                                 if (Function.Call<bool>(Hash.DOES_WEAPON_TAKE_WEAPON_COMPONENT, (uint)hash, component.GetHashCode()))
                                 {
-                                    if (Game.Player.Character.Weapons.Current.Components[component].Active)
+                                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)component].Active)
                                         Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, component.GetHashCode());
                                 }
                             }

@@ -373,18 +373,25 @@ namespace CalveTix
             Text_Select,
             Whoosh_In,
             Whoosh_Out, 
-            CHALLENGE_POINT
+            CHALLENGE_POINT,
+            /// <summary>
+            /// Callers refer to these members by name, so renaming either one breaks every call
+            /// site that uses it.
+            /// </summary>
+            Positive = 1,
+
+            Nagative = 2
         }
         public static ScaleformSound ScaleformSoundID;
         public static int Passed_Index;
         private static int Scale;
-        public class ScaleformColour
+        public class ScaleformColourEntry
         {
             public string name;
             public int Taken;
             public int noTaken;
 
-            public ScaleformColour(string name, int Taken, int noTaken)
+            public ScaleformColourEntry(string name, int Taken, int noTaken)
             { 
                 this.name = name;
                 this.Taken = Taken;
@@ -395,7 +402,7 @@ namespace CalveTix
             /// Fixed table of names with a Taken and a noTaken value each. Entries are matched by
             /// name, and the last two use 0 for both values.
             /// </summary>
-            public static List<ScaleformColour> ScaleformColors = new List<ScaleformColour>() {new ScaleformColour("CS_AC_HEIST7_CLOUD", 157, 156), new ScaleformColour("CS_AC_HEIST7", 6, 11), new ScaleformColour("SA_HEIST3_CLOUD", 170, 169), new ScaleformColour("GL_AC", 15, 15), new ScaleformColour("SSA_AC_CHALLENGE_METER", 0, 0), new ScaleformColour("MP_MM_VEH_FREE_CENTER", 0, 0) };
+            public static List<ScaleformColourEntry> ScaleformColors = new List<ScaleformColourEntry>() {new ScaleformColourEntry("CS_AC_HEIST7_CLOUD", 157, 156), new ScaleformColourEntry("CS_AC_HEIST7", 6, 11), new ScaleformColourEntry("SA_HEIST3_CLOUD", 170, 169), new ScaleformColourEntry("GL_AC", 15, 15), new ScaleformColourEntry("SSA_AC_CHALLENGE_METER", 0, 0), new ScaleformColourEntry("MP_MM_VEH_FREE_CENTER", 0, 0) };
         }
 
         public static bool ShowScaleform;
@@ -771,7 +778,7 @@ namespace CalveTix
         /// A vehicle weapon offered in the shop. PurchaseOnce marks entries that are bought a
         /// single time rather than repeatedly.
         /// </summary>
-        public class PurchaseableWeapon
+        public partial class PurchaseableWeapon
         {
             public VehicleWeaponHash WeaponHash;
             public bool PurchaseOnce;
@@ -800,18 +807,18 @@ namespace CalveTix
             new PurchaseableWeapon(VehicleWeaponHash.DualMinigun, true)
         };
         /// <summary>
-        /// Maps a weapon hash to its cost. The hash is kept as a raw uint so it can be compared
-        /// with native hash values.
+        /// Maps a weapon hash to its cost. The hash is given as a raw uint, as native hash values
+        /// are, and kept as the WeaponHash it stands for; the cost is read as Price.
         /// </summary>
-        public class WeaponPrice
+        public partial class WeaponPrice
         {
-            public uint WeaponHash;
             public int Cost;
 
             public WeaponPrice(uint WeaponHash, int Cost)
             {
-                this.WeaponHash = WeaponHash;
+                this.WeaponHash = (WeaponHash)WeaponHash;
                 this.Cost = Cost;
+                this.Price = Cost;
             }
         }
 
@@ -850,7 +857,7 @@ namespace CalveTix
         /// Per-weapon metadata for the gun locker. Comments always starts with one entry, the
         /// constructor's Comment, even when that entry is null.
         /// </summary>
-        public class ExpandedWeaponData
+        public partial class ExpandedWeaponData
         {
             public WeaponHash WeaponHash;
 
@@ -901,7 +908,6 @@ namespace CalveTix
         public bool IsinLSCM;
 
         public Vector3 Spot;
-        public string Model;
         #endregion
         #region Utilties
         /// <summary>

@@ -33,7 +33,14 @@ namespace GTA
             set => position = value;
         }
 
-        public Vector3 Rotation { get; set; }
+        Vector3 rotation;
+
+        /// <summary>An attached entity turns with the entity it is attached to.</summary>
+        public Vector3 Rotation
+        {
+            get => AttachedTo != null ? AttachedTo.Rotation + AttachRotation : rotation;
+            set => rotation = value;
+        }
 
         public float Heading
         {
@@ -52,6 +59,8 @@ namespace GTA
         public Entity AttachedTo { get; internal set; }
 
         public Vector3 AttachOffset { get; internal set; }
+
+        public Vector3 AttachRotation { get; internal set; }
 
         public bool Exists() => !deleted;
 
@@ -92,10 +101,24 @@ namespace GTA
         {
         }
 
-        /// <summary>For a weapon object: its tint and the components fitted to it.</summary>
+        /// <summary>For a weapon object: its tint, the components fitted to it and their liveries.</summary>
         public int WeaponTint { get; internal set; }
 
         public List<uint> WeaponComponents { get; } = new List<uint>();
+
+        public Dictionary<uint, int> WeaponLiveries { get; } = new Dictionary<uint, int>();
+    }
+
+    public sealed class PedBoneCollection
+    {
+        public PedBone this[Bone bone] => new PedBone((int)bone);
+    }
+
+    public sealed class PedBone
+    {
+        internal PedBone(int index) => Index = index;
+
+        public int Index { get; }
     }
 
     public sealed class Ped : Entity
@@ -106,6 +129,8 @@ namespace GTA
         }
 
         public WeaponCollection Weapons { get; }
+
+        public PedBoneCollection Bones { get; } = new PedBoneCollection();
 
         public int Health { get; set; } = 200;
 

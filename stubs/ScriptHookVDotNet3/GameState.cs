@@ -22,6 +22,14 @@ namespace GTA
         /// <summary>Whether the player is swimming (under water).</summary>
         public static bool Swimming { get; set; }
 
+        /// <summary>Whether the HUD and the radar are shown.</summary>
+        public static bool HudShown { get; internal set; }
+
+        public static bool RadarShown { get; internal set; }
+
+        /// <summary>The animated post effects playing.</summary>
+        public static List<string> PostEffects { get; } = new List<string>();
+
         /// <summary>Every line printed since the last Reset, for tests to read.</summary>
         public static List<string> Output { get; } = new List<string>();
 
@@ -47,6 +55,8 @@ namespace GTA
             GameTime = 0;
             Interior = 0;
             Swimming = false;
+            HudShown = RadarShown = true;
+            PostEffects.Clear();
             Entity.All.Clear();
             held.Clear(); newlyHeld.Clear(); pending.Clear(); oneFrame.Clear(); justPressed.Clear(); Disabled.Clear();
             lastDrawn.Clear();

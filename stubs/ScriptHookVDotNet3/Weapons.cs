@@ -57,6 +57,8 @@ namespace GTA
             return weapon;
         }
 
+        public bool Select(WeaponHash hash) => Select(hash, true);
+
         public bool Select(WeaponHash hash, bool equipNow)
         {
             if (!owned.TryGetValue(hash, out Weapon weapon))
@@ -84,6 +86,9 @@ namespace GTA
 
         /// <summary>The tint of each component, as SET_PED_WEAPON_COMPONENT_TINT_INDEX last set it.</summary>
         public Dictionary<uint, int> Liveries { get; } = new Dictionary<uint, int>();
+
+        /// <summary>The weapon's hash, as the game's hashes stand for what they name.</summary>
+        public override int GetHashCode() => unchecked((int)Hash);
 
         /// <summary>The weapon's name as the game knows it, split into words.</summary>
         public string LocalizedName => WeaponData.Words(WeaponData.WeaponName((uint)Hash));

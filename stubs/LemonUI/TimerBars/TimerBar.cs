@@ -1,0 +1,8 @@
+// Stand-in for LemonUI's timer bars: WeaponShopScript.23.cs imports the namespace and calls
+// nothing in it.
+namespace LemonUI.TimerBars
+{
+    public class TimerBar
+    {
+    }
+}
