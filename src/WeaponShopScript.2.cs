@@ -126,6 +126,11 @@ namespace CalveTix
             Tick += OnTick;
             Interval = 1;
             Aborted += OnShutdown;
+            // The gun locker's shop: one pool and its root menu, which SetupWeapons fills.
+            CurrentGunlockerObjectPool = new ObjectPool();
+            NativeMenu gunlockerMenu = new NativeMenu("Gun Locker", "Weapons");
+            CurrentGunlockerObjectPool.Add(gunlockerMenu);
+            SetupWeapons(CurrentGunlockerObjectPool, gunlockerMenu, new List<NativeMenu>());
             // Relative path. It resolves against the process working directory, which is normally
             // the game folder where the script host lives.
             var directoryPath = "scripts\\";

@@ -290,6 +290,16 @@ namespace CalveTix
             {
                 GetLocation();
             }
+            // The shop opens with Context at the gun locker's marker.
+            CurrentGunlockerObjectPool.Process();
+            if (DisplayGun && !CurrentGunlockerObjectPool.AreAnyVisible && GetDistance(Game.Player.Character.Position, GunLockerMarker) < 5)
+            {
+                DisplayHelpTextThisFrame("Press ~INPUT_CONTEXT~ to open the Gun Locker", -1);
+                if (Game.IsControlJustPressed(GTA.Control.Context))
+                {
+                    GunlockerInitialMenus[0].Visible = true;
+                }
+            }
 
             // On close, the staging props, the gun and the camera are removed and script cams
             // blend back over 3000 ms. This only happens if Gun is set.
@@ -585,7 +595,7 @@ namespace CalveTix
             int Livery = 0;
             unchecked
             {
-                Livery = Function.Call<int>((Hash)0xF0A60040BE558F8D, Function.Call<Ped>(Hash.PLAYER_PED_ID), Function.Call<int>(Hash.GET_HASH_KEY, Weapon), Function.Call<int>(Hash.GET_HASH_KEY, Component));
+                Livery = Function.Call<int>((Hash)0xF0A60040BE558F2D, Function.Call<Ped>(Hash.PLAYER_PED_ID), Function.Call<int>(Hash.GET_HASH_KEY, Weapon), Function.Call<int>(Hash.GET_HASH_KEY, Component));
             }
             return Livery;
         }
