@@ -2,6 +2,7 @@ using GTA;
 using GTA.Math;
 using GTA.Native;
 using LemonUI.Menus;
+using System.Collections.Generic;
 using System.Drawing.Text;
 using System.Runtime;
 using System.Windows.Forms;
@@ -316,5 +317,74 @@ namespace CalveTix
         /// Static string, null until set, and shared by every instance.
         /// </summary>
         public static string BruteforcePassword;
+
+        public List<ButtonData> ButtonIndex = new List<ButtonData>();
+        public List<PrintTileID> PrintId = new List<PrintTileID>();
+        public float loadingBarTop;
+        public float loadingBarBottom;
+
+        public bool PlayBoth;
+        public bool TRYDL;
+        public bool IpTry;
+        public bool DrawHackScaleform;
+        public int IpTryFailedTimer;
+        public int hackingScalwform;
+        public int Hacking_Index;
+        public float Hacking_Lives;
+        public int IPSound;
+        public int MoveSound;
+
+        public List<string> Prints = new List<string>();
+        public List<string> Section1Print = new List<string>();
+        public List<string> Section2Print = new List<string>();
+        public List<string> Section3Print = new List<string>();
+        public List<string> Section4Print = new List<string>();
+        public List<string> Section5Print = new List<string>();
+        public List<string> Section6Print = new List<string>();
+        public List<string> Section7Print = new List<string>();
+        public List<string> Section8Print = new List<string>();
+
+        public float ActualRotation;
+        public float Rotation;
+
+        public List<float> Node1Warnings;
+        public List<float> Node2Warnings;
+        public List<float> Node3Warnings;
+        public List<float> Node4Warnings;
+
+        public float colOneY;
+        public float colTwoY;
+        public float colThreeY;
+        public float colFourY;
+        public float colFiveY;
+        public float colSixY;
+        public float colSevenY;
+        public float colEightY;
+        public bool collumn1;
+        public bool collumn2;
+        public bool collumn3;
+        public bool collumn4;
+        public bool collumn5;
+        public bool collumn6;
+        public bool collumn7;
+        public bool collumn8;
+        public bool skip1;
+        public bool skip2;
+        public bool skip3;
+        public bool loadingin;
+        public bool BarOneUp;
+        public bool BarTwoUp;
+        public bool BarThreeUp;
+        public bool BarFourUp;
+        public bool BarFiveUp;
+        public bool BarSixUp;
+        public bool BarSevenUp;
+        public bool BarEightUp;
+        public int currentbar;
+        public int indexx;
+
+        public List<Vector6> CurrentSnakeLines = new List<Vector6>();
+        public List<Vector2> SnakeLinesPositions = new List<Vector2>();
+        public int LevelChosen;
     }
 }

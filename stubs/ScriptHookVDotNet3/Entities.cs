@@ -98,7 +98,7 @@ namespace GTA
         public List<uint> WeaponComponents { get; } = new List<uint>();
     }
 
-    public sealed class Ped : Entity
+    public sealed partial class Ped : Entity
     {
         internal Ped(Model model) : base(model, default)
         {
