@@ -216,6 +216,44 @@ namespace CalveTix
             }
         }
 
+        public FingerprintHack()
+        {
+            Tick += OnTick;
+            Aborted += onShutdown;
+            for (int print = 1; print <= 8; print++)
+                for (int slice = 1; slice <= 8; slice++)
+                    Prints.Add("fingerprint_hacking_minigame_fingerprints_0" + print + "_slice_0" + slice);
+        }
+
+        /// <summary>
+        /// A raised Run* flag is cleared and its Call* starts that game; while a game runs,
+        /// ExitKey stops it through the same Call*.
+        /// </summary>
+        public void OnTick(object sender, EventArgs e)
+        {
+            ToggleHack(ref VoltageHack, PlayingVoltageMG, CallVoltageHack);
+            ToggleHack(ref CopyPrintHack, CopyPrintHackOn, CallCopyPrintHack);
+            ToggleHack(ref PadLockHack, RunningPadLockMinigame, CallPadLockHack);
+            ToggleHack(ref HotwireHack, HotWireMinigameOn, CallHotwireHack);
+            ToggleHack(ref BruteforceHack, BruteForceHackOn, CallBruteforceHack);
+            ToggleHack(ref FIBHack, FIBHackOn, CallFIBHack);
+            ToggleHack(ref DataHack, DataCrackOn, CallDataCrackHack);
+            ToggleHack(ref CircuitHack, CircuitHackOn, CallCircuitHack);
+            if (PlayingVoltageMG)
+                ShowInstructionalButtonsVT();
+            if (CopyPrintHackOn)
+                ShowInstructionalButtonsCFPH();
+        }
+
+        private void ToggleHack(ref int flag, bool running, Action call)
+        {
+            if (flag == 1 || (running && Game.IsControlJustPressed((GTA.Control)ExitKey)))
+            {
+                flag = 0;
+                call();
+            }
+        }
+
         /// <summary>
         /// Frees the HackGUI screen on shutdown so it is not left loaded after the script stops.
         /// </summary>

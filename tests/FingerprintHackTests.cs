@@ -1,0 +1,35 @@
+using GTA;
+using Xunit;
+
+namespace CalveTix.Tests
+{
+    public class FingerprintHackTests
+    {
+        [Fact]
+        public void RunStartsTheMatchingGameOnTheNextFrame() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(FingerprintHack));
+            FingerprintHack.RunVoltageHack();
+            game.Tick();
+            Assert.True(FingerprintHack.PlayingVoltageMG);
+            Assert.Equal(0, FingerprintHack.VoltageHack);
+            Assert.False(Game.Player.CanControlCharacter);
+            Assert.Equal("playing", GameState.BinkMovies["voltage_intro"]);
+            Assert.True(TestGame.Printed("[scaleform instructional_buttons] SET_DATA_SLOT(3, ~INPUT_51~, Quit)"));
+        });
+
+        [Fact]
+        public void ExitControlStopsTheRunningGame() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(FingerprintHack));
+            FingerprintHack.RunHotwireHack();
+            game.Tick();
+            Assert.True(TestGame.Printed("[notification] Hot Wire Minigame On"));
+            GameState.Press(Control.Context);
+            game.Tick();
+            Assert.False(FingerprintHack.HotWireMinigameOn);
+            Assert.True(Game.Player.CanControlCharacter);
+            Assert.True(TestGame.Printed("[notification] Hot Wire Minigame off"));
+        });
+    }
+}
