@@ -410,10 +410,10 @@ namespace CalveTix {
 
         public static void RunFingerPrintHack()
         {
-            // HackGUI is set to -1 before the two calls, and they receive that value.
+            // HackGUI is set to -1, and the movie that plays, BINKMovie, is stopped and released.
             HackGUI = -1;
-            Function.Call((Hash)0x63606A61DE68898A, HackGUI);
-            Function.Call((Hash)0x04D950EEFA4EED8C, HackGUI);
+            Function.Call((Hash)0x63606A61DE68898A, BINKMovie);
+            Function.Call((Hash)0x04D950EEFA4EED8C, BINKMovie);
             HackFinishedID = 0;
             // The script yields one tick before the stage resets, so the new state begins on a
             // later frame.
@@ -428,8 +428,8 @@ namespace CalveTix {
         public static void RunKeypadHack()
         {
             HackGUI = -1;
-            Function.Call((Hash)0x63606A61DE68898A, HackGUI);
-            Function.Call((Hash)0x04D950EEFA4EED8C, HackGUI);
+            Function.Call((Hash)0x63606A61DE68898A, BINKMovie);
+            Function.Call((Hash)0x04D950EEFA4EED8C, BINKMovie);
             HackFinishedID = 0;
             Wait(1);
             HackStage = 0;

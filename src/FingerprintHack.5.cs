@@ -255,12 +255,12 @@ namespace CalveTix
         }
 
         /// <summary>
-        /// Frees the HackGUI screen on shutdown so it is not left loaded after the script stops.
+        /// Stops and releases the playing BINKMovie on shutdown, so it is not left after the script.
         /// </summary>
         public void onShutdown(object sender, EventArgs e)
         {
-            Function.Call((Hash)0x63606A61DE68898A, HackGUI);
-            Function.Call((Hash)0x04D950EEFA4EED8C, HackGUI);
+            Function.Call((Hash)0x63606A61DE68898A, BINKMovie);
+            Function.Call((Hash)0x04D950EEFA4EED8C, BINKMovie);
         }
 
     }

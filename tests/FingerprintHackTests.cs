@@ -31,5 +31,35 @@ namespace CalveTix.Tests
             Assert.True(Game.Player.CanControlCharacter);
             Assert.True(TestGame.Printed("[notification] Hot Wire Minigame off"));
         });
+
+        [Fact]
+        public void FingerprintAndKeypadToggleEachOtherOffAndStopThePlayingMovie() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(FingerprintHack));
+            FingerprintHack.RunVoltageHack();
+            game.Tick();
+            FingerprintHack.RunFingerPrintHack();
+            Assert.True(FingerprintHack.FingerprintHackOn);
+            Assert.True(TestGame.Printed("[bink] voltage_intro stopped"));
+            Assert.Equal("released", GameState.BinkMovies["voltage_intro"]);
+            FingerprintHack.RunKeypadHack();
+            Assert.True(FingerprintHack.KeypadHackOn);
+            Assert.False(FingerprintHack.FingerprintHackOn);
+            FingerprintHack.RunFingerPrintHack();
+            Assert.True(FingerprintHack.FingerprintHackOn);
+            Assert.False(FingerprintHack.KeypadHackOn);
+        });
+
+        [Fact]
+        public void AbortedStopsAndReleasesThePlayingMovie() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(FingerprintHack));
+            FingerprintHack.RunCopyPrintHack();
+            game.Tick();
+            Assert.Equal("playing", GameState.BinkMovies["fingerprint_intro"]);
+            GameState.Abort(game.Scripts);
+            Assert.True(TestGame.Printed("[bink] fingerprint_intro stopped"));
+            Assert.Equal("released", GameState.BinkMovies["fingerprint_intro"]);
+        });
     }
 }
