@@ -216,13 +216,51 @@ namespace CalveTix
             }
         }
 
+        public FingerprintHack()
+        {
+            Tick += OnTick;
+            Aborted += onShutdown;
+            for (int print = 1; print <= 8; print++)
+                for (int slice = 1; slice <= 8; slice++)
+                    Prints.Add("fingerprint_hacking_minigame_fingerprints_0" + print + "_slice_0" + slice);
+        }
+
         /// <summary>
-        /// Frees the HackGUI screen on shutdown so it is not left loaded after the script stops.
+        /// A raised Run* flag is cleared and its Call* starts that game; while a game runs,
+        /// ExitKey stops it through the same Call*.
+        /// </summary>
+        public void OnTick(object sender, EventArgs e)
+        {
+            ToggleHack(ref VoltageHack, PlayingVoltageMG, CallVoltageHack);
+            ToggleHack(ref CopyPrintHack, CopyPrintHackOn, CallCopyPrintHack);
+            ToggleHack(ref PadLockHack, RunningPadLockMinigame, CallPadLockHack);
+            ToggleHack(ref HotwireHack, HotWireMinigameOn, CallHotwireHack);
+            ToggleHack(ref BruteforceHack, BruteForceHackOn, CallBruteforceHack);
+            ToggleHack(ref FIBHack, FIBHackOn, CallFIBHack);
+            ToggleHack(ref DataHack, DataCrackOn, CallDataCrackHack);
+            ToggleHack(ref CircuitHack, CircuitHackOn, CallCircuitHack);
+            if (PlayingVoltageMG)
+                ShowInstructionalButtonsVT();
+            if (CopyPrintHackOn)
+                ShowInstructionalButtonsCFPH();
+        }
+
+        private void ToggleHack(ref int flag, bool running, Action call)
+        {
+            if (flag == 1 || (running && Game.IsControlJustPressed((GTA.Control)ExitKey)))
+            {
+                flag = 0;
+                call();
+            }
+        }
+
+        /// <summary>
+        /// Stops and releases the playing BINKMovie on shutdown, so it is not left after the script.
         /// </summary>
         public void onShutdown(object sender, EventArgs e)
         {
-            Function.Call((Hash)0x63606A61DE68898A, HackGUI);
-            Function.Call((Hash)0x04D950EEFA4EED8C, HackGUI);
+            Function.Call((Hash)0x63606A61DE68898A, BINKMovie);
+            Function.Call((Hash)0x04D950EEFA4EED8C, BINKMovie);
         }
 
     }

@@ -121,7 +121,7 @@ namespace GTA
         public int Index { get; }
     }
 
-    public sealed class Ped : Entity
+    public sealed partial class Ped : Entity
     {
         internal Ped(Model model) : base(model, default)
         {

@@ -1,4 +1,4 @@
-// Stand-in for the script host's World, cameras and vehicles (ScriptHookVDotNet v3): props and
+// Stand-in for the script host's World and cameras (ScriptHookVDotNet v3): props and
 // cameras that scripts create are kept in memory with what scripts set on them.
 using GTA.Math;
 
@@ -53,13 +53,6 @@ namespace GTA
     public static class GameplayCamera
     {
         public static float FieldOfView { get; set; } = 50f;
-    }
-
-    public sealed class Vehicle : Entity
-    {
-        internal Vehicle(Model model, Vector3 position) : base(model, position)
-        {
-        }
     }
 
     public static class Audio
