@@ -85,6 +85,13 @@ namespace CalveTix.Tests
             Assert.Empty(GameState.Errors);
         }
 
+        /// <summary>Presses a control for the next frame, then runs the frames.</summary>
+        public void Press(Control control, int frames = 1)
+        {
+            GameState.Press(control);
+            Tick(frames);
+        }
+
         public T Script<T>() => Scripts.OfType<T>().Single();
 
         public static bool Printed(string line) => GameState.Output.Contains(line);
