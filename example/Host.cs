@@ -96,7 +96,7 @@ static class Host
             $"[show] money {Game.Player.Money}, health {player.Health}, armour {player.Armor}, underwater time {player.MaxTimeUnderwater}, can control {Game.Player.CanControlCharacter}, visible {player.IsVisible}, frozen {player.IsPositionFrozen}"));
         foreach (Weapon weapon in player.Weapons.Owned)
         {
-            Console.WriteLine($"[show] weapon {weapon.Hash}: ammo {weapon.Ammo}, tint {(int)weapon.Tint}"
+            Console.WriteLine($"[show] weapon {weapon.LocalizedName}: ammo {weapon.Ammo}, tint {(int)weapon.Tint}"
                 + $", livery {string.Join(" ", weapon.Liveries.Select(l => GameState.ComponentName(l.Key) + "=" + l.Value))}"
                 + $", components {string.Join(" ", weapon.Components.ActiveHashes.Select(GameState.ComponentName))}");
         }

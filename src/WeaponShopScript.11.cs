@@ -59,12 +59,12 @@ namespace CalveTix
                     // "73,000.00" under an English culture.
                     Enable.Title = "Enable Component : $" + CPrice.ToString("N");
                 }
-                if (componentName.Contains("ArmourPiercing"))
+                if (componentName.Contains("ArmorPiercing"))
                 {
                     CPrice = 63000f;
                     Enable.Title = "Enable Component : $" + CPrice.ToString("N");
                 }
-                if (componentName.Contains("Incediary"))
+                if (componentName.Contains("Incendiary"))
                 {
                     CPrice = 49000f;
                     Enable.Title = "Enable Component : $" + CPrice.ToString("N");

@@ -494,6 +494,9 @@ namespace CalveTix
 			// Subscribed after the Buy item exists, so OnItemChanged2 can rely on getWeapon
 			// already being set.
 			handler.WeaponList.ItemChanged += handler.OnItemChanged2;
+			// The weapon shown first is bought and tinted like any the list moves to.
+			currenthash = allweaponhashes[handler.WeaponList.SelectedIndex];
+			CheckNormalWeapon(weaponPrice);
 			NativeItem submenu2_1item1 = new NativeItem("Up-N-Atomizer : $399,000");
 			submenu2_1.Add(submenu2_1item1);
 			// Selected fires when the item is highlighted, not when it is activated. It sets up
@@ -1689,8 +1692,8 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			// TacSMGTint is read by ApplyTacSmgTint. The Battle Rifle below uses its own local
-			// list with ApplyTacSmgTintSecond.
+			// TacSMGTint is read by ApplyTacSmgTint. The Battle Rifle below uses its own list,
+			// BattleRifleWT, with ApplyTacSmgTintSecond.
 			handler.TacSMGTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
 			SAMW_Tactical_SMG.Add(handler.TacSMGTint);
 			NativeItem SAMW_Tactical_SMGenable_Tint_Buy = new NativeItem("Buy Tint: $10,000");
@@ -1813,10 +1816,8 @@ namespace CalveTix
 			};
 			
 			
-			// BattleRifleWT is local, so no field points at this list. Any handler reading its
-			// selection must get to it through the menu.
-			NativeListItem<object> BattleRifleWT = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			TCSUW_Battle_Rifle.Add(BattleRifleWT);
+			handler.BattleRifleWT = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			TCSUW_Battle_Rifle.Add(handler.BattleRifleWT);
 			NativeItem TCSUW_Battle_RifleWeapon_Tint_Buy = new NativeItem("Buy Tint: $10,000");
 			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleWeapon_Tint_Buy);
 			TCSUW_Battle_RifleWeapon_Tint_Buy.Activated += handler.ApplyTacSmgTintSecond;

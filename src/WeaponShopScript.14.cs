@@ -144,6 +144,7 @@ namespace CalveTix
             public NativeListItem<object> ServiceCarbineT;
             public NativeMenu LscSmgVariantMenu;
             public NativeListItem<object> TacSMGTint;
+            public NativeListItem<object> BattleRifleWT;
             public NativeMenu TacticalSuppressedWeaponsMenu;
 
             public ComponentMenuHandler() { }

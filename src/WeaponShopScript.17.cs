@@ -97,12 +97,12 @@ namespace CalveTix
                         Owner.CPrice = 73000f;
                         Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                     }
-                    if (componentName.Contains("ArmourPiercing"))
+                    if (componentName.Contains("ArmorPiercing"))
                     {
                         Owner.CPrice = 63000f;
                         Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                     }
-                    if (componentName.Contains("Incediary"))
+                    if (componentName.Contains("Incendiary"))
                     {
                         Owner.CPrice = 49000f;
                         Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
@@ -222,12 +222,12 @@ namespace CalveTix
                     Owner.CPrice = 73000f;
                     Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                 }
-                if (componentName.Contains("ArmourPiercing"))
+                if (componentName.Contains("ArmorPiercing"))
                 {
                     Owner.CPrice = 63000f;
                     Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                 }
-                if (componentName.Contains("Incediary"))
+                if (componentName.Contains("Incendiary"))
                 {
                     Owner.CPrice = 49000f;
                     Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");

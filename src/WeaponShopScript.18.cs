@@ -45,12 +45,12 @@ namespace CalveTix
                     Owner.CPrice = 73000f;
                     Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                 }
-                if (componentName.Contains("ArmourPiercing"))
+                if (componentName.Contains("ArmorPiercing"))
                 {
                     Owner.CPrice = 63000f;
                     Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                 }
-                if (componentName.Contains("Incediary"))
+                if (componentName.Contains("Incendiary"))
                 {
                     Owner.CPrice = 49000f;
                     Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
@@ -142,9 +142,9 @@ namespace CalveTix
                         // Weapons.Current, which is whichever gun is in hand.
                         Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                         GTA.WeaponComponentCollection components = Game.Player.Character.Weapons.Current.Components;
-                        // Here the selected list entry is cast to a WeaponComponentHash, so the
-                        // entry itself identifies the component.
-                        components[(WeaponComponentHash)Owner.Components[Owner.ColourSelectList.SelectedIndex]].Active = true;
+                        // Here the selected list entry's value (an enum's GetHashCode) is cast to a
+                        // WeaponComponentHash, so the entry itself identifies the component.
+                        components[(WeaponComponentHash)Owner.Components[Owner.ColourSelectList.SelectedIndex].GetHashCode()].Active = true;
                         // This is recorded after Select so it holds the hash of the gun now in
                         // hand.
                         WeaponShopScript.CurrentEquippedGun = (uint)Game.Player.Character.Weapons.Current.Hash;

@@ -442,10 +442,8 @@ namespace CalveTix
                 {
                     Notification.Show("Error");
                 }
-                // The current weapon is recorded here, but the data reloaded is for 3347935668,
-                // not for the current weapon.
                 CurrentEquippedGun = (uint)Game.Player.Character.Weapons.Current.Hash;
-                ReloadGunData((WeaponHash)3347935668);
+                ReloadGunData((WeaponHash)94989220);
             }
 
             /// <summary>
@@ -751,21 +749,20 @@ namespace CalveTix
                 }
             }
             /// <summary>
-            /// Uses the same list, weapon and price as ApplyTacSmgTint, so either handler charges
-            /// 10000 and sets the same tint.
+            /// Applies the tint chosen in BattleRifleWT to the Battle Rifle, 1924557585, for 10000.
             /// </summary>
             internal void ApplyTacSmgTintSecond(object sender, System.EventArgs item)
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1924557585))
                     {
-                        Game.Player.Character.Weapons.Select((WeaponHash)350597077, true);
-                        int value = TacSMGTint.SelectedIndex;
+                        Game.Player.Character.Weapons.Select((WeaponHash)1924557585, true);
+                        int value = BattleRifleWT.SelectedIndex;
                         Function.Call(Hash.SET_PED_WEAPON_TINT_INDEX, Game.Player.Character, Game.Player.Character.Weapons.Current.GetHashCode(), value);
                         Game.Player.Character.Weapons.Current.Tint = (WeaponTint)value;
                         Game.Player.Money = Game.Player.Money - (10000);
-                        ReloadGunData((WeaponHash)350597077);
+                        ReloadGunData((WeaponHash)1924557585);
                     }
                 }
                 catch (System.Exception)
@@ -773,7 +770,7 @@ namespace CalveTix
                     Notification.Show("Error");
                 }
                 CurrentEquippedGun = (uint)Game.Player.Character.Weapons.Current.Hash;
-                ReloadGunData((WeaponHash)350597077);
+                ReloadGunData((WeaponHash)1924557585);
             }
         }
     }

@@ -75,6 +75,18 @@ namespace CalveTix.Tests
             return new TestGame(folder, scripts.Select(t => (Script)Activator.CreateInstance(t)).ToList());
         }
 
+        /// <summary>WeaponShopScript with the player at the locker of interior 242177, the shop opened and its preview built.</summary>
+        public static TestGame AtTheOpenGunLocker(int money)
+        {
+            TestGame game = Start(false, typeof(WeaponShopScript));
+            Game.Player.Money = money;
+            GameState.Interior = 242177;
+            Game.Player.Character.Position = new GTA.Math.Vector3(-1555.087f, -572.3f, 108.5f);
+            game.Tick();
+            game.Press(Control.Context, 130);
+            return game;
+        }
+
         public static void AddDirtyMoney() =>
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DirtyMoney", "Dirty Money.dll"), Path.Combine("scripts", "Dirty Money.dll"), true);
 

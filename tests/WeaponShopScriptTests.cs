@@ -10,18 +10,6 @@ namespace CalveTix.Tests
     {
         const string Broke = "[notification] You cannot afford this";
 
-        /// <summary>The player at the locker of interior 242177, with the shop opened and its preview built.</summary>
-        static TestGame AtTheOpenLocker(int money)
-        {
-            TestGame game = TestGame.Start(false, typeof(WeaponShopScript));
-            Game.Player.Money = money;
-            GameState.Interior = 242177;
-            Game.Player.Character.Position = new Vector3(-1555.087f, -572.3f, 108.5f);
-            game.Tick();
-            game.Press(Control.Context, 130);
-            return game;
-        }
-
         [Fact]
         public void LoadingShowsTheBannerAndReadsTheReloadKeyFromTheGameFolder() => Fresh.Run(() =>
         {
@@ -89,7 +77,7 @@ namespace CalveTix.Tests
             rifle.Components[WeaponComponentHash.AssaultrifleMk2CamoVarmint].Active = true;
             rifle.Tint = (WeaponTint)3;
             Function.Call(Hash.SET_PED_WEAPON_COMPONENT_TINT_INDEX, player, WeaponHash.AssaultrifleMk2, WeaponComponentHash.AssaultrifleMk2CamoVarmint.GetHashCode(), 5);
-            TestGame game = AtTheOpenLocker(0);
+            TestGame game = TestGame.AtTheOpenGunLocker(0);
 
             Prop gun = WeaponShopScript.Gun;
             uint camo = unchecked((uint)WeaponComponentHash.AssaultrifleMk2CamoVarmint);
@@ -123,7 +111,7 @@ namespace CalveTix.Tests
         [Fact]
         public void GearIsBoughtWhileThePlayerCanAffordIt() => Fresh.Run(() =>
         {
-            TestGame game = AtTheOpenLocker(28500);
+            TestGame game = TestGame.AtTheOpenGunLocker(28500);
             Ped player = Game.Player.Character;
             game.Press(Control.FrontendAccept);
             game.Press(Control.FrontendAccept, 2);
@@ -152,7 +140,7 @@ namespace CalveTix.Tests
         [Fact]
         public void ThrowablesAreGivenOneAtATime() => Fresh.Run(() =>
         {
-            TestGame game = AtTheOpenLocker(200);
+            TestGame game = TestGame.AtTheOpenGunLocker(200);
             game.Press(Control.FrontendDown);
             game.Press(Control.FrontendAccept);
             game.Press(Control.FrontendAccept);
@@ -169,7 +157,7 @@ namespace CalveTix.Tests
         [Fact]
         public void AWeaponPurchaseShowsTheShardUntilItClears() => Fresh.Run(() =>
         {
-            TestGame game = AtTheOpenLocker(100000);
+            TestGame game = TestGame.AtTheOpenGunLocker(100000);
             game.Press(Control.FrontendDown);
             game.Press(Control.FrontendDown);
             game.Press(Control.FrontendAccept);
@@ -185,7 +173,7 @@ namespace CalveTix.Tests
         public void UnloadingDeletesWhatTheScriptCreatedAndGivesThePlayerBack() => Fresh.Run(() =>
         {
             WeaponShopScript.RebreatherEquipped = true;
-            TestGame game = AtTheOpenLocker(0);
+            TestGame game = TestGame.AtTheOpenGunLocker(0);
             Prop[] created = { WeaponShopScript.Rebreather, WeaponShopScript.Gun, WeaponShopScript.GunObject, game.Script<WeaponShopScript>().CameraHolder };
             GameState.Abort(game.Scripts);
             Assert.All(created, prop => Assert.False(prop.Exists()));

@@ -146,7 +146,7 @@ namespace GTA
 
     static partial class WeaponData
     {
-        static Dictionary<uint, uint[]> componentsOf;
+        static readonly Dictionary<uint, uint[]> componentsOf = new Dictionary<uint, uint[]>();
 
         internal static string WeaponName(uint hash)
         {
@@ -158,20 +158,31 @@ namespace GTA
 
         internal static string Words(string name) => Regex.Replace(name, "(?<=[a-z0-9])(?=[A-Z])", " ");
 
-        /// <summary>A component belongs to the weapon whose name is the longest start of its own name.</summary>
+        /// <summary>The weapon a component is named for: the one whose name is the longest start of the component's name.</summary>
+        static uint? Owner(string component) => Weapons
+            .Where(w => component.StartsWith(w.Key, StringComparison.OrdinalIgnoreCase))
+            .OrderByDescending(w => w.Key.Length)
+            .Select(w => (uint?)w.Value)
+            .FirstOrDefault();
+
+        /// <summary>The components the game data knows that fit the weapon, in order of their hashes.</summary>
         internal static uint[] ComponentsOf(uint weapon)
         {
-            if (componentsOf == null)
-            {
-                componentsOf = Components
-                    .Select(c => (c.Value, Weapon: Weapons.Where(w => c.Key.StartsWith(w.Key, StringComparison.OrdinalIgnoreCase)).OrderByDescending(w => w.Key.Length).Select(w => (uint?)w.Value).FirstOrDefault()))
-                    .Where(c => c.Weapon != null)
-                    .GroupBy(c => c.Weapon.Value, c => c.Value)
-                    .ToDictionary(g => g.Key, g => g.Distinct().OrderBy(h => h).ToArray());
-            }
-            return componentsOf.TryGetValue(weapon, out uint[] components) ? components : new uint[0];
+            if (!componentsOf.TryGetValue(weapon, out uint[] components))
+                componentsOf[weapon] = components = Components.Values.Where(c => Takes(weapon, c)).OrderBy(h => h).ToArray();
+            return components;
         }
 
-        internal static bool Takes(uint weapon, uint component) => ComponentsOf(weapon).Contains(component);
+        /// <summary>
+        /// A component fits the weapon it is named for, and a shared attachment (At…) fits any; so
+        /// does a component the game data lacks, as nothing tells which weapon it is for.
+        /// </summary>
+        internal static bool Takes(uint weapon, uint component)
+        {
+            if (component == uint.MaxValue)
+                return false;
+            string name = Components.FirstOrDefault(c => c.Value == component).Key;
+            return name == null || Regex.IsMatch(name, "^At[A-Z]") || Owner(name) == weapon;
+        }
     }
 }
