@@ -4,7 +4,6 @@ namespace GTA
     public enum InputMethod
     {
         MouseAndKeyboard,
-        GamePad,
     }
 
     public static class Game

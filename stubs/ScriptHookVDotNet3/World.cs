@@ -34,15 +34,9 @@ namespace GTA
 
         public float FarClip { get; set; }
 
-        /// <summary>The entity the camera points at, and the offset from it.</summary>
-        public Entity PointAtEntity { get; private set; }
-
-        public Vector3 PointAtOffset { get; private set; }
-
+        /// <summary>Points the camera at an entity; a camera move shows nothing.</summary>
         public void PointAt(Entity target, Vector3 offset = default)
         {
-            PointAtEntity = target;
-            PointAtOffset = offset;
         }
 
         public bool Exists() => !deleted;

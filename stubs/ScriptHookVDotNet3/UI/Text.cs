@@ -4,14 +4,11 @@ namespace GTA.UI
 {
     public enum Font
     {
-        ChaletLondon = 0,
         Monospace = 2,
     }
 
     public enum Alignment
     {
         Center = 0,
-        Left = 1,
-        Right = 2,
     }
 }
