@@ -428,7 +428,7 @@ namespace CalveTix
         public int HeistPassedScaleformSegment2;
         public int HeistPassedScaleformSegment3;
 
-        public static string Player_Name;
+        public static string Player_Name = Game.Player.Name;
         public static int HeistPassedScreen;
         public int DisplayTimer;
         public static bool ShowHeistFailed;

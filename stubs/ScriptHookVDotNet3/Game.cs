@@ -34,6 +34,9 @@ namespace GTA
 
         public int Money { get; set; }
 
+        /// <summary>The name the game gives the player (GET_PLAYER_NAME).</summary>
+        public string Name { get; } = "Player";
+
         public Ped Character { get; }
 
         public bool CanControlCharacter { get; set; } = true;

@@ -1,0 +1,59 @@
+using GTA;
+using Xunit;
+
+namespace CalveTix.Tests
+{
+    public class HudTests
+    {
+        const string Wall = "[scaleform MP_CELEBRATION] ";
+
+        /// <summary>The wall stays up, control locked, until about ms after it shows; then all is given back.</summary>
+        static void EndsAfter(TestGame game, int ms)
+        {
+            game.Tick((ms - 1000) / GameState.FrameMs);
+            Assert.False(Game.Player.CanControlCharacter);
+            game.Tick(2000 / GameState.FrameMs);
+            Assert.True(Game.Player.CanControlCharacter);
+            Assert.True(GameState.HudShown && GameState.RadarShown);
+            Assert.Empty(GameState.PostEffects);
+        }
+
+        [Fact]
+        public void HeistPassedShowsTheWallWithNameMedalAndTakeThenGivesControlBack() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(WeaponShopScript));
+            WeaponShopScript.HeistName = "Test";
+            WeaponShopScript.HeistMedal = "gold";
+            WeaponShopScript.HeistTake = 5000;
+            WeaponShopScript.ShowHeistPassed = true;
+            game.Tick(3);
+            Assert.True(TestGame.Printed(Wall + "ADD_MISSION_RESULT_TO_WALL(CELEB_HEIST, Test, PASSED, , true, true, true)"));
+            Assert.True(TestGame.Printed(Wall + "ADD_STAT_TO_TABLE(CELEB_HEIST, CELEB_PSCORE, Player, GOLD, Player, true, true, false, HUD_COLOUR_GOLD)"));
+            Assert.True(TestGame.Printed(Wall + "ADD_INCREMENTAL_CASH_WON_STEP(CELEB_HEIST, SUMMARY, 0, 5000, TOTAL CASH EARNED, , , , 3, 3)"));
+            Assert.True(TestGame.Printed(Wall + "SHOW_STAT_WALL(CELEB_HEIST)"));
+            Assert.False(Game.Player.CanControlCharacter);
+            Assert.False(GameState.HudShown || GameState.RadarShown);
+            Assert.Contains("HeistCelebPass", GameState.PostEffects);
+
+            EndsAfter(game, 15000);
+            Assert.False(WeaponShopScript.ShowHeistPassed);
+        });
+
+        [Fact]
+        public void HeistFailedShowsTheReasonWithoutRowsAndEndsAfterFiveSeconds() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(WeaponShopScript));
+            WeaponShopScript.HeistName = "Test";
+            WeaponShopScript.HeistFailedReason = "Busted";
+            WeaponShopScript.ShowHeistFailed = true;
+            game.Tick(3);
+            Assert.True(TestGame.Printed(Wall + "ADD_MISSION_RESULT_TO_WALL(CELEB_FAILED, Test, FAILED, Busted, true, true, true)"));
+            Assert.True(TestGame.Printed(Wall + "SHOW_STAT_WALL(CELEB_FAILED)"));
+            Assert.DoesNotContain(GameState.Output, l => l.Contains("ADD_STAT_TO_TABLE") || l.Contains("CASH"));
+            Assert.False(Game.Player.CanControlCharacter);
+
+            EndsAfter(game, 5000);
+            Assert.False(WeaponShopScript.ShowHeistFailed);
+        });
+    }
+}
