@@ -157,7 +157,7 @@ public partial class WeaponShopScript : Script
         }
         if (BusinessType == 3)
         {
-            if (Location == 3)
+            if (Location == 1)
             {
                 ImageToUse = "MP_BWH_WEED_1D";
             }
@@ -262,7 +262,7 @@ public partial class WeaponShopScript : Script
         }
         if (BusinessType == 3)
         {
-            if (Location == 3)
+            if (Location == 1)
             {
                 DescToUse = "MP_BWH_WEED_1";
             }
@@ -504,14 +504,6 @@ public partial class WeaponShopScript : Script
                 }
                     
             }
-        }
-
-        // On the player's death the system is stopped and re-armed here, so the next call while
-        // alive reseeds LivesLeft from Lives.
-        if (!Game.Player.IsAlive)
-        {
-            LivesSystemRunning = false;
-            CanReduceLives = true;
         }
 
         return RemainingLives;

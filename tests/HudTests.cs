@@ -55,5 +55,58 @@ namespace CalveTix.Tests
             EndsAfter(game, 5000);
             Assert.False(WeaponShopScript.ShowHeistFailed);
         });
+    
+
+        [Fact]
+        public void TheTimerBarCountsDownAndIsTrueAtZeroUnlessThePlayerIsDead() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(WeaponShopScript));
+            int frames = 0;
+            while (!WeaponShopScript.ShowTimeLeft("Time", 2000, 1))
+            {
+                game.Tick();
+                frames++;
+            }
+            Assert.Equal(2000 / GameState.FrameMs, frames);
+            Assert.True(TestGame.Printed("[text] Time 0.02") && TestGame.Printed("[text] Time 0.01") && TestGame.Printed("[text] Time 0.00"));
+
+            WeaponShopScript.ShowTimeLeft("Time", 2000, 1);
+            game.Tick(2000 / GameState.FrameMs);
+            Game.Player.Character.Health = 0;
+            Assert.False(WeaponShopScript.ShowTimeLeft("Time", 2000, 1));
+        });
+
+        [Fact]
+        public void EachDeathCostsOneLifeAndTheLastOneIsTrue() => Fresh.Run(() =>
+        {
+            TestGame.Start(false, typeof(WeaponShopScript));
+            Ped player = Game.Player.Character;
+            Assert.False(WeaponShopScript.ShowLives(2, 1));
+            Assert.True(TestGame.Printed("[text] Lives 2"));
+            player.Health = 0;
+            Assert.False(WeaponShopScript.ShowLives(2, 1));
+            Assert.False(WeaponShopScript.ShowLives(2, 1));
+            Assert.Equal(1, WeaponShopScript.LivesLeft);
+            player.Health = 200;
+            Assert.False(WeaponShopScript.ShowLives(2, 1));
+            player.Health = 0;
+            Assert.True(WeaponShopScript.ShowLives(2, 1));
+        });
+
+        [Fact]
+        public void TheWeedFarmAtLocationOneHasItsImageAndDescription() => Fresh.Run(() =>
+        {
+            Assert.Equal("MP_BWH_WEED_1D", WeaponShopScript.ImageToUse(3, 1));
+            Assert.Equal("MP_BWH_WEED_1", WeaponShopScript.DescToUse(3, 1));
+        });
+
+        [Fact]
+        public void LongHelpTextIsShownWhole() => Fresh.Run(() =>
+        {
+            TestGame.Start(false, typeof(WeaponShopScript));
+            string text = new string('a', 99) + new string('b', 99) + "end";
+            WeaponShopScript.DisplayHelpTextThisFrame(text, 1);
+            Assert.True(TestGame.Printed("[help] " + text));
+        });
     }
 }
