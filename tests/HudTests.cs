@@ -1,3 +1,4 @@
+using System.Linq;
 using GTA;
 using Xunit;
 
@@ -98,6 +99,20 @@ namespace CalveTix.Tests
         {
             Assert.Equal("MP_BWH_WEED_1D", WeaponShopScript.ImageToUse(3, 1));
             Assert.Equal("MP_BWH_WEED_1", WeaponShopScript.DescToUse(3, 1));
+        });
+
+        [Fact]
+        public void TheCountdownShowsThreeTwoOneGoInHudGreenThenStops() => Fresh.Run(() =>
+        {
+            TestGame game = TestGame.Start(false, typeof(WeaponShopScript));
+            WeaponShopScript.ShowCountdown = true;
+            while (WeaponShopScript.ShowCountdown)
+            {
+                WeaponShopScript.scaleformCountdown(WeaponShopScript.ScaleformSound.Positive, "", WeaponShopScript.ScaleformColour.White);
+                game.Tick();
+            }
+            Assert.Equal(new[] { "3", "2", "1", "CNTDWN_GO" }.Select(n => "[scaleform COUNTDOWN] SET_MESSAGE(" + n + ", 114, 204, 114, true)"),
+                GameState.Output.Where(l => l.StartsWith("[scaleform")));
         });
 
         [Fact]
