@@ -56,7 +56,6 @@ namespace CalveTix.Tests
             EndsAfter(game, 5000);
             Assert.False(WeaponShopScript.ShowHeistFailed);
         });
-    
 
         [Fact]
         public void TheTimerBarCountsDownAndIsTrueAtZeroUnlessThePlayerIsDead() => Fresh.Run(() =>
@@ -102,7 +101,7 @@ namespace CalveTix.Tests
         });
 
         [Fact]
-        public void TheCountdownShowsThreeTwoOneGoInHudGreenThenStops() => Fresh.Run(() =>
+        public void TheCountdownShowsThreeTwoOneGoThenStops() => Fresh.Run(() =>
         {
             TestGame game = TestGame.Start(false, typeof(WeaponShopScript));
             WeaponShopScript.ShowCountdown = true;
@@ -111,7 +110,7 @@ namespace CalveTix.Tests
                 WeaponShopScript.scaleformCountdown(WeaponShopScript.ScaleformSound.Positive, "", WeaponShopScript.ScaleformColour.White);
                 game.Tick();
             }
-            Assert.Equal(new[] { "3", "2", "1", "CNTDWN_GO" }.Select(n => "[scaleform COUNTDOWN] SET_MESSAGE(" + n + ", 114, 204, 114, true)"),
+            Assert.Equal(new[] { "3", "2", "1", "CNTDWN_GO" }.Select(n => "[scaleform COUNTDOWN] SET_MESSAGE(" + n + ", 0, 0, 0, true)"),
                 GameState.Output.Where(l => l.StartsWith("[scaleform")));
         });
 

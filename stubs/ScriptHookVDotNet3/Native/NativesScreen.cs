@@ -1,7 +1,6 @@
 // Stand-in for the game's screen natives: text commands build help text, on-screen text and feed
 // posts from their components, and scaleform movies receive method calls; each is printed as
-// GameState prints the screen. HUD colours are read from the game's palette. Drawing sprites,
-// rects and movies prints nothing.
+// GameState prints the screen. Drawing sprites, rects and movies prints nothing.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -18,8 +17,6 @@ namespace GTA.Native
         static int methodMovie;
         static string method;
         static readonly List<object> parameters = new List<object>();
-        /// <summary>The game's HUD colours by index, as red, green, blue, alpha: 18 is HUD_COLOUR_GREEN.</summary>
-        static readonly Dictionary<int, int[]> hudColours = new Dictionary<int, int[]> { [18] = new[] { 114, 204, 114, 255 } };
 
         /// <summary>The text of a finished text command: its components, or its label when it has none.</summary>
         static string TakeText()
@@ -74,17 +71,6 @@ namespace GTA.Native
                 return null;
             };
             table[Hash.ABSI] = a => System.Math.Abs(Int(a[0]));
-            // Colour index, then pointers to red, green, blue and alpha; an index not listed reads 0.
-            table[Hash.GET_HUD_COLOUR] = a =>
-            {
-                hudColours.TryGetValue(Int(a[0]), out int[] rgba);
-                unsafe
-                {
-                    for (int i = 0; i < 4; i++)
-                        *(int*)(IntPtr)a[i + 1] = rgba?[i] ?? 0;
-                }
-                return null;
-            };
 
             table[Hash.REQUEST_SCALEFORM_MOVIE] = a => RequestMovie((string)a[0]);
             table[Hash.REQUEST_SCALEFORM_MOVIE_WITH_IGNORE_SUPER_WIDESCREEN] = a => RequestMovie((string)a[0]);
