@@ -33,8 +33,6 @@ namespace GTA.Native
         public static T Call<T>(Hash hash, params InputArgument[] arguments)
         {
             object result = Natives.Invoke(hash, arguments);
-            if (typeof(Entity).IsAssignableFrom(typeof(T)))
-                return result is int handle && Entity.All.TryGetValue(handle, out Entity entity) ? (T)(object)entity : (T)result;
             if (result == null)
                 return typeof(T) == typeof(string) ? (T)(object)string.Empty : default;
             if (result is T value)
