@@ -235,9 +235,9 @@ namespace CalveTix
             if (UseDirtyMoney == true)
             {
                 // The prompt window is 2500 ms. The loop runs to 2525 so the timeout branch can
-                // set the default of 1, the player account.
+                // set the default of 1, the player account, which is also the choice on a gamepad.
                 int time = Game.GameTime + 2500;
-                int decision = 0;
+                int decision = 1;
                 TextNotification("CHAR_BANK_FLEECA", "Fleeca Bank", "Auto Withdrawal", "Choose an option, Press 1 for Player Account, Press 2 for Dirty Money");
                 if (Game.LastInputMethod == InputMethod.MouseAndKeyboard)
                 {
@@ -322,7 +322,7 @@ namespace CalveTix
             if (UseDirtyMoney == true)
             {
                 int time = Game.GameTime + 2500;
-                int decision = 0;
+                int decision = 1;
                 TextNotification("CHAR_BANK_FLEECA", "Fleeca Bank", "Auto Withdrawal", "Choose an option, Press 1 for Player Account, Press 2 for Dirty Money");
                 if (Game.LastInputMethod == InputMethod.MouseAndKeyboard)
                 {
@@ -399,7 +399,7 @@ namespace CalveTix
             if (UseDirtyMoney == true)
             {
                 int time = Game.GameTime + 2500;
-                int decision = 0;
+                int decision = 1;
                 TextNotification("CHAR_BANK_FLEECA", "Fleeca Bank", "Auto Deposit", "Choose an option, Press 1 for Player Account, Press 2 for Dirty Money");
                 if (Game.LastInputMethod == InputMethod.MouseAndKeyboard)
                 {
@@ -443,7 +443,7 @@ namespace CalveTix
             if (UseDirtyMoney == true)
             {
                 int time = Game.GameTime + 2500;
-                int decision = 0;
+                int decision = 1;
                 TextNotification("CHAR_BANK_FLEECA", "Fleeca Bank", "Auto Deposit", "Choose an option, Press 1 for Player Account, Press 2 for Dirty Money");
                 if (Game.LastInputMethod == InputMethod.MouseAndKeyboard)
                 {

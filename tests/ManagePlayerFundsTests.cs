@@ -99,6 +99,14 @@ namespace CalveTix.Tests
             Assert.True(Game.GameTime - before >= 2500);
             Assert.Equal(100, Game.Player.Money);
             Assert.Equal(0, ManagePlayerFunds.DirtyMoneyWalletValue());
+
+            // A gamepad cannot press 1 or 2, so the cash takes part at once.
+            GameState.LastInputMethod = InputMethod.GamePad;
+            ManagePlayerFunds.AddFunds(50);
+            ManagePlayerFunds.AddFunds(20.5f);
+            ManagePlayerFunds.RemoveFunds(30);
+            ManagePlayerFunds.RemoveFunds(10.5f);
+            Assert.Equal(130, Game.Player.Money);
         });
     }
 }

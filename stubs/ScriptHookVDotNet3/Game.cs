@@ -4,6 +4,7 @@ namespace GTA
     public enum InputMethod
     {
         MouseAndKeyboard,
+        GamePad,
     }
 
     public static class Game
@@ -14,8 +15,8 @@ namespace GTA
 
         public static Player Player => GameState.Player;
 
-        /// <summary>This is the PC version, played with mouse and keyboard.</summary>
-        public static InputMethod LastInputMethod => InputMethod.MouseAndKeyboard;
+        /// <summary>This is the PC version, played with mouse and keyboard unless a gamepad was used last.</summary>
+        public static InputMethod LastInputMethod => GameState.LastInputMethod;
 
         public static bool IsControlPressed(Control control) => GameState.IsPressed(control);
 

@@ -19,6 +19,9 @@ namespace GTA
 
         public static Player Player { get; private set; }
 
+        /// <summary>The input device the player used last.</summary>
+        public static InputMethod LastInputMethod { get; set; }
+
         /// <summary>Whether the player is swimming (under water).</summary>
         public static bool Swimming { get; set; }
 
@@ -55,6 +58,7 @@ namespace GTA
             GameTime = 0;
             Interior = 0;
             Swimming = false;
+            LastInputMethod = InputMethod.MouseAndKeyboard;
             HudShown = RadarShown = true;
             PostEffects.Clear();
             Entity.All.Clear();
