@@ -491,9 +491,9 @@ namespace CalveTix {
 
         public void ShowInstructionalButtonsCFPH()
         {
-            // A new instructional_buttons scaleform is built and rendered on each call, so it has
-            // to be called every frame to stay visible.
-            Scaleform scaleform = new Scaleform("instructional_buttons");
+            // The instructional_buttons scaleform is loaded once, then filled and rendered on each
+            // call, so it has to be called every frame to stay visible.
+            Scaleform scaleform = InstructionalButtons ?? (InstructionalButtons = new Scaleform("instructional_buttons"));
             scaleform.CallFunction("CLEAR_ALL");
             scaleform.CallFunction("TOGGLE_MOUSE_BUTTONS", 0);
             scaleform.CallFunction("CREATE_CONTAINER");
@@ -511,7 +511,7 @@ namespace CalveTix {
 
         public void ShowInstructionalButtonsVT()
         {
-            Scaleform scaleform = new Scaleform("instructional_buttons");
+            Scaleform scaleform = InstructionalButtons ?? (InstructionalButtons = new Scaleform("instructional_buttons"));
             scaleform.CallFunction("CLEAR_ALL");
             scaleform.CallFunction("TOGGLE_MOUSE_BUTTONS", 0);
             scaleform.CallFunction("CREATE_CONTAINER");

@@ -234,6 +234,11 @@ namespace CalveTix
 				});
 			}
 			hackingScalwform = 0;
+			// The desktop textures and hacking animations that Loadehacker loaded are released too.
+			for (int i = 0; i < 6; i++)
+				Function.Call(Hash.SET_STREAMED_TEXTURE_DICT_AS_NO_LONGER_NEEDED, "HACKING_PC_desktop_" + i);
+			foreach (string dict in new[] { "anim@heists@keypad@", "missheist_jewel@hacking", "anim@heists@ornate_bank@hack" })
+				Function.Call(Hash.REMOVE_ANIM_DICT, dict);
 			Hacking_Index = -1;
 			Game.Player.CanControlCharacter = true;
 			// Control is restored before this one-second wait, then a zero-length wait task
@@ -244,14 +249,17 @@ namespace CalveTix
 
 		/// <summary>
 		/// Returns 1 once the laptop movie is loaded and the progress update was sent, otherwise 0.
-		/// It is meant to be called each frame until it succeeds.
+		/// It is meant to be called each frame until it succeeds; the movie is requested once.
 		/// </summary>
 		public int DrawFIBHack(string amt)
 		{
-			ScratchInt8077 = Function.Call<int>(Hash.REQUEST_SCALEFORM_MOVIE_WITH_IGNORE_SUPER_WIDESCREEN, new InputArgument[]
+			if (ScratchInt8077 == 0)
 			{
-				"MORGUE_LAPTOP"
-			});
+				ScratchInt8077 = Function.Call<int>(Hash.REQUEST_SCALEFORM_MOVIE_WITH_IGNORE_SUPER_WIDESCREEN, new InputArgument[]
+				{
+					"MORGUE_LAPTOP"
+				});
+			}
 			if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, new InputArgument[]
 			{
 				ScratchInt8077
@@ -649,70 +657,78 @@ namespace CalveTix
 			if (!RunningPadLockMinigame)
 			{
 				Game.Player.CanControlCharacter = false;
-				// Polls every 100 ms until the loading condition is met. The ambient and script
-				// audio bank requests are issued again on each pass of the check.
+				// Polls every 100 ms until the drill dictionary, the particle asset and every audio
+				// bank have loaded; a bank request answers whether that bank is loaded.
+				Function.Call(Hash.REQUEST_ANIM_DICT, new InputArgument[]
+				{
+					"anim@heists@fleeca_bank@drilling"
+				});
+				Function.Call(Hash.REQUEST_NAMED_PTFX_ASSET, new InputArgument[]
+				{
+					"fm_mission_controler"
+				});
 				while (!Function.Call<bool>(Hash.HAS_ANIM_DICT_LOADED, new InputArgument[]
 				{
 					"anim@heists@fleeca_bank@drilling"
-				}) && !Function.Call<bool>(Hash.HAS_NAMED_PTFX_ASSET_LOADED, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.HAS_NAMED_PTFX_ASSET_LOADED, new InputArgument[]
 				{
 					"fm_mission_controler"
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"HEIST_FLEECA_DRILL",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"HEIST_FLEECA_DRILL_2",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"DLC_MPHEIST\\HEIST_FLEECA_DRILL",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"DLC_MPHEIST\\HEIST_FLEECA_DRILL_2",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"SAFE_CRACK",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"DLC_Biker_Cracked_Sounds",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"HUD_MINI_GAME_SOUNDSET",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"MissionFailedSounds",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"dlc_heist_fleeca_bank_door_sounds",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"vault_door",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_SCRIPT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_SCRIPT_AUDIO_BANK, new InputArgument[]
 				{
 					"Alarms",
 					0,
 					-1
-				}) && !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
+				}) || !Function.Call<bool>(Hash.REQUEST_AMBIENT_AUDIO_BANK, new InputArgument[]
 				{
 					"DLC_HEIST_FLEECA_SOUNDSET",
 					0,
@@ -746,12 +762,12 @@ namespace CalveTix
 				Script.Wait(1);
 				Number3 = random.Next(1, 98);
 				GotNo3 = false;
-				// Ends only once all three numbers are distinct, or after 2000 tries. Number1 may
-				// be redrawn here too, so the combination can change after Number2 was checked
-				// against it.
+				// Ends only once all three numbers are distinct, or after 2000 tries. Number1 is
+				// redrawn while it equals Number3 or Number2, so the combination can change after
+				// Number2 was checked against it.
 				for (int j = 0; j < 2000; j++)
 				{
-					if (Number3 == Number1)
+					if (Number3 == Number1 || Number2 == Number1)
 					{
 						Script.Wait(1);
 						Number1 = random.Next(1, 98);

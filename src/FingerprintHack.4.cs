@@ -21,12 +21,12 @@ namespace CalveTix
             {
                 Notification.Show("~y~ You can cancel The hack at any time by pressing E");
                 HackingSuccess = false;
-                // The vehicle is frozen only when the player is in one; leaving the vehicle before
-                // the reset means it stays frozen, because the unfreeze below only touches the
-                // current vehicle.
-                if (Game.Player.Character.CurrentVehicle != null)
+                // The vehicle is frozen only when the player is in one, and kept so that the reset
+                // unfreezes it even after the player has left it.
+                FrozenVehicle = Game.Player.Character.CurrentVehicle;
+                if (FrozenVehicle != null)
                 {
-                    Game.Player.Character.CurrentVehicle.IsPositionFrozen = true;
+                    FrozenVehicle.IsPositionFrozen = true;
                 }
                 // Columns one to four start at 0.4 and five to eight at 0.74, matching the bar
                 // directions set below (first four down, last four up).
@@ -68,9 +68,9 @@ namespace CalveTix
             }
             else if (DataCrackOn)
             {
-                if (Game.Player.Character.CurrentVehicle != null)
+                if (FrozenVehicle != null)
                 {
-                    Game.Player.Character.CurrentVehicle.IsPositionFrozen = false;
+                    FrozenVehicle.IsPositionFrozen = false;
                 }
                 HackingSuccess = false;
                 Notification.Show("~y~ Lester ~w~ : The Hack has Reset");

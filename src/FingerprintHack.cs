@@ -238,6 +238,8 @@ namespace CalveTix
 
         public int ScratchInt8077;
         public Scaleform GUIscaleform;
+        Scaleform InstructionalButtons;
+        Vehicle FrozenVehicle;
         public bool firstbounce;
         /// <summary>
         /// Private, unlike the neighbouring GUI fields, so only this class can track the loading

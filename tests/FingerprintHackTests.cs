@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using GTA;
 using Xunit;
 
@@ -16,6 +17,16 @@ namespace CalveTix.Tests
             Assert.False(Game.Player.CanControlCharacter);
             Assert.Equal("playing", GameState.BinkMovies["voltage_intro"]);
             Assert.True(TestGame.Printed("[scaleform instructional_buttons] SET_DATA_SLOT(3, ~INPUT_51~, Quit)"));
+
+            // The buttons drawn each frame, for this game and the next, load their movie once.
+            FingerprintHack.RunCopyPrintHack();
+            game.Tick(3);
+            Assert.Single(GameState.Movies, "instructional_buttons");
+
+            FingerprintHack.RunPadLockHack();
+            game.Tick();
+            Assert.True(FingerprintHack.RunningPadLockMinigame);
+            Assert.Subset(GameState.Assets, new HashSet<string> { "anim@heists@fleeca_bank@drilling", "fm_mission_controler", "DLC_HEIST_FLEECA_SOUNDSET" });
         });
 
         [Fact]

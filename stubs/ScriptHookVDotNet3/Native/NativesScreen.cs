@@ -13,7 +13,7 @@ namespace GTA.Native
         static readonly List<string> components = new List<string>();
         static string label;
         static int nextMovie = 1;
-        static readonly Dictionary<int, string> movies = new Dictionary<int, string>();
+        internal static readonly Dictionary<int, string> movies = new Dictionary<int, string>();
         static int methodMovie;
         static string method;
         static readonly List<object> parameters = new List<object>();
@@ -107,10 +107,7 @@ namespace GTA.Native
 
         internal static int RequestMovie(string name)
         {
-            // A movie that is loaded keeps its handle until it is released.
-            foreach (KeyValuePair<int, string> movie in movies)
-                if (movie.Value == name)
-                    return movie.Key;
+            // Each request loads a movie of its own, which keeps its handle until it is released.
             movies[nextMovie] = name;
             return nextMovie++;
         }
