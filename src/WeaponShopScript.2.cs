@@ -5,6 +5,7 @@ using GTA.Native;
 using GTA.UI;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using LemonUI;
 
@@ -168,12 +169,13 @@ namespace CalveTix
             // id comes from the player's position, so it changes as soon as the player walks into
             // another interior.
             int interiorvar = Function.Call<int>(GTA.Native.Hash.GET_INTERIOR_AT_COORDS, Coords.X, Coords.Y, Coords.Z);
-            // Every entry is checked with no break, so if several entries share an interior id,
-            // the last one in the list decides the heading and marker. Some ids appear twice in
-            // the list (145409, 144897, 144129).
+            // Some ids appear twice in the list (145409, 144897, 144129), each time with a locker
+            // of its own, so the entry whose locker is nearest the player decides the heading and
+            // marker.
+            ApartmentGunlocker apartment = NearestApartmentGunlocker(interiorvar, Coords);
             foreach (var item in ApartmentGunlockers)
             {
-                if (item.Interior == interiorvar)
+                if (item == apartment)
                 {
                     GunOffset = new Vector3(.2f, 0f, .2f);
                     DisplayGun = true;
@@ -186,7 +188,7 @@ namespace CalveTix
             {
                 // An entry also counts if the player is within 5 units of its marker while outside
                 // that interior, e.g. standing just outside a door.
-                if (item.Interior == interiorvar || (GetDistance(Game.Player.Character.Position, item.GunLockerMarker) < 5))
+                if (item == apartment || (GetDistance(Game.Player.Character.Position, item.GunLockerMarker) < 5))
                 {
                     GunOffset = new Vector3(0f, -.2f, 0f);
                     DisplayGun = true;
@@ -354,9 +356,11 @@ namespace CalveTix
 
             // This pass sets offset (0.2, 0, 0.2), but the pass at 335 repeats the same match and
             // replaces it with (0, -0.2, 0). So for apartments only the later offset is ever seen.
+            // Of two entries for one interior, the one whose locker is nearest the player is taken.
+            ApartmentGunlocker apartment = NearestApartmentGunlocker(interiorvar, Coords);
             foreach (var item in ApartmentGunlockers)
             {
-                if (item.Interior == interiorvar)
+                if (item == apartment)
                 {
                     GunOffset = new Vector3(.2f, 0f, .2f);
                     DisplayGun = true;
@@ -381,7 +385,7 @@ namespace CalveTix
             // player is inside the interior itself.
             foreach (var item in ApartmentGunlockers)
             {
-                if (item.Interior == interiorvar)
+                if (item == apartment)
                 {
                     GunOffset = new Vector3(0f, -.2f, 0f);
                     DisplayGun = true;
@@ -399,6 +403,9 @@ namespace CalveTix
             }
         }
 
+
+        ApartmentGunlocker NearestApartmentGunlocker(int interior, Vector3 position) =>
+            ApartmentGunlockers.Where(item => item.Interior == interior).OrderBy(item => GetDistance(position, item.GunLockerMarker)).FirstOrDefault();
 
         //End Gun Variables//
 

@@ -78,6 +78,7 @@ public partial class WeaponShopScript : Script
         ScaledTex.Texture = Textname;
         ScaledTex.Position = Pos;
         ScaledTex.Size = Size;
+        ScaledTex.Heading = Rot;
         ScaledTex.Color = Colour;
         ScaledTex.Draw();
     }

@@ -60,8 +60,9 @@ namespace CalveTix
                 // component-model argument of CREATE_WEAPON_OBJECT, and 0 means no special part.
                 int num = 0;
                 // Each branch below only runs when the player owns that weapon. The component
-                // checks read Weapons.Current, not the weapon named by hash, so the result depends
-                // on which weapon the player has equipped at that moment.
+                // checks read Weapons.Current, so an owned weapon is selected first.
+                if (Game.Player.Character.Weapons.HasWeapon(hash))
+                    Game.Player.Character.Weapons.Select(hash, true);
                 if ((uint)hash == unHash)
                 {
                     if (Game.Player.Character.Weapons.HasWeapon(hash))

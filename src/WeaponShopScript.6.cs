@@ -266,7 +266,7 @@ namespace CalveTix
                 case 3:
                     // Both draw calls must run on every frame, because a scaleform movie is only
                     // visible on frames in which it is drawn.
-                    Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN_MASKED, HeistPassedScaleformSegment1, HeistPassedScaleformSegment3, 255, 255, 255, 255);
+                    Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN_MASKED, HeistPassedScaleformSegment1, HeistPassedScaleformSegment2, 255, 255, 255, 255);
                     Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN, HeistPassedScaleformSegment3, 255, 255, 255, 255);
                     // Teardown runs in the reverse order of setup: effects stop, the HUD and radar
                     // come back, audio is released, the movies are freed and control is given back
@@ -369,7 +369,7 @@ namespace CalveTix
                     HeistPassedScreen = 3;
                     break;
                 case 3:
-                    Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN_MASKED, HeistPassedScaleformSegment1, HeistPassedScaleformSegment3, 255, 255, 255, 255);
+                    Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN_MASKED, HeistPassedScaleformSegment1, HeistPassedScaleformSegment2, 255, 255, 255, 255);
                     Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN, HeistPassedScaleformSegment3, 255, 255, 255, 255);
                     if (Game.GameTime > DisplayTimer)
                     {

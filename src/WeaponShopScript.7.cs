@@ -302,7 +302,8 @@ namespace CalveTix
             }
 
             // On close, the staging props, the gun and the camera are removed and script cams
-            // blend back over 3000 ms. This only happens if Gun is set.
+            // blend back over 3000 ms. This only happens if Gun is set, once a close, as Gun and
+            // the camera are let go.
             if (!GunLockerOpenLastCheck)
             {
                 if (Gun != null)
@@ -318,6 +319,7 @@ namespace CalveTix
                     }
                     Game.Player.CanControlCharacter = true;
                     Gun.Delete();
+                    Gun = null;
 
                     if (WeaponCamera != null)
                     {
@@ -325,6 +327,7 @@ namespace CalveTix
                         Game.Player.Character.IsPositionFrozen = false;
                         WeaponCamera.IsActive = false;
                         WeaponCamera.Delete();
+                        WeaponCamera = null;
                         Function.Call(Hash.RENDER_SCRIPT_CAMS, 0, 1, 3000, 1, 0);
                     }
                 }
@@ -351,7 +354,7 @@ namespace CalveTix
                         // The props are recreated if the holder is missing while the camera
                         // exists. They are placed at the camera and just below the gun.
                         CameraProp = World.CreateProp(RequestModel("hei_Prop_heist_box"), WeaponCamera.Position, Gun.Rotation, false, false);
-                        CameraHolder = World.CreateProp(RequestModel("hei_Prop_heist_box"), Gun.GetPositionOffset(new Vector3(0, 0, -0.1f)), Gun.Rotation, false, false);
+                        CameraHolder = World.CreateProp(RequestModel("hei_Prop_heist_box"), Gun.GetOffsetPosition(new Vector3(0, 0, -0.1f)), Gun.Rotation, false, false);
                     }
 
                     // The stick value is scaled by Precision × 4 each frame. OffsetRotX is pitch,

@@ -209,10 +209,9 @@ public partial class WeaponShopScript : GTA.Script
 		{
 			SetLivery("WEAPON_COMBATMG_MK2", "COMPONENT_COMBATMG_MK2_CAMO_IND_01");
 		}
-		// Heavy sniper blocks do not follow the usual sequence. CAMO_02 is passed for two
-		// different hashes, here at the second entry and again at the fourth. The third entry
-		// passes CAMO_08, and no block passes CAMO_03. A maintainer extending or renumbering this
-		// group should compare each hash with its name and not rely on the usual pattern.
+		// Heavy sniper blocks do not follow the usual sequence: the third entry passes CAMO_08
+		// and the fourth CAMO_03. A maintainer extending or renumbering this group should compare
+		// each hash with its name and not rely on the usual pattern.
 		if (Weapon.Components[unchecked((WeaponComponentHash)(-130843390))].Active)
 		{
 			SetLivery("WEAPON_HEAVYSNIPER_MK2", "COMPONENT_HEAVYSNIPER_MK2_CAMO");
@@ -227,11 +226,9 @@ public partial class WeaponShopScript : GTA.Script
 		{
 			SetLivery("WEAPON_HEAVYSNIPER_MK2", "COMPONENT_HEAVYSNIPER_MK2_CAMO_08");
 		}
-		// This second block passing CAMO_02 means two different Active hashes lead to the same
-		// SetLivery call for this weapon.
 		if (Weapon.Components[unchecked((WeaponComponentHash)(-378461067))].Active)
 		{
-			SetLivery("WEAPON_HEAVYSNIPER_MK2", "COMPONENT_HEAVYSNIPER_MK2_CAMO_02");
+			SetLivery("WEAPON_HEAVYSNIPER_MK2", "COMPONENT_HEAVYSNIPER_MK2_CAMO_03");
 		}
 		if (Weapon.Components[(WeaponComponentHash)329939175].Active)
 		{

@@ -73,6 +73,13 @@ namespace CalveTix.Tests
             rifle.Components[WeaponComponentHash.AssaultrifleMk2CamoVarmint].Active = true;
             ChooseAndBuy(game, 2, 5);
             Assert.Equal(5, rifle.Liveries[unchecked((uint)WeaponComponentHash.AssaultrifleMk2CamoVarmint)]);
+
+            // The heavy sniper's third finish takes the livery itself.
+            Weapon sniper = Game.Player.Character.Weapons.Give(WeaponHash.HeavySniperMk2, 1, true, true);
+            uint camo03 = 3916506229;
+            sniper.Components[unchecked((WeaponComponentHash)camo03)].Active = true;
+            WeaponShopScript.SetWeaponLivery(sniper);
+            Assert.Equal(5, sniper.Liveries[camo03]);
         });
 
         [Fact]

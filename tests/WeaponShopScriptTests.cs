@@ -38,6 +38,13 @@ namespace CalveTix.Tests
             Assert.Equal(new Vector3(-270.2467f, -957.4766f, 77.23998f), WeaponShopScript.GunLockerMarker);
             Assert.Equal(166.3006f, WeaponShopScript.GunHeading);
             Assert.Equal(new Vector3(0f, -.2f, 0f), WeaponShopScript.GunOffset);
+
+            // An interior with two lockers: the one the player stands at.
+            GameState.Interior = 144129;
+            Game.Player.Character.Position = new Vector3(-771.6765f, 326.5812f, 223.2664f);
+            game.Tick();
+            Assert.Equal(Game.Player.Character.Position, WeaponShopScript.GunLockerMarker);
+            Assert.Equal(90.32563f, WeaponShopScript.GunHeading);
         });
 
         [Fact]
@@ -80,6 +87,7 @@ namespace CalveTix.Tests
             TestGame game = TestGame.AtTheOpenGunLocker(0);
 
             Prop gun = WeaponShopScript.Gun;
+            Camera camera = WeaponShopScript.WeaponCamera;
             uint camo = unchecked((uint)WeaponComponentHash.AssaultrifleMk2CamoVarmint);
             Assert.Equal((int)WeaponHash.AssaultrifleMk2, gun.Model.Hash);
             Assert.Contains(camo, gun.WeaponComponents);
@@ -100,12 +108,24 @@ namespace CalveTix.Tests
             Assert.Equal(0.7f, WeaponShopScript.WeaponCamera.Position.DistanceTo(game.Script<WeaponShopScript>().CameraHolder.Position), 3);
             GameState.Release(Control.LookLeftRight);
 
+            // A weapon not held is previewed with the part that gives it its model.
+            Weapon shotgun = player.Weapons.Give(WeaponHash.PumpShotgun, 1, false, true);
+            shotgun.Components[(WeaponComponentHash)330905451].Active = true;
+            player.Weapons.Select(WeaponHash.AssaultrifleMk2, true);
+            WeaponShopScript.ReloadGunData(WeaponHash.PumpShotgun);
+            gun = WeaponShopScript.Gun;
+            Assert.Equal(330905451, gun.ComponentModel);
+
             game.Press(Control.FrontendCancel, 130);
             Assert.False(gun.Exists());
-            Assert.False(WeaponShopScript.WeaponCamera.Exists());
+            Assert.False(camera.Exists());
             Assert.True(player.IsVisible);
             Assert.False(player.IsPositionFrozen);
             Assert.True(Game.Player.CanControlCharacter);
+            // Once closed, the shop leaves the player to other scripts.
+            Game.Player.CanControlCharacter = false;
+            game.Tick();
+            Assert.False(Game.Player.CanControlCharacter);
         });
 
         [Fact]

@@ -71,12 +71,9 @@ namespace GTA
         }
 
         /// <summary>The world position of an offset in this entity's own axes.</summary>
-        public Vector3 GetOffsetPosition(Vector3 offset) => Position + Rotate(offset, Rotation, false);
+        public Vector3 GetOffsetPosition(Vector3 offset) => Position + Rotate(offset, Rotation);
 
-        /// <summary>The offset in this entity's own axes of a world position.</summary>
-        public Vector3 GetPositionOffset(Vector3 worldCoords) => Rotate(worldCoords - Position, Rotation, true);
-
-        internal static Vector3 Rotate(Vector3 v, Vector3 degrees, bool inverse)
+        internal static Vector3 Rotate(Vector3 v, Vector3 degrees)
         {
             double x = degrees.X * System.Math.PI / 180, y = degrees.Y * System.Math.PI / 180, z = degrees.Z * System.Math.PI / 180;
             double cx = System.Math.Cos(x), sx = System.Math.Sin(x), cy = System.Math.Cos(y), sy = System.Math.Sin(y), cz = System.Math.Cos(z), sz = System.Math.Sin(z);
@@ -90,7 +87,7 @@ namespace GTA
             double[] r = new double[3], i = { v.X, v.Y, v.Z };
             for (int row = 0; row < 3; row++)
                 for (int col = 0; col < 3; col++)
-                    r[row] += (inverse ? m[col, row] : m[row, col]) * i[col];
+                    r[row] += m[row, col] * i[col];
             return new Vector3((float)r[0], (float)r[1], (float)r[2]);
         }
     }
@@ -101,7 +98,9 @@ namespace GTA
         {
         }
 
-        /// <summary>For a weapon object: its tint, the components fitted to it and their liveries.</summary>
+        /// <summary>For a weapon object: the model of the part it was made with (0 for none), its tint, the components fitted to it and their liveries.</summary>
+        public int ComponentModel { get; internal set; }
+
         public int WeaponTint { get; internal set; }
 
         public List<uint> WeaponComponents { get; } = new List<uint>();

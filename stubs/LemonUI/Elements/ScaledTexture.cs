@@ -19,6 +19,8 @@ namespace LemonUI.Elements
 
         public SizeF Size { get; set; }
 
+        public float Heading { get; set; }
+
         public Color Color { get; set; }
 
         public void Draw()

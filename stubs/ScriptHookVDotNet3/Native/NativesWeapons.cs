@@ -16,7 +16,9 @@ namespace GTA.Native
         {
             // Weapon, ammo, position, show world model, scale, component model, then flags.
             table[Hash.CREATE_WEAPON_OBJECT] = a =>
-                new Prop(new Model(Int(a[0])), new Math.Vector3(Float(a[2]), Float(a[3]), Float(a[4])));
+                new Prop(new Model(Int(a[0])), new Math.Vector3(Float(a[2]), Float(a[3]), Float(a[4]))) { ComponentModel = Int(a[7]) };
+            // A component's model is known here by the component's own hash.
+            table[Hash.GET_WEAPON_COMPONENT_TYPE_MODEL] = a => Int(a[0]);
             table[Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT] = a =>
             {
                 Entity<Prop>(a[0]).WeaponComponents.Add(ComponentOf(a[1]));
