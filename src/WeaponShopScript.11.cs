@@ -29,10 +29,13 @@ namespace CalveTix
                 // name containing a key below gets that key's price.
                 string componentName = Components[ColourSelectList.SelectedIndex].ToString();
                 // The checks are separate ifs, not else-ifs. Every matching block runs in turn, so
-                // when a name contains two keys, the one checked later sets the final price.
-                if(componentName.Contains("Barrel"))
+                // when a name contains two keys, the one checked later sets the final price. A name
+                // that matches no key costs the starting 34,000.
+                CPrice = 34000f;
+                Enable.Title = "Enable Component : $" + CPrice.ToString("N");
+                if(componentName.Contains("Muzzle"))
                 {
-                    CPrice = 48700f;
+                    CPrice = 45700f;
                     Enable.Title = "Enable Component : $" + CPrice.ToString("N");
                 }
                 if (componentName.Contains("Barrel"))
@@ -40,8 +43,6 @@ namespace CalveTix
                     CPrice = 48700f;
                     Enable.Title = "Enable Component : $" + CPrice.ToString("N");
                 }
-                // When no key matches, CPrice and the button title keep the values from the last
-                // priced selection.
                 if (componentName.Contains("Sights"))
                 {
                     CPrice = 24700f;

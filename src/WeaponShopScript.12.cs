@@ -231,16 +231,14 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 150)
 				{
-					// Give adds one throwable. The two native calls below then read a value for
-					// the same weapon and set the ped's ammo to that value plus one. The weapon
-					// hash comes from GET_HASH_KEY on the weapon name, so the name string must
-					// match the game's weapon name exactly.
+					// The ammo held is read before Give, and the ped's ammo is then set to that
+					// plus one, so each purchase adds one throwable. The weapon hash comes from
+					// GET_HASH_KEY on the weapon name, so the name string must match the game's
+					// weapon name exactly.
+					int ammo = Function.Call<int>(Hash.GET_AMMO_IN_PED_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_GRENADE"));
 					Game.Player.Character.Weapons.Give(WeaponHash.Grenade, 1, true, false);
 					Game.Player.Money -= 150;
-					// ammoType is the value returned by GET_PED_AMMO_TYPE_FROM_WEAPON. It is used
-					// only as the base for the SET_PED_AMMO call that follows.
-					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_GRENADE"));
-					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_GRENADE"), ammoType + 1, true);
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_GRENADE"), ammo + 1, true);
 				}
 				else
 				{
@@ -253,12 +251,12 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 400)
 				{
-					// Same shape as the grenade: give one, then set ammo from the value read for
-					// WEAPON_STICKYBOMB plus one.
+					// Same shape as the grenade: read the ammo for WEAPON_STICKYBOMB, give one,
+					// then set the ammo to that plus one.
+					int ammo = Function.Call<int>(Hash.GET_AMMO_IN_PED_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_STICKYBOMB"));
 					Game.Player.Character.Weapons.Give(WeaponHash.StickyBomb, 1, true, false);
 					Game.Player.Money -= 400;
-					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_STICKYBOMB"));
-					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_STICKYBOMB"), ammoType + 1, true);
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_STICKYBOMB"), ammo + 1, true);
 				}
 				else
 				{
@@ -273,10 +271,10 @@ namespace CalveTix
 				{
 					// Same give-then-set pattern keyed on WEAPON_PROXMINE. The item label and the
 					// name string must stay in step if either changes.
+					int ammo = Function.Call<int>(Hash.GET_AMMO_IN_PED_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PROXMINE"));
 					Game.Player.Character.Weapons.Give(WeaponHash.ProximityMine, 1, true, false);
 					Game.Player.Money -= 750;
-					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PROXMINE"));
-					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PROXMINE"), ammoType + 1, true);
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PROXMINE"), ammo + 1, true);
 				}
 				else
 				{
@@ -290,10 +288,10 @@ namespace CalveTix
 				if (Game.Player.Money >= 250)
 				{
 					// Same pattern keyed on WEAPON_PIPEBOMB.
+					int ammo = Function.Call<int>(Hash.GET_AMMO_IN_PED_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PIPEBOMB"));
 					Game.Player.Character.Weapons.Give(WeaponHash.PipeBomb, 1, true, false);
 					Game.Player.Money -= 250;
-					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PIPEBOMB"));
-					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PIPEBOMB"), ammoType + 1, true);
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PIPEBOMB"), ammo + 1, true);
 				}
 				else
 				{
@@ -309,10 +307,10 @@ namespace CalveTix
 					// The Tear Gas item gives WeaponHash.SmokeGrenade and keys the ammo calls on
 					// WEAPON_SMOKEGRENADE. The label and the weapon used are deliberately
 					// different names here.
+					int ammo = Function.Call<int>(Hash.GET_AMMO_IN_PED_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_SMOKEGRENADE"));
 					Game.Player.Character.Weapons.Give(WeaponHash.SmokeGrenade, 1, true, false);
 					Game.Player.Money -= 150;
-					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_SMOKEGRENADE"));
-					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_SMOKEGRENADE"), ammoType + 1, true);
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_SMOKEGRENADE"), ammo + 1, true);
 				}
 				else
 				{
@@ -326,10 +324,10 @@ namespace CalveTix
 				if (Game.Player.Money >= 1500)
 				{
 					// Same pattern keyed on WEAPON_MOLOTOV.
+					int ammo = Function.Call<int>(Hash.GET_AMMO_IN_PED_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_MOLOTOV"));
 					Game.Player.Character.Weapons.Give(WeaponHash.Molotov, 1, true, false);
 					Game.Player.Money -= 1500;
-					int ammoType = Function.Call<int>(Hash.GET_PED_AMMO_TYPE_FROM_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_MOLOTOV"));
-					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_MOLOTOV"), ammoType + 1, true);
+					Function.Call(Hash.SET_PED_AMMO, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_MOLOTOV"), ammo + 1, true);
 				}
 				else
 				{
@@ -793,13 +791,13 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			// The balance check and the deduction use 397000, while the label shows $397,500.
-			// Change both if the price changes.
+			// The balance check and the deduction use the label's 397,500. Change both if the
+			// price changes.
 			MilitaryRifleitem.Activated += delegate(object sender, EventArgs item)
 			{
-				if (Game.Player.Money >= 397000)
+				if (Game.Player.Money >= 397500)
 				{
-					Game.Player.Money = Game.Player.Money - 397000;
+					Game.Player.Money = Game.Player.Money - 397500;
 					Game.Player.Character.Weapons.Give((WeaponHash)2636060646u, 9999, true, true);
 					Notification.Show("Agent 14: Have fun with your new toy", false);
 					ShowScaleform = true;
@@ -830,13 +828,12 @@ namespace CalveTix
 				}
 			};
 			// In this handler and in the Military Rifle attachment handlers below, the price is
-			// taken on every activation that passes the balance check. That happens before the
-			// ownership test and whichever way the component is toggled.
+			// taken only when an owned weapon's component is switched on; switching it off is
+			// free, but still has to pass the balance check.
 			CombatShotgunununitem1.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 29000)
 				{
-					Game.Player.Money = Game.Player.Money - 29000;
 					// Select makes the shotgun current so that Weapons.Current below refers to it.
 					// When the weapon is not owned, the component step is skipped but the
 					// notification still shows.
@@ -852,6 +849,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 29000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active = true;
 							SetSaveWeaonToMk2AmmoGiverThisFrame(WeaponHash.CombatShotgun);
 						}
@@ -867,7 +865,6 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 35000)
 				{
-					Game.Player.Money = Game.Player.Money - 35000;
 					if (Game.Player.Character.Weapons.HasWeapon(WeaponHash.CombatShotgun))
 					{
 						Game.Player.Character.Weapons.Select(WeaponHash.CombatShotgun);
@@ -878,6 +875,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 35000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = true;
 							SetSaveWeaonToMk2AmmoGiverThisFrame(WeaponHash.CombatShotgun);
 						}
@@ -893,7 +891,6 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 9000)
 				{
-					Game.Player.Money = Game.Player.Money - 9000;
 					// ReloadGunData runs after the toggle, whatever its direction, so the preview
 					// reflects the new component state.
 					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
@@ -906,6 +903,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x2D46D83B].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 9000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x2D46D83B].Active = true;
 							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
 						}
@@ -922,7 +920,6 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 42000)
 				{
-					Game.Player.Money = Game.Player.Money - 42000;
 					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
 					{
 						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
@@ -935,6 +932,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x684ACE42].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 42000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x684ACE42].Active = true;
 						}
                         ReloadGunData((WeaponHash)2636060646u);
@@ -950,7 +948,6 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 13000)
 				{
-					Game.Player.Money = Game.Player.Money - 13000;
 					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
 					{
 						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
@@ -961,6 +958,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x6B82F395].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 13000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x6B82F395].Active = true;
 							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
 						}
@@ -977,7 +975,6 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 15000)
 				{
-					Game.Player.Money = Game.Player.Money - 15000;
 					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
 					{
 						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
@@ -987,6 +984,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xAA2C45B4))].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 15000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0xAA2C45B4))].Active = true;
 						}
                         ReloadGunData((WeaponHash)2636060646u);
@@ -1002,7 +1000,6 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 23000)
 				{
-					Game.Player.Money = Game.Player.Money - 23000;
 					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
 					{
 						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
@@ -1013,6 +1010,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 23000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)0x7BC4CDDC].Active = true;
 							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
 						}
@@ -1029,7 +1027,6 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 25000)
 				{
-					Game.Player.Money = Game.Player.Money - 25000;
 					if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646u))
 					{
 						Game.Player.Character.Weapons.Select((WeaponHash)2636060646u);
@@ -1040,6 +1037,7 @@ namespace CalveTix
 						}
 						else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active)
 						{
+							Game.Player.Money = Game.Player.Money - 25000;
 							Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)unchecked((int)(0x837445AA))].Active = true;
 							SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)2636060646u);
 						}
@@ -1071,7 +1069,7 @@ namespace CalveTix
 				{
 					Gun.Delete();
 				}
-				WeaponHash PackageHash = (WeaponHash)911657153u;
+				WeaponHash PackageHash = (WeaponHash)1171102963u;
 				if (!Game.Player.Character.Weapons.HasWeapon(PackageHash))
 				{
 					ReloadGunData(PackageHash);
@@ -1712,10 +1710,10 @@ namespace CalveTix
 			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR1);
 			TCSUW_Battle_RifleAR1.Activated += delegate(object sender, EventArgs item)
 			{
-				// The check and the deduction use 497000, while the label shows $497,500.
-				if (Game.Player.Money >= 497000)
+				// The check and the deduction use the label's 497,500.
+				if (Game.Player.Money >= 497500)
 				{
-					Game.Player.Money = Game.Player.Money - 497000;
+					Game.Player.Money = Game.Player.Money - 497500;
 					Game.Player.Character.Weapons.Give((WeaponHash)1924557585u, 9999, true, true);
 					Notification.Show("Agent 14: Have fun with your new toy", false);
 				   ReloadGunData((WeaponHash)1924557585u);
@@ -1829,11 +1827,11 @@ namespace CalveTix
 			TCSUW_Snowball_Launcher.Add(TCSUW_Snowball_LauncherAR1);
 			TCSUW_Snowball_LauncherAR1.Activated += delegate(object sender, EventArgs item)
 			{
-				// The Snowball Launcher handler checks and deducts 325000, while its label shows
-				// $497,500. The label and the amount are separate literals.
-				if (Game.Player.Money >= 325000)
+				// The Snowball Launcher handler checks and deducts the 497,500 its label shows. The
+				// label and the amount are separate literals.
+				if (Game.Player.Money >= 497500)
 				{
-					Game.Player.Money = Game.Player.Money - 325000;
+					Game.Player.Money = Game.Player.Money - 497500;
 					Game.Player.Character.Weapons.Give((WeaponHash)62870901u, 9999, true, true);
 					Notification.Show("Agent 14: Have fun with your new toy", false);
 				   ReloadGunData((WeaponHash)62870901u);

@@ -91,10 +91,14 @@ namespace CalveTix
                         Notification.Show("You Do not own this Weapon!", false);
                     }
                 };
-            // The tint charge is a flat 1000 with no balance check, applied to whichever weapon is
-            // current.
+            // The tint charge is a flat 1000, applied to whichever weapon is current.
             NWBuyTint.Activated += (sender, item) =>
             {
+                if (Game.Player.Money < 1000)
+                {
+                    Notification.Show("You cannot afford this", false);
+                    return;
+                }
                 var C = NWTint.SelectedIndex;
                 Game.Player.Character.Weapons.Current.Tint = (WeaponTint) C;
                 Game.Player.Money = Game.Player.Money - 1000;

@@ -62,7 +62,7 @@ namespace CalveTix
         /// A single purchasable attachment: the weapon it fits, its component hash, a display name
         /// and its price.
         /// </summary>
-        public class WeaponModification : Script
+        public class WeaponModification
         {
             public WeaponHash Weapon { get; set; }
             public string WeaponName { get; set; }
@@ -84,7 +84,7 @@ namespace CalveTix
         /// Holds the same data as WeaponModification together with the menu item that shows it, so
         /// a selected button can be traced back to its weapon, component and price.
         /// </summary>
-        public class WeaponComponentHashButton : Script
+        public class WeaponComponentHashButton
         {
             public WeaponHash Weapon { get; set; }
             public string WeaponName { get; set; }

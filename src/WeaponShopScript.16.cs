@@ -31,10 +31,10 @@ namespace CalveTix
                     {
                         GTA.Game.Player.Money -= (int)weaponCost;
                         GTA.Game.Player.Character.Weapons.Give((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], 9999, true, true);
-                        GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     }
+                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     // This reads the current weapon rather than the list entry, so after the
-                    // Select above it is normally the bought weapon.
+                    // Select above it is the chosen weapon, new or owned.
                     CurrentEquippedGun = (uint)GTA.Game.Player.Character.Weapons.Current.Hash;
                     ReloadGunData((WeaponHash)CurrentEquippedGun);
 
@@ -54,9 +54,13 @@ namespace CalveTix
 
             internal void ApplyWeaponTint(object sender, EventArgs item)
             {
-                // Tinting requires ownership, and the weapon is equipped first so that
+                // Tinting requires ownership and 10000, and the weapon is equipped first so that
                 // Weapons.Current refers to it.
-                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]) && GTA.Game.Player.Money < 10000)
+                {
+                    GTA.UI.Notification.Show("You cannot afford this", false);
+                }
+                else if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
                 {
                     GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
                     CurrentEquippedGun = (uint)GTA.Game.Player.Character.Weapons.Current.Hash;
@@ -67,7 +71,7 @@ namespace CalveTix
 
                     GTA.Game.Player.Character.Weapons.Current.Tint = (WeaponTint)selectedIndex;
                     Player player = GTA.Game.Player;
-                    // The tint charges a fixed 10000 without checking the player's balance.
+                    // The tint charges a fixed 10000.
                     player.Money = player.Money - 10000;
                     ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                     SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);

@@ -67,8 +67,9 @@ namespace CalveTix
 
                     // The checks below are independent ifs, not else-ifs. Each test matches a
                     // substring of the enum name, and if several keys match, the last one checked
-                    // sets the price. If none match, CPrice and the title keep their earlier
-                    // values.
+                    // sets the price. If none match, the starting 34,000 stands.
+                    Owner.CPrice = 34000f;
+                    Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                     if (componentName.Contains("Muzzle"))
                     {
                         Owner.CPrice = 45700f;
@@ -198,8 +199,14 @@ namespace CalveTix
                 string componentName = Owner.Components[Owner.ColourSelectList.SelectedIndex].ToString();
 
                 // Same substring rules as in HandleWeaponChanged: later matches override earlier
-                // ones, and a name that matches no key leaves the previous price and title in
-                // place.
+                // ones, and a name that matches no key costs the starting 34,000.
+                Owner.CPrice = 34000f;
+                Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
+                if (componentName.Contains("Muzzle"))
+                {
+                    Owner.CPrice = 45700f;
+                    Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
+                }
                 if (componentName.Contains("Barrel"))
                 {
                     Owner.CPrice = 48700f;

@@ -17,12 +17,14 @@ namespace CalveTix
             {
                 // The price is chosen by substring match on the component's name, not by exact
                 // value. Every matching block runs, so when a name contains more than one key, the
-                // last matching block below sets the final price. A name that matches none leaves
-                // CPrice and the title at whatever the previous selection set.
+                // last matching block below sets the final price. A name that matches none costs
+                // the starting 34,000.
                 string componentName = Owner.Components[Owner.ColourSelectList.SelectedIndex].ToString();
-                if (componentName.Contains("Barrel"))
+                Owner.CPrice = 34000f;
+                Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
+                if (componentName.Contains("Muzzle"))
                 {
-                    Owner.CPrice = 48700f;
+                    Owner.CPrice = 45700f;
                     Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                 }
                 if (componentName.Contains("Barrel"))
@@ -170,9 +172,8 @@ namespace CalveTix
                     // As in the buy path, the gun is brought into hand so that Weapons.Current
                     // refers to it.
                     Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
-                    // Here the component collection is indexed by the list position, not by a
-                    // component hash.
-                    Game.Player.Character.Weapons.Current.Components[Owner.ColourSelectList.SelectedIndex].Active = false;
+                    // As in the buy path, the selected list entry's value identifies the component.
+                    Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Owner.Components[Owner.ColourSelectList.SelectedIndex].GetHashCode()].Active = false;
                     WeaponShopScript.ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                     // Only the remove path makes this call after reloading the gun data.
                     WeaponShopScript.SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);

@@ -45,7 +45,8 @@ namespace CalveTix
 
             /// <summary>
             /// Toggles the default clip on the heavy rifle. Each toggle handler follows the same
-            /// order: check the fee, charge it, then flip the component only if the rifle is owned.
+            /// order: check the fee, then flip the component only if the rifle is owned, charging the
+            /// fee only when the component is fitted.
             /// </summary>
             internal void ToggleHeavyRifleDefaultClip(object sender, System.EventArgs item)
             {
@@ -53,9 +54,7 @@ namespace CalveTix
                 // unchanged.
                 if (!(Game.Player.Money < (0)))
                 {
-                    Game.Player.Money = Game.Player.Money - (0);
-                    // The fee has already been taken by this point. A player without the rifle
-                    // pays it and only sees the notification.
+                    // A player without the rifle pays nothing and only sees the notification.
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         // The rifle must be selected first because the component lookup below goes
@@ -69,6 +68,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)DefaultClip].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - (0);
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)DefaultClip].Active = true;
                         }
                         // The gun data is reloaded after the component changes, so the preview
@@ -83,13 +83,12 @@ namespace CalveTix
 
             }
             /// <summary>
-            /// Toggles the extended clip for 54625. Turning it off costs the same as turning it on.
+            /// Toggles the extended clip for 54625. Turning it off is free.
             /// </summary>
             internal void ToggleHeavyRifleExtendedClip(object sender, System.EventArgs item)
             {
                 if (!(Game.Player.Money < 54625))
                 {
-                    Game.Player.Money = Game.Player.Money - 54625;
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)heavyRifle);
@@ -102,6 +101,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)ExtendedClip].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - 54625;
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)ExtendedClip].Active = true;
                             SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)heavyRifle);
                         }
@@ -118,7 +118,6 @@ namespace CalveTix
             {
                 if (!(Game.Player.Money < (0)))
                 {
-                    Game.Player.Money = Game.Player.Money - (0);
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)heavyRifle);
@@ -129,6 +128,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)IronSights].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - (0);
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)IronSights].Active = true;
                             SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)heavyRifle);
                         }
@@ -139,13 +139,12 @@ namespace CalveTix
                 else { Notification.Show("Agent 14: You dont have enought money for this weapon attachment "); }
             }
             /// <summary>
-            /// Toggles the medium scope for 30875 per toggle.
+            /// Toggles the medium scope for 30875; only fitting it is charged.
             /// </summary>
             internal void ToggleHeavyRifleScopeMedium(object sender, System.EventArgs item)
             {
                 if (!(Game.Player.Money < 30875))
                 {
-                    Game.Player.Money = Game.Player.Money - 30875;
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)heavyRifle);
@@ -156,6 +155,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)ScopeMedium].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - 30875;
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)ScopeMedium].Active = true;
                             SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)heavyRifle);
                         }
@@ -166,13 +166,12 @@ namespace CalveTix
                 else { Notification.Show("Agent 14: You dont have enought money for this weapon attachment "); }
             }
             /// <summary>
-            /// Toggles the flashlight for 13062 per toggle.
+            /// Toggles the flashlight for 13062; only fitting it is charged.
             /// </summary>
             internal void ToggleHeavyRifleFlashLight(object sender, System.EventArgs item)
             {
                 if (!(Game.Player.Money < (13062)))
                 {
-                    Game.Player.Money = Game.Player.Money - (13062);
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)heavyRifle);
@@ -183,6 +182,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)FlashLight].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - (13062);
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)FlashLight].Active = true;
                             SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)heavyRifle);
                         }
@@ -193,13 +193,12 @@ namespace CalveTix
                 else { Notification.Show("Agent 14: You dont have enought money for this weapon attachment "); }
             }
             /// <summary>
-            /// Toggles the suppressor for 49875 per toggle.
+            /// Toggles the suppressor for 49875; only fitting it is charged.
             /// </summary>
             internal void ToggleHeavyRifleSuppressor(object sender, System.EventArgs item)
             {
                 if (!(Game.Player.Money < 49875))
                 {
-                    Game.Player.Money = Game.Player.Money - 49875;
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)heavyRifle);
@@ -210,6 +209,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Suppressor].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - 49875;
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Suppressor].Active = true;
                             SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)heavyRifle);
                         }
@@ -220,14 +220,12 @@ namespace CalveTix
                 else { Notification.Show("Agent 14: You dont have enought money for this weapon attachment "); }
             }
             /// <summary>
-            /// Toggles the camo for 500000 per toggle. Removing the camo is charged in full as
-            /// well.
+            /// Toggles the camo for 500000; removing the camo is free.
             /// </summary>
             internal void ToggleHeavyRifleCamo(object sender, System.EventArgs item)
             {
                 if (!(Game.Player.Money < (500000)))
                 {
-                    Game.Player.Money = Game.Player.Money - (500000);
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)heavyRifle);
@@ -238,6 +236,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Camo01].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - (500000);
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Camo01].Active = true;
                             SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)heavyRifle);
                         }
@@ -248,13 +247,12 @@ namespace CalveTix
                 else { Notification.Show("Agent 14: You dont have enought money for this weapon attachment "); }
             }
             /// <summary>
-            /// Toggles the grip for 9547 per toggle.
+            /// Toggles the grip for 9547; only fitting it is charged.
             /// </summary>
             internal void ToggleHeavyRifleGrip(object sender, System.EventArgs item)
             {
                 if (!(Game.Player.Money < (9547)))
                 {
-                    Game.Player.Money = Game.Player.Money - (9547);
                     if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)heavyRifle))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)heavyRifle);
@@ -265,6 +263,7 @@ namespace CalveTix
                         }
                         else if (!Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Grip].Active)
                         {
+                            Game.Player.Money = Game.Player.Money - (9547);
                             Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Grip].Active = true;
                             SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)heavyRifle);
                         }
@@ -305,14 +304,17 @@ namespace CalveTix
 
             /// <summary>
             /// Applies the tint chosen in UpNAttomizerTint to weapon 2939590305 for 1000. The tint
-            /// handlers charge only when the weapon is owned, and they do not check the balance
-            /// first.
+            /// handlers charge only when the weapon is owned and the player can afford it.
             /// </summary>
             internal void ApplyUpNAttomizerTint(object sender, System.EventArgs item)
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2939590305))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2939590305) && Game.Player.Money < 1000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2939590305))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)2939590305, true);
                         // The tint is the list's SelectedIndex, cast straight to WeaponTint, so
@@ -347,7 +349,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1198256469))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1198256469) && Game.Player.Money < 1000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1198256469))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)1198256469, true);
                         int value = HellbringerTint.SelectedIndex;
@@ -375,7 +381,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3056410471))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3056410471) && Game.Player.Money < 1000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3056410471))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)3056410471, true);
                         int value = WidowmakerTint.SelectedIndex;
@@ -404,7 +414,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646) && Game.Player.Money < 10000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)2636060646, true);
                         int value = MarksmanRifleTint.SelectedIndex;
@@ -428,7 +442,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)94989220))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)94989220) && Game.Player.Money < 10000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)94989220))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)94989220, true);
                         int value = CombatShotgunTint.SelectedIndex;
@@ -454,7 +472,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3347935668))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3347935668) && Game.Player.Money < 10000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3347935668))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)3347935668, true);
                         int value = HeavyRifleTint.SelectedIndex;
@@ -559,7 +581,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1853742572))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1853742572) && Game.Player.Money < 10000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1853742572))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)1853742572, true);
                         int value = PrecisionRifleT.SelectedIndex;
@@ -585,7 +611,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3520460075))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3520460075) && Game.Player.Money < 10000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)3520460075))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)3520460075,true);
                         int value = ServiceCarbineT.SelectedIndex;
@@ -691,7 +721,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077) && Game.Player.Money < 10000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)350597077))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)350597077, true);
                         int value = TacSMGTint.SelectedIndex;
@@ -755,7 +789,11 @@ namespace CalveTix
             {
                 try
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1924557585))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1924557585) && Game.Player.Money < 10000)
+                    {
+                        Notification.Show("You cannot afford this", false);
+                    }
+                    else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)1924557585))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)1924557585, true);
                         int value = BattleRifleWT.SelectedIndex;

@@ -80,6 +80,13 @@ namespace CalveTix.Tests
             sniper.Components[unchecked((WeaponComponentHash)camo03)].Active = true;
             WeaponShopScript.SetWeaponLivery(sniper);
             Assert.Equal(5, sniper.Liveries[camo03]);
+
+            // Buying the rifle again while another weapon is held takes it in hand for nothing.
+            Move(game, Control.FrontendUp, 11);
+            game.Press(Control.FrontendAccept);
+            Assert.Equal(WeaponHash.AssaultrifleMk2, Game.Player.Character.Weapons.Current.Hash);
+            Assert.Equal("~g~Assaultrifle Mk2~w~ has been added to your Inventory", WeaponShopScript.scaleformDescription);
+            Assert.Equal(1000000 - 98750 - 73000 - 10000, Game.Player.Money);
         });
 
         [Fact]
@@ -87,8 +94,13 @@ namespace CalveTix.Tests
         {
             TestGame game = InShopMenu(0, 2);
             ToTheComponents(game);
+            // A part no key names keeps the starting price.
+            PickComponent(game, "AtScopeMacroMk2");
+            Assert.Equal("Enable Component : $34,000.00", game.Script<WeaponShopScript>().Enable.Title);
             PickComponent(game, "AssaultRifleMk2ClipArmorPiercing");
             Assert.Equal("Enable Component : $63,000.00", game.Script<WeaponShopScript>().Enable.Title);
+            PickComponent(game, "AtMuzzle01");
+            Assert.Equal("Enable Component : $45,700.00", game.Script<WeaponShopScript>().Enable.Title);
             PickComponent(game, "AssaultRifleMk2ClipIncendiary");
             Assert.Equal("Enable Component : $49,000.00", game.Script<WeaponShopScript>().Enable.Title);
         });
@@ -104,6 +116,11 @@ namespace CalveTix.Tests
             Assert.Equal(unchecked((int)heavyRifle), WeaponShopScript.Gun.Model.Hash);
 
             game.Press(Control.FrontendAccept, 2);
+            // An attachment for a rifle not owned takes nothing.
+            Move(game, Control.FrontendDown, 2);
+            game.Press(Control.FrontendAccept);
+            Assert.Equal(1000000, Game.Player.Money);
+            Move(game, Control.FrontendUp, 2);
             game.Press(Control.FrontendAccept);
             Weapon rifle = Owned(heavyRifle);
             Assert.Equal(1000000 - 405000, Game.Player.Money);
@@ -158,6 +175,14 @@ namespace CalveTix.Tests
             game.Press(Control.FrontendAccept);
             Assert.Equal(1, (int)Game.Player.Character.Weapons.Current.Tint);
             Assert.Equal(89000, Game.Player.Money);
+
+            Game.Player.Money = 500;
+            game.Press(Control.FrontendUp);
+            game.Press(Control.FrontendRight);
+            game.Press(Control.FrontendDown);
+            game.Press(Control.FrontendAccept);
+            Assert.Equal(1, (int)Game.Player.Character.Weapons.Current.Tint);
+            Assert.Equal(500, Game.Player.Money);
         });
 
         [Fact]
@@ -173,6 +198,11 @@ namespace CalveTix.Tests
             game.Press(Control.FrontendAccept);
             Assert.Empty(Game.Player.Character.Weapons[WeaponHash.AssaultrifleMk2].Components.ActiveHashes);
             Assert.Equal(50000, Game.Player.Money);
+
+            Game.Player.Money = 5000;
+            ChooseAndBuy(game, 3, 1);
+            Assert.Equal(0, (int)Game.Player.Character.Weapons[WeaponHash.AssaultrifleMk2].Tint);
+            Assert.Equal(5000, Game.Player.Money);
         });
     }
 }

@@ -115,6 +115,11 @@ namespace CalveTix.Tests
             WeaponShopScript.ReloadGunData(WeaponHash.PumpShotgun);
             gun = WeaponShopScript.Gun;
             Assert.Equal(330905451, gun.ComponentModel);
+            // So is the bullpup rifle Mk2 with its sixth finish.
+            player.Weapons.Give(WeaponHash.BullpupRifleMk2, 1, false, true).Components[(WeaponComponentHash)36929477].Active = true;
+            WeaponShopScript.ReloadGunData(WeaponHash.BullpupRifleMk2);
+            Assert.Contains(36929477u, WeaponShopScript.Gun.WeaponComponents);
+            gun = WeaponShopScript.Gun;
 
             game.Press(Control.FrontendCancel, 130);
             Assert.False(gun.Exists());
@@ -160,12 +165,14 @@ namespace CalveTix.Tests
         [Fact]
         public void ThrowablesAreGivenOneAtATime() => Fresh.Run(() =>
         {
-            TestGame game = TestGame.AtTheOpenGunLocker(200);
+            TestGame game = TestGame.AtTheOpenGunLocker(350);
             game.Press(Control.FrontendDown);
             game.Press(Control.FrontendAccept);
             game.Press(Control.FrontendAccept);
             Weapon grenade = Game.Player.Character.Weapons[WeaponHash.Grenade];
             Assert.Equal(1, grenade.Ammo);
+            game.Press(Control.FrontendAccept);
+            Assert.Equal(2, grenade.Ammo);
             Assert.Equal(50, Game.Player.Money);
 
             game.Press(Control.FrontendDown);

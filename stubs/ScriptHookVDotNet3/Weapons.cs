@@ -105,16 +105,6 @@ namespace GTA
         public IEnumerable<uint> ActiveHashes => Active;
 
         public WeaponComponent this[WeaponComponentHash hash] => new WeaponComponent(this, unchecked((uint)hash), WeaponData.Takes((uint)weapon.Hash, unchecked((uint)hash)));
-
-        /// <summary>The component at this place among those the weapon takes.</summary>
-        public WeaponComponent this[int index]
-        {
-            get
-            {
-                uint[] takes = WeaponData.ComponentsOf((uint)weapon.Hash);
-                return index >= 0 && index < takes.Length ? new WeaponComponent(this, takes[index], true) : new WeaponComponent(this, 0, false);
-            }
-        }
     }
 
     public sealed class WeaponComponent
@@ -146,8 +136,6 @@ namespace GTA
 
     static partial class WeaponData
     {
-        static readonly Dictionary<uint, uint[]> componentsOf = new Dictionary<uint, uint[]>();
-
         internal static string WeaponName(uint hash)
         {
             string name = Weapons.FirstOrDefault(w => w.Value == hash).Key;
@@ -164,14 +152,6 @@ namespace GTA
             .OrderByDescending(w => w.Key.Length)
             .Select(w => (uint?)w.Value)
             .FirstOrDefault();
-
-        /// <summary>The components the game data knows that fit the weapon, in order of their hashes.</summary>
-        internal static uint[] ComponentsOf(uint weapon)
-        {
-            if (!componentsOf.TryGetValue(weapon, out uint[] components))
-                componentsOf[weapon] = components = Components.Values.Where(c => Takes(weapon, c)).OrderBy(h => h).ToArray();
-            return components;
-        }
 
         /// <summary>
         /// A component fits the weapon it is named for, and a shared attachment (At…) fits any; so

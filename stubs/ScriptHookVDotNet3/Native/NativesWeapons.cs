@@ -41,6 +41,7 @@ namespace GTA.Native
                 Entity<Ped>(a[0]).Weapons.Give(WeaponOf(a[1]), Int(a[2]), Bool(a[4]), true);
                 return null;
             };
+            table[Hash.GET_AMMO_IN_PED_WEAPON] = a => PedWeapon(a[0], a[1])?.Ammo ?? 0;
             table[Hash.SET_PED_AMMO] = a =>
             {
                 Weapon weapon = PedWeapon(a[0], a[1]);
