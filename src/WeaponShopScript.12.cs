@@ -269,7 +269,7 @@ namespace CalveTix
 			{
 				if (Game.Player.Money >= 750)
 				{
-					// Same give-then-set pattern keyed on WEAPON_PROXMINE. The item label and the
+					// Same read-give-set pattern keyed on WEAPON_PROXMINE. The item label and the
 					// name string must stay in step if either changes.
 					int ammo = Function.Call<int>(Hash.GET_AMMO_IN_PED_WEAPON, Game.Player.Character, Function.Call<int>(Hash.GET_HASH_KEY, "WEAPON_PROXMINE"));
 					Game.Player.Character.Weapons.Give(WeaponHash.ProximityMine, 1, true, false);
