@@ -60,33 +60,33 @@ namespace CalveTix {
             scaledText.Draw();
         }
 
-        private void drawText(string text, float x, float y, float scale, int r, int g, int b)
+        private void drawText(string text, float x, float y, float wrapEnd, int r, int g, int b)
         {
             Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "STRING");
             Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, text);
             Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
-            // The scale argument is used as the right wrap edge, not as the text size.
-            Function.Call(Hash.SET_TEXT_WRAP, 0.0f, scale);
+            // The wrapEnd argument is used as the right wrap edge, not as the text size.
+            Function.Call(Hash.SET_TEXT_WRAP, 0.0f, wrapEnd);
             // The text is drawn at (x, y).
             Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
 
-        private void drawTextWithFont(string text, float x, float y, float scale, int r, int g, int b, GTA.UI.Font F)
+        private void drawTextWithFont(string text, float x, float y, float wrapEnd, int r, int g, int b, GTA.UI.Font font)
         {
             Function.Call(Hash.BEGIN_TEXT_COMMAND_DISPLAY_TEXT, "STRING");
             Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, text);
             Function.Call(Hash.SET_TEXT_COLOUR, r, g, b, 255);
-            Function.Call(Hash.SET_TEXT_WRAP, 0.0f, scale);
-            Function.Call(Hash.SET_TEXT_FONT, (int)F);
+            Function.Call(Hash.SET_TEXT_WRAP, 0.0f, wrapEnd);
+            Function.Call(Hash.SET_TEXT_FONT, (int)font);
             Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1);
         }
 
-        public float GetRatio(float num)
+        public float GetRatio(float x)
         {
             // Pulls x toward the screen centre by the cached aspect ratio. At 1.778, x = 0.105
             // gives 0.5 - 0.395 / 1.778 ≈ 0.278. It reads screenaspectratio without refreshing it,
             // so it depends on a draw helper or GetAspect having set it first.
-            return 0.5f - (0.5f - num) / screenaspectratio;
+            return 0.5f - (0.5f - x) / screenaspectratio;
         }
 
         private void drawSprite3(
@@ -107,7 +107,7 @@ namespace CalveTix {
             // The correction factor is 1.778 divided by the aspect ratio, so it is about 1 at 16:9
             // and smaller on wider screens. A sprite 1920 wide at 16:9 therefore spans the full
             // screen width (1920 / 1920 * 1 = 1.0).
-            float num = (float)(1.778 / screenaspectratio);
+            float aspectFactor = (float)(1.778 / screenaspectratio);
             Function.Call(Hash.REQUEST_STREAMED_TEXTURE_DICT, textureDict, 0);
             // The dictionary is requested every call. Nothing is drawn until it reports loaded, so
             // the first frames after a request can show nothing.
@@ -115,7 +115,7 @@ namespace CalveTix {
                 return;
             // Width and height are in 1920-based pixel units. A height of 192 becomes 0.192 of the
             // screen.
-            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetRatio(screenX), screenY, width / 1920f * num, height / 1920f, 0.0f, r, g, b, alpha, 0);
+            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetRatio(screenX), screenY, width / 1920f * aspectFactor, height / 1920f, 0.0f, r, g, b, alpha, 0);
         }
 
         private void DrawRect(
@@ -129,13 +129,13 @@ namespace CalveTix {
           int alpha)
         {
             screenaspectratio = Function.Call<float>(Hash.GET_ASPECT_RATIO, true);
-            float num = (float)(1.778 / screenaspectratio);
-            Function.Call(Hash.DRAW_RECT, GetRatio(screenX), screenY, width / 1920f * num, height / 1920f, r, g, b, alpha, 0);
+            float aspectFactor = (float)(1.778 / screenaspectratio);
+            Function.Call(Hash.DRAW_RECT, GetRatio(screenX), screenY, width / 1920f * aspectFactor, height / 1920f, r, g, b, alpha, 0);
         }
 
-        public float GetDistance(Vector3 _1, Vector3 _2)
+        public float GetDistance(Vector3 from, Vector3 to)
         {
-            return _1.DistanceTo(_2);
+            return from.DistanceTo(to);
         }
 
         private void drawSprite3(
@@ -154,14 +154,14 @@ namespace CalveTix {
         {
             // Here width and height come in as screen fractions. They are scaled up to 1920 units
             // and then divided back down, so only the aspect factor changes them.
-            float num1 = width * 1920f;
-            float num2 = height * 1920f;
+            float widthUnits = width * 1920f;
+            float heightUnits = height * 1920f;
             screenaspectratio = Function.Call<float>(Hash.GET_ASPECT_RATIO, true);
-            float num3 = (float)(1.778 / screenaspectratio);
+            float aspectFactor = (float)(1.778 / screenaspectratio);
             Function.Call(Hash.REQUEST_STREAMED_TEXTURE_DICT, textureDict, 0);
             if (!Function.Call<bool>(Hash.HAS_STREAMED_TEXTURE_DICT_LOADED, textureDict))
                 return;
-            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetAspect(screenX), screenY, num1 / 1920f * num3, num2 / 1920f, Heading, r, g, b, alpha, 0);
+            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetAspect(screenX), screenY, widthUnits / 1920f * aspectFactor, heightUnits / 1920f, Heading, r, g, b, alpha, 0);
         }
 
         private void drawSprite3(
@@ -178,17 +178,17 @@ namespace CalveTix {
           int alpha)
         {
             screenaspectratio = Function.Call<float>(Hash.GET_ASPECT_RATIO, true);
-            float num = (float)(1.778 / screenaspectratio);
+            float aspectFactor = (float)(1.778 / screenaspectratio);
             Function.Call(Hash.REQUEST_STREAMED_TEXTURE_DICT, textureDict, 0);
             if (!Function.Call<bool>(Hash.HAS_STREAMED_TEXTURE_DICT_LOADED, textureDict))
                 return;
-            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetAspect(screenX), screenY, width / 1920f * num, height / 1920f, Heading, r, g, b, alpha, 0);
+            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetAspect(screenX), screenY, width / 1920f * aspectFactor, height / 1920f, Heading, r, g, b, alpha, 0);
         }
 
-        public float GetAspect(float fParam0)
+        public float GetAspect(float x)
         {
             screenaspectratio = Function.Call<float>(Hash.GET_ASPECT_RATIO, true);
-            return 0.5f - (0.5f - fParam0) / screenaspectratio;
+            return 0.5f - (0.5f - x) / screenaspectratio;
         }
 
         /// <summary>
@@ -196,147 +196,147 @@ namespace CalveTix {
         /// 0.306 to 0.706). Odd IDs go in the left column. Any other ID keeps the defaults, which
         /// are tile 1's position.
         /// </summary>
-        public void GetTilePositions(int iParam0, out float uParam1, out float uParam2)
+        public void GetTilePositions(int tileId, out float x, out float y)
         {
-            uParam1 = 0.105f;
-            uParam2 = 0.306f;
-            switch (iParam0)
+            x = 0.105f;
+            y = 0.306f;
+            switch (tileId)
             {
                 case 1:
-                    uParam1 = 0.105f;
-                    uParam2 = 0.306f;
+                    x = 0.105f;
+                    y = 0.306f;
                     break;
                 case 2:
-                    uParam1 = 0.239f;
-                    uParam2 = 0.306f;
+                    x = 0.239f;
+                    y = 0.306f;
                     break;
                 case 3:
-                    uParam1 = 0.105f;
-                    uParam2 = 0.439f;
+                    x = 0.105f;
+                    y = 0.439f;
                     break;
                 case 4:
-                    uParam1 = 0.239f;
-                    uParam2 = 0.439f;
+                    x = 0.239f;
+                    y = 0.439f;
                     break;
                 case 5:
-                    uParam1 = 0.105f;
-                    uParam2 = 0.572f;
+                    x = 0.105f;
+                    y = 0.572f;
                     break;
                 case 6:
-                    uParam1 = 0.239f;
-                    uParam2 = 0.572f;
+                    x = 0.239f;
+                    y = 0.572f;
                     break;
                 case 7:
-                    uParam1 = 0.105f;
-                    uParam2 = 0.706f;
+                    x = 0.105f;
+                    y = 0.706f;
                     break;
                 case 8:
-                    uParam1 = 0.239f;
-                    uParam2 = 0.706f;
+                    x = 0.239f;
+                    y = 0.706f;
                     break;
                 default:
                     break;
             }
         }
 
-        public int ReturnID(float uParam1, float uParam2)
+        public int ReturnID(float x, float y)
         {
-            int num = -1;
+            int tileId = -1;
             // Each float argument is widened to double and compared exactly against the widened
             // float constants used in GetTilePositions, such as 0.105f becoming
             // 0.10500000417232513. Only positions taken unchanged from GetTilePositions will
             // match. Any computed or rounded value falls through and returns -1.
-            if ((double)uParam1 == 0.10500000417232513 && (double)uParam2 == 0.30600002408027649)
-                num = 1;
-            if ((double)uParam1 == 0.23899999260902405 && (double)uParam2 == 0.30600002408027649)
-                num = 2;
-            if ((double)uParam1 == 0.10500000417232513 && (double)uParam2 == 0.43900001049041748)
-                num = 3;
-            if ((double)uParam1 == 0.23899999260902405 && (double)uParam2 == 0.43900001049041748)
-                num = 4;
-            if ((double)uParam1 == 0.10500000417232513 && (double)uParam2 == 0.57199996709823608)
-                num = 5;
-            if ((double)uParam1 == 0.23899999260902405 && (double)uParam2 == 0.57199996709823608)
-                num = 6;
-            if ((double)uParam1 == 0.10500000417232513 && (double)uParam2 == 0.70599997043609619)
-                num = 7;
-            if ((double)uParam1 == 0.23899999260902405 && (double)uParam2 == 0.70599997043609619)
-                num = 8;
-            return num;
+            if ((double)x == 0.10500000417232513 && (double)y == 0.30600002408027649)
+                tileId = 1;
+            if ((double)x == 0.23899999260902405 && (double)y == 0.30600002408027649)
+                tileId = 2;
+            if ((double)x == 0.10500000417232513 && (double)y == 0.43900001049041748)
+                tileId = 3;
+            if ((double)x == 0.23899999260902405 && (double)y == 0.43900001049041748)
+                tileId = 4;
+            if ((double)x == 0.10500000417232513 && (double)y == 0.57199996709823608)
+                tileId = 5;
+            if ((double)x == 0.23899999260902405 && (double)y == 0.57199996709823608)
+                tileId = 6;
+            if ((double)x == 0.10500000417232513 && (double)y == 0.70599997043609619)
+                tileId = 7;
+            if ((double)x == 0.23899999260902405 && (double)y == 0.70599997043609619)
+                tileId = 8;
+            return tileId;
         }
 
-        public string ReturnNFCPH(char C)
+        public string ReturnNFCPH(char digitChar)
         {
-            string str = "";
+            string texture = "";
             // int.Parse throws a FormatException for a non-digit character, so callers must pass a
             // character from 0 to 9.
-            int num = int.Parse(C.ToString());
-            if (num == 0)
-                str = "numbers_0";
-            if (num == 1)
-                str = "numbers_1";
-            if (num == 2)
-                str = "numbers_2";
-            if (num == 3)
-                str = "numbers_3";
-            if (num == 4)
-                str = "numbers_4";
-            if (num == 5)
-                str = "numbers_5";
-            if (num == 6)
-                str = "numbers_6";
-            if (num == 7)
-                str = "numbers_7";
-            if (num == 8)
-                str = "numbers_8";
-            if (num == 9)
-                str = "numbers_9";
-            return str;
+            int digit = int.Parse(digitChar.ToString());
+            if (digit == 0)
+                texture = "numbers_0";
+            if (digit == 1)
+                texture = "numbers_1";
+            if (digit == 2)
+                texture = "numbers_2";
+            if (digit == 3)
+                texture = "numbers_3";
+            if (digit == 4)
+                texture = "numbers_4";
+            if (digit == 5)
+                texture = "numbers_5";
+            if (digit == 6)
+                texture = "numbers_6";
+            if (digit == 7)
+                texture = "numbers_7";
+            if (digit == 8)
+                texture = "numbers_8";
+            if (digit == 9)
+                texture = "numbers_9";
+            return texture;
         }
 
         /// <summary>
         /// Values outside 0 to 9 return an empty string.
         /// </summary>
-        public string ReturnNFCPH(int C)
+        public string ReturnNFCPH(int digit)
         {
-            string str = "";
-            int num = C;
+            string texture = "";
+            int num = digit;
             if (num == 0)
-                str = "numbers_0";
+                texture = "numbers_0";
             if (num == 1)
-                str = "numbers_1";
+                texture = "numbers_1";
             if (num == 2)
-                str = "numbers_2";
+                texture = "numbers_2";
             if (num == 3)
-                str = "numbers_3";
+                texture = "numbers_3";
             if (num == 4)
-                str = "numbers_4";
+                texture = "numbers_4";
             if (num == 5)
-                str = "numbers_5";
+                texture = "numbers_5";
             if (num == 6)
-                str = "numbers_6";
+                texture = "numbers_6";
             if (num == 7)
-                str = "numbers_7";
+                texture = "numbers_7";
             if (num == 8)
-                str = "numbers_8";
+                texture = "numbers_8";
             if (num == 9)
-                str = "numbers_9";
-            return str;
+                texture = "numbers_9";
+            return texture;
         }
 
         /// <summary>
         /// Returns the TileID of the last entry whose PrintID equals the argument, or -1 when none
         /// matches or the list is empty.
         /// </summary>
-        public int GetPrintId(int TileId)
+        public int GetPrintId(int printId)
         {
-            int printId = -1;
+            int tileId = -1;
             for (int index = 0; index < PrintId.Count; ++index)
             {
-                if (PrintId[index].PrintID == TileId)
-                    printId = PrintId[index].TileID;
+                if (PrintId[index].PrintID == printId)
+                    tileId = PrintId[index].TileID;
             }
-            return printId;
+            return tileId;
         }
 
         public bool GetSelectionResult(int TileId)
@@ -362,47 +362,47 @@ namespace CalveTix {
         /// </summary>
         public bool SelectedID(int ID)
         {
-            bool flag = false;
+            bool selected = false;
             if (SelectedTile1PrintID == ID)
-                flag = true;
+                selected = true;
             if (SelectedTile2PrintID == ID)
-                flag = true;
+                selected = true;
             if (SelectedTile3PrintID == ID)
-                flag = true;
+                selected = true;
             if (SelectedTile4PrintID == ID)
-                flag = true;
-            return flag;
+                selected = true;
+            return selected;
         }
 
         /// <summary>
         /// Dot columns 1 to 6 and rows 1 to 5 are spaced about 0.1 apart. An index outside these
         /// ranges leaves that coordinate at 0.
         /// </summary>
-        public Vector2 GetDotPos(int PX, int PY)
+        public Vector2 GetDotPos(int column, int row)
         {
             float x = 0.0f;
             float y = 0.0f;
-            if (PX == 1)
+            if (column == 1)
                 x = 0.0713f;
-            if (PX == 2)
+            if (column == 2)
                 x = 0.172f;
-            if (PX == 3)
+            if (column == 3)
                 x = 0.271f;
-            if (PX == 4)
+            if (column == 4)
                 x = 0.371f;
-            if (PX == 5)
+            if (column == 5)
                 x = 0.472f;
-            if (PX == 6)
+            if (column == 6)
                 x = 0.572f;
-            if (PY == 1)
+            if (row == 1)
                 y = 0.315f;
-            if (PY == 2)
+            if (row == 2)
                 y = 0.417f;
-            if (PY == 3)
+            if (row == 3)
                 y = 0.515f;
-            if (PY == 4)
+            if (row == 4)
                 y = 0.616f;
-            if (PY == 5)
+            if (row == 5)
                 y = 0.716f;
             Vector2 vector2 = new Vector2(x, y);
             return vector2;
@@ -466,16 +466,16 @@ namespace CalveTix {
           float Heading)
         {
             screenaspectratio = Function.Call<float>(Hash.GET_ASPECT_RATIO, true);
-            float num = (float)(1.778 / screenaspectratio);
+            float aspectFactor = (float)(1.778 / screenaspectratio);
             Function.Call(Hash.REQUEST_STREAMED_TEXTURE_DICT, textureDict, 0);
             if (!Function.Call<bool>(Hash.HAS_STREAMED_TEXTURE_DICT_LOADED, textureDict))
                 return;
             // This variant uses 1280-based units, so a width of 1280 at 16:9 spans the whole
             // screen.
-            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetRatio(screenX), screenY, width / 1280f * num, height / 1280f, Heading, r, g, b, alpha, 0);
+            Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetRatio(screenX), screenY, width / 1280f * aspectFactor, height / 1280f, Heading, r, g, b, alpha, 0);
         }
 
-        private float ScaleRatioForAspect(float fParam0)
+        private float ScaleRatioForAspect(float x)
         {
             // On PC, a ratio of 4 or more is divided by 3 so it matches one screen of a
             // three-monitor span. For example, 5.33 becomes about 1.78.
@@ -485,8 +485,8 @@ namespace CalveTix {
                 if (ScratchFloat564 >= 4f)
                     ScratchFloat564 /= 3f;
             }
-            fParam0 = 0.5f - (0.5f - fParam0) / ScratchFloat564;
-            return fParam0;
+            x = 0.5f - (0.5f - x) / ScratchFloat564;
+            return x;
         }
 
         public void ShowInstructionalButtonsCFPH()
@@ -525,116 +525,116 @@ namespace CalveTix {
             scaleform.Render2D();
         }
 
-        public string ReturnNFC_Retro(char C)
+        public string ReturnNFC_Retro(char digitChar)
         {
-            string str = "";
+            string text = "";
             // int.Parse throws for non-digit characters.
-            int num = int.Parse(C.ToString());
-            if (num == 0)
-                str = "0";
-            if (num == 1)
-                str = "1";
-            if (num == 2)
-                str = "2";
-            if (num == 3)
-                str = "3";
-            if (num == 4)
-                str = "4";
-            if (num == 5)
-                str = "5";
-            if (num == 6)
-                str = "6";
-            if (num == 7)
-                str = "7";
-            if (num == 8)
-                str = "8";
-            if (num == 9)
-                str = "9";
-            return str;
+            int digit = int.Parse(digitChar.ToString());
+            if (digit == 0)
+                text = "0";
+            if (digit == 1)
+                text = "1";
+            if (digit == 2)
+                text = "2";
+            if (digit == 3)
+                text = "3";
+            if (digit == 4)
+                text = "4";
+            if (digit == 5)
+                text = "5";
+            if (digit == 6)
+                text = "6";
+            if (digit == 7)
+                text = "7";
+            if (digit == 8)
+                text = "8";
+            if (digit == 9)
+                text = "9";
+            return text;
         }
 
-        public string ReturnNFC_Retro(int C)
+        public string ReturnNFC_Retro(int digit)
         {
-            string str = "";
-            int num = C;
+            string text = "";
+            int num = digit;
             if (num == 0)
-                str = "0";
+                text = "0";
             if (num == 1)
-                str = "1";
+                text = "1";
             if (num == 2)
-                str = "2";
+                text = "2";
             if (num == 3)
-                str = "3";
+                text = "3";
             if (num == 4)
-                str = "4";
+                text = "4";
             if (num == 5)
-                str = "5";
+                text = "5";
             if (num == 6)
-                str = "6";
+                text = "6";
             if (num == 7)
-                str = "7";
+                text = "7";
             if (num == 8)
-                str = "8";
+                text = "8";
             if (num == 9)
-                str = "9";
-            return str;
+                text = "9";
+            return text;
         }
 
-        public string ReturnNFCPH_Retro(char C)
+        public string ReturnNFCPH_Retro(char digitChar)
         {
-            string str = "";
+            string texture = "";
             // int.Parse throws for non-digit characters; digits map to two-digit texture suffixes
             // such as 05.
-            int num = int.Parse(C.ToString());
-            if (num == 0)
-                str = "fingerprint_hacking_minigame_numbers_00";
-            if (num == 1)
-                str = "fingerprint_hacking_minigame_numbers_01";
-            if (num == 2)
-                str = "fingerprint_hacking_minigame_numbers_02";
-            if (num == 3)
-                str = "fingerprint_hacking_minigame_numbers_03";
-            if (num == 4)
-                str = "fingerprint_hacking_minigame_numbers_04";
-            if (num == 5)
-                str = "fingerprint_hacking_minigame_numbers_05";
-            if (num == 6)
-                str = "fingerprint_hacking_minigame_numbers_06";
-            if (num == 7)
-                str = "fingerprint_hacking_minigame_numbers_07";
-            if (num == 8)
-                str = "fingerprint_hacking_minigame_numbers_08";
-            if (num == 9)
-                str = "fingerprint_hacking_minigame_numbers_09";
-            return str;
+            int digit = int.Parse(digitChar.ToString());
+            if (digit == 0)
+                texture = "fingerprint_hacking_minigame_numbers_00";
+            if (digit == 1)
+                texture = "fingerprint_hacking_minigame_numbers_01";
+            if (digit == 2)
+                texture = "fingerprint_hacking_minigame_numbers_02";
+            if (digit == 3)
+                texture = "fingerprint_hacking_minigame_numbers_03";
+            if (digit == 4)
+                texture = "fingerprint_hacking_minigame_numbers_04";
+            if (digit == 5)
+                texture = "fingerprint_hacking_minigame_numbers_05";
+            if (digit == 6)
+                texture = "fingerprint_hacking_minigame_numbers_06";
+            if (digit == 7)
+                texture = "fingerprint_hacking_minigame_numbers_07";
+            if (digit == 8)
+                texture = "fingerprint_hacking_minigame_numbers_08";
+            if (digit == 9)
+                texture = "fingerprint_hacking_minigame_numbers_09";
+            return texture;
         }
 
-        public string ReturnNFCPH_Retro(int C)
+        public string ReturnNFCPH_Retro(int digit)
         {
             // Values outside 0 to 9 return an empty string.
-            string str = "";
-            int num = C;
+            string texture = "";
+            int num = digit;
             if (num == 0)
-                str = "fingerprint_hacking_minigame_numbers_00";
+                texture = "fingerprint_hacking_minigame_numbers_00";
             if (num == 1)
-                str = "fingerprint_hacking_minigame_numbers_01";
+                texture = "fingerprint_hacking_minigame_numbers_01";
             if (num == 2)
-                str = "fingerprint_hacking_minigame_numbers_02";
+                texture = "fingerprint_hacking_minigame_numbers_02";
             if (num == 3)
-                str = "fingerprint_hacking_minigame_numbers_03";
+                texture = "fingerprint_hacking_minigame_numbers_03";
             if (num == 4)
-                str = "fingerprint_hacking_minigame_numbers_04";
+                texture = "fingerprint_hacking_minigame_numbers_04";
             if (num == 5)
-                str = "fingerprint_hacking_minigame_numbers_05";
+                texture = "fingerprint_hacking_minigame_numbers_05";
             if (num == 6)
-                str = "fingerprint_hacking_minigame_numbers_06";
+                texture = "fingerprint_hacking_minigame_numbers_06";
             if (num == 7)
-                str = "fingerprint_hacking_minigame_numbers_07";
+                texture = "fingerprint_hacking_minigame_numbers_07";
             if (num == 8)
-                str = "fingerprint_hacking_minigame_numbers_08";
+                texture = "fingerprint_hacking_minigame_numbers_08";
             if (num == 9)
-                str = "fingerprint_hacking_minigame_numbers_09";
-            return str;
+                texture = "fingerprint_hacking_minigame_numbers_09";
+            return texture;
         }
     }
 }
