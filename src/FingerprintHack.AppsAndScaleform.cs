@@ -140,10 +140,10 @@ namespace CalveTix
                 // A new Random per call is seeded from the clock, so two calls very close together
                 // can pick the same level.
                 Random random = new Random();
-                int xx = random.Next(0, 100);
+                int levelRoll = random.Next(0, 100);
                 // Even split: values 0 to 49 pick level 0 and 50 to 99 pick level 3; no other
                 // level is ever chosen here.
-                if (xx < 50)
+                if (levelRoll < 50)
                 {
                     LevelChosen = 0;
                 }
@@ -187,9 +187,9 @@ namespace CalveTix
             Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, value);
         }
 
-        public void SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL(bool B)
+        public void SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL(bool value)
         {
-            Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL, B);
+            Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL, value);
         }
 
         public void END_TEXT_COMMAND_SCALEFORM_STRING()
@@ -202,118 +202,118 @@ namespace CalveTix
             Function.Call(Hash.BEGIN_TEXT_COMMAND_SCALEFORM_STRING, ID);
         }
 
-        public void AddScaleformStringParam(string sParam0)
+        public void AddScaleformStringParam(string label)
         {
             // The id is passed as a text label, so it must be a label the game knows, unlike the
             // literal strings sent by RunScaleformFunction.
-            this.BEGIN_TEXT_COMMAND_SCALEFORM_STRING(sParam0);
+            this.BEGIN_TEXT_COMMAND_SCALEFORM_STRING(label);
             this.END_TEXT_COMMAND_SCALEFORM_STRING();
         }
 
-        private void CallScaleformMethodWithInts(int iParam0, string sParam1, float fParam2, float fParam3, float fParam4, float fParam5, float fParam6)
+        private void CallScaleformMethodWithInts(int movieHandle, string methodName, float value1, float value2, float value3, float value4, float value5)
         {
-            Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, iParam0, sParam1);
-            Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam2);
+            Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, movieHandle, methodName);
+            Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value1);
             // -1 marks an unused slot, so trailing parameters of -1 are left off; the check is on
             // the float, and any other value is truncated toward zero by the int cast.
-            if (fParam3 != -1f)
+            if (value2 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam3);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value2);
             }
 
-            if (fParam4 != -1f)
+            if (value3 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam4);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value3);
             }
 
-            if (fParam5 != -1f)
+            if (value4 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam5);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value4);
             }
 
-            if (fParam6 != -1f)
+            if (value5 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam6);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value5);
             }
             Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
             return;
         }
 
-        private void CallScaleformMethodWithStrings(int iParam0, string sParam1, float fParam2, float fParam3, float fParam4, float fParam5, float fParam6, string sParam7, string sParam8, string sParam9, string sParam10, string sParam11)
+        private void CallScaleformMethodWithStrings(int movieHandle, string methodName, float value1, float value2, float value3, float value4, float value5, string label1, string label2, string label3, string label4, string label5)
         {
-            Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, iParam0, sParam1);
-            Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam2);
-            if (fParam3 != -1f)
+            Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, movieHandle, methodName);
+            Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value1);
+            if (value2 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam3);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value2);
             }
 
-            if (fParam4 != -1f)
+            if (value3 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam4);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value3);
             }
 
-            if (fParam5 != -1f)
+            if (value4 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam5);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value4);
             }
 
-            if (fParam6 != -1f)
+            if (value5 != -1f)
             {
-                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)fParam6);
+                Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)value5);
             }
 
             // Label parameters are added only when not null or empty, so an empty label never
             // reaches the movie as a blank argument and later labels move up a position.
-            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, sParam7))
+            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, label1))
             {
-                this.AddLabelStringParam(sParam7);
+                this.AddLabelStringParam(label1);
             }
-            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, sParam8))
+            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, label2))
             {
-                this.AddLabelStringParam(sParam8);
+                this.AddLabelStringParam(label2);
             }
-            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, sParam9))
+            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, label3))
             {
-                this.AddLabelStringParam(sParam9);
+                this.AddLabelStringParam(label3);
             }
-            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, sParam10))
+            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, label4))
             {
-                this.AddLabelStringParam(sParam10);
+                this.AddLabelStringParam(label4);
             }
-            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, sParam11))
+            if (!Function.Call<bool>(Hash.IS_STRING_NULL_OR_EMPTY, label5))
             {
-                this.AddLabelStringParam(sParam11);
+                this.AddLabelStringParam(label5);
             }
             Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
             return;
         }
 
-        private void AddLabelStringParam(string sParam0)
+        private void AddLabelStringParam(string label)
         {
-            Function.Call(Hash.BEGIN_TEXT_COMMAND_SCALEFORM_STRING, sParam0);
+            Function.Call(Hash.BEGIN_TEXT_COMMAND_SCALEFORM_STRING, label);
             Function.Call(Hash.END_TEXT_COMMAND_SCALEFORM_STRING);
             return;
         }
 
         public static unsafe void DELETE_VIRUS()
         {
-            int local = UPLOADVIRUS;
+            int handle = UPLOADVIRUS;
             // The native takes a pointer to the handle, so a local copy is passed; the static is
             // set to 0 afterwards so the released movie is not drawn or freed again.
-            Function.Call(Hash.SET_SCALEFORM_MOVIE_AS_NO_LONGER_NEEDED, (void*)&local);
+            Function.Call(Hash.SET_SCALEFORM_MOVIE_AS_NO_LONGER_NEEDED, (void*)&handle);
             UPLOADVIRUS = 0;
         }
 
         public static unsafe void DRAW_VIRUS()
         {
-            var sel = 0;
-            // The phone render target id is written through the pointer, so sel is only meaningful
-            // after this call.
-            Function.Call(Hash.GET_MOBILE_PHONE_RENDER_ID, (void*)&sel);
+            var renderId = 0;
+            // The phone render target id is written through the pointer, so renderId is only
+            // meaningful after this call.
+            Function.Call(Hash.GET_MOBILE_PHONE_RENDER_ID, (void*)&renderId);
             // Drawing goes to the phone screen until the target is set back to 1 below; skipping
             // that reset would leave later drawing on the phone.
-            Function.Call(Hash.SET_TEXT_RENDER_ID, sel);
+            Function.Call(Hash.SET_TEXT_RENDER_ID, renderId);
             Function.Call(Hash.SET_SCRIPT_GFX_DRAW_ORDER, 4);
             // Position and size are screen fractions: centred at about (0.100, 0.181), 0.2 wide
             // and 0.36 tall, with white at full alpha.
@@ -402,8 +402,8 @@ namespace CalveTix
         {
             // Same pattern as DELETE_VIRUS: the handle is passed by address through a local copy,
             // then cleared to 0.
-            int local = AppTrackifyHandle;
-            Function.Call(Hash.SET_SCALEFORM_MOVIE_AS_NO_LONGER_NEEDED, (void*)&local);
+            int handle = AppTrackifyHandle;
+            Function.Call(Hash.SET_SCALEFORM_MOVIE_AS_NO_LONGER_NEEDED, (void*)&handle);
             AppTrackifyHandle = 0;
         }
     }

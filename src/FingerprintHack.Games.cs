@@ -227,10 +227,10 @@ namespace CalveTix
 			// address is passed. The field is zeroed afterwards, so later code sees no live movie.
 			unsafe
 			{
-				int num = hackingScalwform;
+				int handle = hackingScalwform;
 				Function.Call(Hash.SET_SCALEFORM_MOVIE_AS_NO_LONGER_NEEDED, new InputArgument[]
 				{
-					(void*)(&num)
+					(void*)(&handle)
 				});
 			}
 			hackingScalwform = 0;
@@ -321,9 +321,9 @@ namespace CalveTix
 		/// Returns 1 when the value lies within the loading bar's top and bottom bounds, inclusive
 		/// at both ends.
 		/// </summary>
-		private int check(float name)
+		private int check(float value)
 		{
-			if (name >= loadingBarTop && name <= loadingBarBottom)
+			if (value >= loadingBarTop && value <= loadingBarBottom)
 			{
 				return 1;
 			}
@@ -334,11 +334,11 @@ namespace CalveTix
 		/// Stores the movie handle in scaleformloading whether or not it has loaded. It returns 1
 		/// only once the movie is ready.
 		/// </summary>
-		private int activatescale(string scale)
+		private int activatescale(string movieName)
 		{
 			scaleformloading = Function.Call<int>(Hash.REQUEST_SCALEFORM_MOVIE_WITH_IGNORE_SUPER_WIDESCREEN, new InputArgument[]
 			{
-				scale
+				movieName
 			});
 			if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, new InputArgument[]
 			{

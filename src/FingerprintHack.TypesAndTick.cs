@@ -61,12 +61,12 @@ namespace CalveTix
 
             public ButtonData() { }
 
-            public ButtonData(int bid, string dn, string kk, string ck)
+            public ButtonData(int buttonId, string displayName, string keyboardKey, string controllerKey)
             {
-                ButtonID = bid;
-                DisplayName = dn;
-                KeyboardKey = kk;
-                ControllerKey = ck;
+                ButtonID = buttonId;
+                DisplayName = displayName;
+                KeyboardKey = keyboardKey;
+                ControllerKey = controllerKey;
             }
         }
 
@@ -77,10 +77,10 @@ namespace CalveTix
 
             public PrintTileID() { }
 
-            public PrintTileID(int PID, int TID)
+            public PrintTileID(int printId, int tileId)
             {
-                PrintID = PID;
-                TileID = TID;
+                PrintID = printId;
+                TileID = tileId;
             }
         }
 
@@ -205,14 +205,14 @@ namespace CalveTix
             public float Type { get; set; }
             public float Unknown { get; set; }
 
-            public Vector6(float SX, float SY, float EX, float EY, float T, float U)
+            public Vector6(float startX, float startY, float endX, float endY, float type, float unknown)
             {
-                StartX = SX;
-                StartY = SY;
-                EndX = EX;
-                EndY = EY;
-                Type = T;
-                Unknown = U;
+                StartX = startX;
+                StartY = startY;
+                EndX = endX;
+                EndY = endY;
+                Type = type;
+                Unknown = unknown;
             }
         }
 
