@@ -89,7 +89,7 @@ namespace CalveTix {
             return 0.5f - (0.5f - x) / screenaspectratio;
         }
 
-        private void drawSprite3(
+        private void drawSpriteAspectCorrected(
           string textureDict,
           string textureName,
           float screenX,
@@ -138,7 +138,7 @@ namespace CalveTix {
             return from.DistanceTo(to);
         }
 
-        private void drawSprite3(
+        private void drawSpriteAspectCorrected(
           string textureDict,
           string textureName,
           float screenX,
@@ -164,7 +164,7 @@ namespace CalveTix {
             Function.Call(Hash.DRAW_SPRITE, textureDict, textureName, GetAspect(screenX), screenY, widthUnits / 1920f * aspectFactor, heightUnits / 1920f, Heading, r, g, b, alpha, 0);
         }
 
-        private void drawSprite3(
+        private void drawSpriteAspectCorrected(
           string textureDict,
           string textureName,
           float screenX,
@@ -479,13 +479,13 @@ namespace CalveTix {
         {
             // On PC, a ratio of 4 or more is divided by 3 so it matches one screen of a
             // three-monitor span. For example, 5.33 becomes about 1.78.
-            ScratchFloat564 = Function.Call<float>(Hash.GET_ASPECT_RATIO, false);
+            MonitorAspectRatio = Function.Call<float>(Hash.GET_ASPECT_RATIO, false);
             if (Function.Call<bool>(Hash.IS_PC_VERSION))
             {
-                if (ScratchFloat564 >= 4f)
-                    ScratchFloat564 /= 3f;
+                if (MonitorAspectRatio >= 4f)
+                    MonitorAspectRatio /= 3f;
             }
-            x = 0.5f - (0.5f - x) / ScratchFloat564;
+            x = 0.5f - (0.5f - x) / MonitorAspectRatio;
             return x;
         }
 

@@ -8,7 +8,7 @@ namespace CalveTix
 {
 	public partial class FingerprintHack : Script
 	{
-		private void Loadehacker(bool playBoth)
+		private void LoadHacker(bool playBoth)
 		{
 			BruteForcehackDone = false;
 			IPHackDone = false;
@@ -43,19 +43,19 @@ namespace CalveTix
 				movieName = "Hacking_PC";
 				GUIscaleform = new Scaleform(movieName);
 			}
-			hackingScalwform = GUIscaleform.Handle;
+			hackingScaleform = GUIscaleform.Handle;
 			// Blocks the script, polling every 10 ms, until the movie loads. Sending
 			// SET_CURSOR_VISIBILITY before that point would have no movie to receive it.
 			while (!Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, new InputArgument[]
 			{
-				hackingScalwform
+				hackingScaleform
 			}))
 			{
 				Script.Wait(10);
 			}
 			Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, new InputArgument[]
 			{
-				hackingScalwform,
+				hackingScaleform,
 				"SET_CURSOR_VISIBILITY"
 			});
 			Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL, new InputArgument[]
@@ -192,11 +192,11 @@ namespace CalveTix
 			{
 				Script.Wait(10);
 			}
-			// Index 0 marks the hacker as loaded. UnloadLoadehacker sets it back to -1.
+			// Index 0 marks the hacker as loaded. UnloadHacker sets it back to -1.
 			Hacking_Index = 0;
 		}
 
-		private void UnloadLoadehacker()
+		private void UnloadHacker()
 		{
 			BruteForceHackOn = false;
 			// Sounds are stopped only while still playing. The id is reset to -1 only in that
@@ -227,14 +227,14 @@ namespace CalveTix
 			// address is passed. The field is zeroed afterwards, so later code sees no live movie.
 			unsafe
 			{
-				int handle = hackingScalwform;
+				int handle = hackingScaleform;
 				Function.Call(Hash.SET_SCALEFORM_MOVIE_AS_NO_LONGER_NEEDED, new InputArgument[]
 				{
 					(void*)(&handle)
 				});
 			}
-			hackingScalwform = 0;
-			// The desktop textures and hacking animations that Loadehacker loaded are released too.
+			hackingScaleform = 0;
+			// The desktop textures and hacking animations that LoadHacker loaded are released too.
 			for (int i = 0; i < 6; i++)
 				Function.Call(Hash.SET_STREAMED_TEXTURE_DICT_AS_NO_LONGER_NEEDED, "HACKING_PC_desktop_" + i);
 			foreach (string dict in new[] { "anim@heists@keypad@", "missheist_jewel@hacking", "anim@heists@ornate_bank@hack" })
@@ -253,21 +253,21 @@ namespace CalveTix
 		/// </summary>
 		public int DrawFIBHack(string amt)
 		{
-			if (ScratchInt8077 == 0)
+			if (LaptopMovie == 0)
 			{
-				ScratchInt8077 = Function.Call<int>(Hash.REQUEST_SCALEFORM_MOVIE_WITH_IGNORE_SUPER_WIDESCREEN, new InputArgument[]
+				LaptopMovie = Function.Call<int>(Hash.REQUEST_SCALEFORM_MOVIE_WITH_IGNORE_SUPER_WIDESCREEN, new InputArgument[]
 				{
 					"MORGUE_LAPTOP"
 				});
 			}
 			if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, new InputArgument[]
 			{
-				ScratchInt8077
+				LaptopMovie
 			}))
 			{
 				Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, new InputArgument[]
 				{
-					ScratchInt8077,
+					LaptopMovie,
 					"SET_PROGRESS_PERCENT"
 				});
 				// A non-numeric amt fails TryParse and leaves percent at 0, so the bar shows 0%
@@ -287,7 +287,7 @@ namespace CalveTix
 		/// Requests the dictionary on every call and draws only once it is loaded, so the first
 		/// frames may draw nothing.
 		/// </summary>
-		private void drawSprite2(string textureDict, string textureName, float screenX, float screenY, float width, float height, int r, int g, int b, int alpha)
+		private void drawSpriteUncorrected(string textureDict, string textureName, float screenX, float screenY, float width, float height, int r, int g, int b, int alpha)
 		{
 			Function.Call(Hash.REQUEST_STREAMED_TEXTURE_DICT, new InputArgument[]
 			{
@@ -321,7 +321,7 @@ namespace CalveTix
 		/// Returns 1 when the value lies within the loading bar's top and bottom bounds, inclusive
 		/// at both ends.
 		/// </summary>
-		private int check(float value)
+		private int WithinLoadingBar(float value)
 		{
 			if (value >= loadingBarTop && value <= loadingBarBottom)
 			{
@@ -334,7 +334,7 @@ namespace CalveTix
 		/// Stores the movie handle in scaleformloading whether or not it has loaded. It returns 1
 		/// only once the movie is ready.
 		/// </summary>
-		private int activatescale(string movieName)
+		private int LoadScaleform(string movieName)
 		{
 			scaleformloading = Function.Call<int>(Hash.REQUEST_SCALEFORM_MOVIE_WITH_IGNORE_SUPER_WIDESCREEN, new InputArgument[]
 			{
@@ -1008,7 +1008,7 @@ namespace CalveTix
 		}
 
 		/// <summary>
-		/// Acts as a toggle. Starting blocks inside Loadehacker until every asset has loaded, and
+		/// Acts as a toggle. Starting blocks inside LoadHacker until every asset has loaded, and
 		/// stopping releases the movie and sounds.
 		/// </summary>
 		public void CallBruteforceHack()
@@ -1017,13 +1017,13 @@ namespace CalveTix
 			{
 				HackToComplete = BruteforceType;
 				HackingSuccess = false;
-				Loadehacker(playBoth: true);
+				LoadHacker(playBoth: true);
 				BruteForceHackOn = true;
 			}
 			else if (BruteForceHackOn)
 			{
 				HackingSuccess = false;
-				UnloadLoadehacker();
+				UnloadHacker();
 				BruteForceHackOn = false;
 			}
 		}

@@ -32,7 +32,7 @@ namespace CalveTix
         /// </summary>
         public static int HackStage;
 
-        public float ScratchFloat564;
+        public float MonitorAspectRatio;
 
         public bool DEBUGON;
 
@@ -236,7 +236,7 @@ namespace CalveTix
         /// </summary>
         public static int FIBHackPercentAmt;
 
-        public int ScratchInt8077;
+        public int LaptopMovie;
         public Scaleform GUIscaleform;
         Scaleform InstructionalButtons;
         Vehicle FrozenVehicle;
@@ -330,7 +330,7 @@ namespace CalveTix
         public bool IpTry;
         public bool DrawHackScaleform;
         public int IpTryFailedTimer;
-        public int hackingScalwform;
+        public int hackingScaleform;
         public int Hacking_Index;
         public float Hacking_Lives;
         public int IPSound;
@@ -362,14 +362,14 @@ namespace CalveTix
         public float colSixY;
         public float colSevenY;
         public float colEightY;
-        public bool collumn1;
-        public bool collumn2;
-        public bool collumn3;
-        public bool collumn4;
-        public bool collumn5;
-        public bool collumn6;
-        public bool collumn7;
-        public bool collumn8;
+        public bool column1;
+        public bool column2;
+        public bool column3;
+        public bool column4;
+        public bool column5;
+        public bool column6;
+        public bool column7;
+        public bool column8;
         public bool skip1;
         public bool skip2;
         public bool skip3;
