@@ -327,22 +327,19 @@ namespace CalveTix
             Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, Handle, name);
             foreach (object obj in args)
             {
-                bool flag = obj.GetType() == typeof(int);
-                if (flag)
+                if (obj.GetType() == typeof(int))
                 {
                     Function.Call<int>(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)obj);
                 }
                 else
                 {
-                    bool flag2 = obj.GetType() == typeof(float);
-                    if (flag2)
+                    if (obj.GetType() == typeof(float))
                     {
                         Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_FLOAT, (float)obj);
                     }
                     else
                     {
-                        bool flag3 = obj.GetType() == typeof(double);
-                        if (flag3)
+                        if (obj.GetType() == typeof(double))
                         {
                             // The movie only takes single-precision floats, so a double is
                             // narrowed first and may lose precision.
@@ -350,15 +347,13 @@ namespace CalveTix
                         }
                         else
                         {
-                            bool flag4 = obj.GetType() == typeof(bool);
-                            if (flag4)
+                            if (obj.GetType() == typeof(bool))
                             {
                                 Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL, (bool)obj);
                             }
                             else
                             {
-                                bool flag5 = obj.GetType() == typeof(string);
-                                if (flag5)
+                                if (obj.GetType() == typeof(string))
                                 {
                                     // A plain string goes through the "STRING" label with the text
                                     // as a player-name substring, so it is shown literally instead
@@ -369,8 +364,7 @@ namespace CalveTix
                                 }
                                 else
                                 {
-                                    bool flag6 = obj.GetType() == typeof(char);
-                                    if (flag6)
+                                    if (obj.GetType() == typeof(char))
                                     {
                                         Function.Call(Hash.BEGIN_TEXT_COMMAND_SCALEFORM_STRING, "STRING");
                                         Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, ((char)obj).ToString());

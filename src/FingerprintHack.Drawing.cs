@@ -31,8 +31,7 @@ namespace CalveTix {
                     if (key.ButtonID == ID)
                     {
                         SelectedButtonIndex = key.DisplayName;
-                        string selectedButtonIndex = SelectedButtonIndex;
-                        SelectedButtonIndex = "~" + selectedButtonIndex + "~";
+                        SelectedButtonIndex = "~" + SelectedButtonIndex + "~";
                     }
                 }
             }
@@ -300,26 +299,25 @@ namespace CalveTix {
         public string ReturnNFCPH(int digit)
         {
             string texture = "";
-            int num = digit;
-            if (num == 0)
+            if (digit == 0)
                 texture = "numbers_0";
-            if (num == 1)
+            if (digit == 1)
                 texture = "numbers_1";
-            if (num == 2)
+            if (digit == 2)
                 texture = "numbers_2";
-            if (num == 3)
+            if (digit == 3)
                 texture = "numbers_3";
-            if (num == 4)
+            if (digit == 4)
                 texture = "numbers_4";
-            if (num == 5)
+            if (digit == 5)
                 texture = "numbers_5";
-            if (num == 6)
+            if (digit == 6)
                 texture = "numbers_6";
-            if (num == 7)
+            if (digit == 7)
                 texture = "numbers_7";
-            if (num == 8)
+            if (digit == 8)
                 texture = "numbers_8";
-            if (num == 9)
+            if (digit == 9)
                 texture = "numbers_9";
             return texture;
         }
@@ -404,8 +402,7 @@ namespace CalveTix {
                 y = 0.616f;
             if (row == 5)
                 y = 0.716f;
-            Vector2 vector2 = new Vector2(x, y);
-            return vector2;
+            return new Vector2(x, y);
         }
 
         public static void RunFingerPrintHack()
@@ -485,8 +482,7 @@ namespace CalveTix {
                 if (MonitorAspectRatio >= 4f)
                     MonitorAspectRatio /= 3f;
             }
-            x = 0.5f - (0.5f - x) / MonitorAspectRatio;
-            return x;
+            return 0.5f - (0.5f - x) / MonitorAspectRatio;
         }
 
         public void ShowInstructionalButtonsCFPH()
@@ -556,26 +552,25 @@ namespace CalveTix {
         public string ReturnNFC_Retro(int digit)
         {
             string text = "";
-            int num = digit;
-            if (num == 0)
+            if (digit == 0)
                 text = "0";
-            if (num == 1)
+            if (digit == 1)
                 text = "1";
-            if (num == 2)
+            if (digit == 2)
                 text = "2";
-            if (num == 3)
+            if (digit == 3)
                 text = "3";
-            if (num == 4)
+            if (digit == 4)
                 text = "4";
-            if (num == 5)
+            if (digit == 5)
                 text = "5";
-            if (num == 6)
+            if (digit == 6)
                 text = "6";
-            if (num == 7)
+            if (digit == 7)
                 text = "7";
-            if (num == 8)
+            if (digit == 8)
                 text = "8";
-            if (num == 9)
+            if (digit == 9)
                 text = "9";
             return text;
         }
@@ -613,26 +608,25 @@ namespace CalveTix {
         {
             // Values outside 0 to 9 return an empty string.
             string texture = "";
-            int num = digit;
-            if (num == 0)
+            if (digit == 0)
                 texture = "fingerprint_hacking_minigame_numbers_00";
-            if (num == 1)
+            if (digit == 1)
                 texture = "fingerprint_hacking_minigame_numbers_01";
-            if (num == 2)
+            if (digit == 2)
                 texture = "fingerprint_hacking_minigame_numbers_02";
-            if (num == 3)
+            if (digit == 3)
                 texture = "fingerprint_hacking_minigame_numbers_03";
-            if (num == 4)
+            if (digit == 4)
                 texture = "fingerprint_hacking_minigame_numbers_04";
-            if (num == 5)
+            if (digit == 5)
                 texture = "fingerprint_hacking_minigame_numbers_05";
-            if (num == 6)
+            if (digit == 6)
                 texture = "fingerprint_hacking_minigame_numbers_06";
-            if (num == 7)
+            if (digit == 7)
                 texture = "fingerprint_hacking_minigame_numbers_07";
-            if (num == 8)
+            if (digit == 8)
                 texture = "fingerprint_hacking_minigame_numbers_08";
-            if (num == 9)
+            if (digit == 9)
                 texture = "fingerprint_hacking_minigame_numbers_09";
             return texture;
         }

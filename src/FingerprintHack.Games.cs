@@ -619,7 +619,7 @@ namespace CalveTix
 				});
 				VideoPlaying = true;
 				HackStage = 0;
-				((Entity)Game.Player.Character).IsPositionFrozen = true;
+				Game.Player.Character.IsPositionFrozen = true;
 				CopyPrintHackOn = true;
 				return;
 			}
@@ -629,7 +629,7 @@ namespace CalveTix
 				VideoPlaying = false;
 				BINKMovie = -1;
 				BINKMovie = -1;
-				((Entity)Game.Player.Character).IsPositionFrozen = false;
+				Game.Player.Character.IsPositionFrozen = false;
 				CopyPrintHackOn = false;
 			}
 		}
