@@ -47,7 +47,7 @@ namespace CalveTix
             Function.Call(Hash.PLAY_SOUND_FRONTEND, -1, "CONFIRM_BEEP", "HUD_MINI_GAME_SOUNDSET");
             Function.Call(Hash.BEGIN_TEXT_COMMAND_THEFEED_POST, "STRING");
             Function.Call(Hash.ADD_TEXT_COMPONENT_SUBSTRING_PLAYER_NAME, message);
-            int Notification = Function.Call<int>(Hash.END_TEXT_COMMAND_THEFEED_POST_MESSAGETEXT, avatar, avatar, true, 0, title, author);
+            Function.Call<int>(Hash.END_TEXT_COMMAND_THEFEED_POST_MESSAGETEXT, avatar, avatar, true, 0, title, author);
 
         }
 
@@ -494,23 +494,20 @@ namespace CalveTix
             dm_lib = Assembly.LoadFrom("scripts/Dirty Money.dll");
             dm_type = dm_lib.GetType("Dirty_Money.AddRemove");
             MethodInfo dm_method = dm_type.GetMethod("AddDirtyMoney");
-            object[] args = { value };
             // Works only if the method is static, since a MethodInfo is passed as the target; the
             // boxed int must match its parameter type.
-            dm_method.Invoke(dm_method, args);
+            dm_method.Invoke(dm_method, new object[] { value });
         }
 
         public static int DirtyMoneyWalletValue()
         {
             Assembly dm_lib;
             Type dm_type;
-            int WalletValue = 0;
             dm_lib = Assembly.LoadFrom("scripts/Dirty Money.dll");
             dm_type = dm_lib.GetType("Dirty_Money.AddRemove");
             MethodInfo dm_method = dm_type.GetMethod("DirtyMoneyWallet");
             // Unboxing to int throws InvalidCastException unless the method returns an int.
-            WalletValue = (int)dm_method.Invoke(dm_method, null);
-            return WalletValue;
+            return (int)dm_method.Invoke(dm_method, null);
         }
 
         public static void DeductDirtyMoney(int value)
@@ -520,8 +517,7 @@ namespace CalveTix
             dm_lib = Assembly.LoadFrom("scripts/Dirty Money.dll");
             dm_type = dm_lib.GetType("Dirty_Money.AddRemove");
             MethodInfo dm_method = dm_type.GetMethod("DeductDirtyMoney");
-            object[] args = { value };
-            dm_method.Invoke(dm_method, args);
+            dm_method.Invoke(dm_method, new object[] { value });
         }
 
     }
