@@ -40,44 +40,44 @@ namespace CalveTix
                 foreach (Prop gunComponent in GunComponents)
                     if (gunComponent != null)
                         gunComponent.Delete();
-                // These three are raw unsigned component or weapon hashes. combatHash is checked
+                // These three are raw unsigned component or weapon hashes. heavyRifleCamoHash is checked
                 // twice: once to choose the special model here, and again later as a component on
                 // the "Heavy Rifle".
-                uint unHash = 2636060646;
-                uint specialCarbineBarrelHash = 1824470811;
-                uint combatHash = 3969903833;
+                uint militaryRifleHash = 2636060646;
+                uint heavyRifleExtendedClipHash = 1824470811;
+                uint heavyRifleCamoHash = 3969903833;
                 // The weapon asset has to be loaded before CREATE_WEAPON_OBJECT can build the
                 // model. This loop waits one tick at a time and has no timeout, so an asset that
                 // never loads keeps the script waiting here forever.
                 Function.Call(Hash.REQUEST_WEAPON_ASSET, (uint)hash, 31, 0);
                 while (!Function.Call<bool>(Hash.HAS_WEAPON_ASSET_LOADED, (uint)hash))
                     Script.Wait(1);
-                // flag1 records whether one of the branches below already created Gun with a
+                // createdWithComponentModel records whether one of the branches below already created Gun with a
                 // special component model. If none did, a plain weapon object is created
                 // afterwards.
-                bool flag1 = false;
-                // num holds the model returned by LoadComponentModel. It is passed as the
+                bool createdWithComponentModel = false;
+                // componentModel holds the model returned by LoadComponentModel. It is passed as the
                 // component-model argument of CREATE_WEAPON_OBJECT, and 0 means no special part.
-                int num = 0;
+                int componentModel = 0;
                 // Each branch below only runs when the player owns that weapon. The component
                 // checks read Weapons.Current, so an owned weapon is selected first.
                 if (Game.Player.Character.Weapons.HasWeapon(hash))
                     Game.Player.Character.Weapons.Select(hash, true);
-                if ((uint)hash == unHash)
+                if ((uint)hash == militaryRifleHash)
                 {
                     if (Game.Player.Character.Weapons.HasWeapon(hash))
                     {
                         // Components that change the base mesh must be chosen when the object is
-                        // created, so they go through the num argument instead of being added
+                        // created, so they go through the componentModel argument instead of being added
                         // later with GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT.
-                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)combatHash].Active)
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)heavyRifleCamoHash].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash1 = 3969903833;
-                            num = LoadComponentModel(hash1);
+                            componentModel = LoadComponentModel(hash1);
                             // The object is spawned at 1000,1000,1000, away from the shop, and is
                             // only put in place when it is attached to the stand further down.
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -87,10 +87,10 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModAppistol].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash2 = 1657753414;
-                            num = LoadComponentModel(hash2);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash2);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -100,17 +100,17 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModPumpshotgun].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash3 = 4052644405;
-                            num = LoadComponentModel(hash3);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash3);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                         else if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)330905451].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash4 = 330905451;
-                            num = LoadComponentModel(hash4);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash4);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -120,17 +120,17 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModMicroSmg].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash5 = 2012362801;
-                            num = LoadComponentModel(hash5);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash5);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                         else if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2728189138)].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash6 = 2728189138;
-                            num = LoadComponentModel(hash6);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash6);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -140,10 +140,10 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)1400690398].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash7 = 1400690398;
-                            num = LoadComponentModel(hash7);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash7);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -153,10 +153,10 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2275693123)].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash8 = 2275693123;
-                            num = LoadComponentModel(hash8);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash8);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -166,10 +166,10 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)297570058].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash9 = 297570058;
-                            num = LoadComponentModel(hash9);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash9);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -179,10 +179,10 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)3621517063)].Active)
                         {
-                            flag1 = true;
+                            createdWithComponentModel = true;
                             uint hash10 = 3621517063;
-                            num = LoadComponentModel(hash10);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                            componentModel = LoadComponentModel(hash10);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -192,163 +192,163 @@ namespace CalveTix
                     // independent. When more than one of these components is active, each match
                     // creates another Gun and the last match in the list wins. The earlier objects
                     // are left without a reference.
-                    uint hash11 = 716207715;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    uint componentHash = 716207715;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    // hash11 is reused for each listed variant. The cast through int keeps hashes
+                    // componentHash is reused for each listed variant. The cast through int keeps hashes
                     // above int.MaxValue valid: for example, 3781598220 becomes -513369076.
-                    hash11 = 1045616099;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 1045616099;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 1336277129;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 1336277129;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 3781598220;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 3781598220;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 3847267296;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 3847267296;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 4145760117;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 4145760117;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 446271089;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 446271089;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 2068729789;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 2068729789;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 166784288;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 166784288;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash11 = 1761389338;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash11].Active)
+                    componentHash = 1761389338;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash11);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                 }
                 else if (hash == WeaponHash.Knife)
                 {
-                    uint hash12 = 370527443;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    uint componentHash = 370527443;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 2055456612;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 2055456612;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 1690606566;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 1690606566;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 2524544839;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 2524544839;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 3372082259;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 3372082259;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 2661650347;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 2661650347;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 2833490983;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 2833490983;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 1109907117;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 1109907117;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 3014965697;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 3014965697;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
-                    hash12 = 2235227338;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)hash12].Active)
+                    componentHash = 2235227338;
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
                     {
-                        flag1 = true;
-                        num = LoadComponentModel(hash12);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, num, 0, 1);
+                        createdWithComponentModel = true;
+                        componentModel = LoadComponentModel(componentHash);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                 }
                 // If no special model was chosen, a plain weapon object is created. Creation can
                 // fail for the first few frames, so it is retried once per frame up to 25 times,
                 // giving 26 attempts in all. After that the code carries on even if Gun still does
                 // not exist.
-                if (!flag1)
+                if (!createdWithComponentModel)
                 {
                     Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, 0);
-                    int num1 = 0;
-                    while (!Gun.Exists() && num1 < 25)
+                    int attempts = 0;
+                    while (!Gun.Exists() && attempts < 25)
                     {
-                        ++num1;
+                        ++attempts;
                         Script.Wait(0);
                         Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, 0);
                     }
@@ -397,15 +397,15 @@ namespace CalveTix
                     // extra components are added after the loop above.
                     if (Game.Player.Character.Weapons.Current.LocalizedName.Equals("Heavy Rifle"))
                     {
-                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)specialCarbineBarrelHash].Active)
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)heavyRifleExtendedClipHash].Active)
                         {
-                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)specialCarbineBarrelHash;
+                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)heavyRifleExtendedClipHash;
                             Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
                         }
                             
-                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)combatHash].Active)
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)heavyRifleCamoHash].Active)
                         {
-                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)combatHash;
+                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)heavyRifleCamoHash;
                             Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
                         }
                     }
