@@ -14,9 +14,9 @@ namespace CalveTix
         /// Waittime until the timer stops. Returns true only on the frame the time runs out, and
         /// false whenever the player is dead.
         /// </summary>
-        public static bool ShowTimeLeft(string UntillWhat, float Waittime, int Slot)
+        public static bool ShowTimeLeft(string UntilWhat, float Waittime, int Slot)
         {
-            bool returnval = false;
+            bool expired = false;
 
             if (TimeLeftSystemRunning == false)
             {
@@ -42,13 +42,13 @@ namespace CalveTix
                     var ts = TimeSpan.FromMilliseconds(TimeLeft - Game.GameTime);
                     if (ts.Seconds > 9)
                     {
-                        drawText(UntillWhat + " " + ts.Minutes.ToString() + "." + ts.Seconds.ToString(), 0.905f, 0.961f, 0.35f, 255, 255, 255);
+                        drawText(UntilWhat + " " + ts.Minutes.ToString() + "." + ts.Seconds.ToString(), 0.905f, 0.961f, 0.35f, 255, 255, 255);
                     }
                     // Seconds from 0 to 9 get a leading zero so the seconds always show two
                     // digits.
                     if (ts.Seconds <= 9)
                     {
-                        drawText(UntillWhat + " " + ts.Minutes.ToString() + ".0" + ts.Seconds.ToString(), 0.905f, 0.961f, 0.35f, 255, 255, 255);
+                        drawText(UntilWhat + " " + ts.Minutes.ToString() + ".0" + ts.Seconds.ToString(), 0.905f, 0.961f, 0.35f, 255, 255, 255);
                     }
                 }
                 if (Slot == 2)
@@ -59,11 +59,11 @@ namespace CalveTix
                     var ts = TimeSpan.FromMilliseconds(TimeLeft - Game.GameTime);
                     if (ts.Seconds > 9)
                     {
-                        drawText(UntillWhat + " " + ts.Minutes.ToString() + "." + ts.Seconds.ToString(), 0.905f, 0.921f, 0.35f, 255, 255, 255);
+                        drawText(UntilWhat + " " + ts.Minutes.ToString() + "." + ts.Seconds.ToString(), 0.905f, 0.921f, 0.35f, 255, 255, 255);
                     }
                     if (ts.Seconds <= 9)
                     {
-                        drawText(UntillWhat + " " + ts.Minutes.ToString() + ".0" + ts.Seconds.ToString(), 0.905f, 0.921f, 0.35f, 255, 255, 255);
+                        drawText(UntilWhat + " " + ts.Minutes.ToString() + ".0" + ts.Seconds.ToString(), 0.905f, 0.921f, 0.35f, 255, 255, 255);
                     }
                 }
                 if (Slot == 3)
@@ -74,11 +74,11 @@ namespace CalveTix
                     var ts = TimeSpan.FromMilliseconds(TimeLeft - Game.GameTime);
                     if (ts.Seconds > 9)
                     {
-                        drawText(UntillWhat + " " + ts.Minutes.ToString() + "." + ts.Seconds.ToString(), 0.905f, 0.901f, 0.35f, 255, 255, 255);
+                        drawText(UntilWhat + " " + ts.Minutes.ToString() + "." + ts.Seconds.ToString(), 0.905f, 0.901f, 0.35f, 255, 255, 255);
                     }
                     if (ts.Seconds <= 9)
                     {
-                        drawText(UntillWhat + " " + ts.Minutes.ToString() + ".0" + ts.Seconds.ToString(), 0.905f, 0.901f, 0.35f, 255, 255, 255);
+                        drawText(UntilWhat + " " + ts.Minutes.ToString() + ".0" + ts.Seconds.ToString(), 0.905f, 0.901f, 0.35f, 255, 255, 255);
                     }
                 }
             }
@@ -90,7 +90,7 @@ namespace CalveTix
                 if (TimeLeft <= Game.GameTime)
                 {
                     TimeLeftSystemRunning = false;
-                    returnval = true;
+                    expired = true;
                 }
             }
             // This check comes after the expiry check, so a dead player both cancels the timer and
@@ -98,9 +98,9 @@ namespace CalveTix
             if (Game.Player.IsAlive == false)
             {
                 TimeLeftSystemRunning = false;
-                returnval = false;
+                expired = false;
             }
-            return returnval;
+            return expired;
         }
         /// <summary>
         /// The HUD and radar are set separately; the celebration screens hide both while shown and
