@@ -104,11 +104,11 @@ namespace CalveTix
         /// </summary>
         public Vector3 RotationToDirection(Vector3 rotation)
         {
-            var rad_z = 0.017453292f * rotation.X;
-            var rad_x = 0.017453292f * rotation.Y;
-            var rad_y = 0.017453292f * rotation.Z;
-            Vector3 rotation2 = new Vector3(rad_z, rad_x, rad_y);
-            Vector3 vector3 = new Vector3((float)(-System.Math.Sin(rotation2.Z) * System.Math.Abs(System.Math.Cos(rotation2.X))), (float)(System.Math.Cos(rotation2.Z) * System.Math.Abs(System.Math.Cos(rotation2.X))), (float)System.Math.Sin(rotation2.X));
+            var radX = 0.017453292f * rotation.X;
+            var radY = 0.017453292f * rotation.Y;
+            var radZ = 0.017453292f * rotation.Z;
+            Vector3 radians = new Vector3(radX, radY, radZ);
+            Vector3 vector3 = new Vector3((float)(-System.Math.Sin(radians.Z) * System.Math.Abs(System.Math.Cos(radians.X))), (float)(System.Math.Cos(radians.Z) * System.Math.Abs(System.Math.Cos(radians.X))), (float)System.Math.Sin(radians.X));
             return vector3;
         }
 
@@ -190,34 +190,34 @@ namespace CalveTix
                 {
                     Gun.IsCollisionEnabled = false;
                     Vector3 GunPlayerPos = Game.Player.Character.Position;
-                    int GunCheck = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
-                    int EntityID = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
-                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, Gun, GunCheck, EntityID);
+                    int interior = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
+                    int roomKey = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
+                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, Gun, interior, roomKey);
                 }
 
                 if (GunObject != null)
                 {
                     GunObject.IsCollisionEnabled = false;
                     Vector3 GunPlayerPos = Game.Player.Character.Position;
-                    int GunCheck = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
-                    int EntityID = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
-                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, GunObject, GunCheck, EntityID);
+                    int interior = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
+                    int roomKey = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
+                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, GunObject, interior, roomKey);
                 }
                 if (CameraHolder != null)
                 {
                     CameraHolder.IsCollisionEnabled = false;
                     Vector3 GunPlayerPos = Game.Player.Character.Position;
-                    int GunCheck = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
-                    int EntityID = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
-                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, CameraHolder, GunCheck, EntityID);
+                    int interior = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
+                    int roomKey = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
+                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, CameraHolder, interior, roomKey);
                 }
                 if (CameraProp != null)
                 {
                     CameraProp.IsCollisionEnabled = false;
                     Vector3 GunPlayerPos = Game.Player.Character.Position;
-                    int GunCheck = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
-                    int EntityID = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
-                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, CameraProp, GunCheck, EntityID);
+                    int interior = Function.Call<int>(Hash.GET_INTERIOR_AT_COORDS, GunPlayerPos.X, GunPlayerPos.Y, GunPlayerPos.Z);
+                    int roomKey = Function.Call<int>((Hash)0x47C2A06D4F5F424B, Game.Player.Character);
+                    Function.Call(Hash.FORCE_ROOM_FOR_ENTITY, CameraProp, interior, roomKey);
                 }
             }
             // Without the rebreather, the underwater time is set to -1 and any leftover prop is
