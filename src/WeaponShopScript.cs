@@ -1047,17 +1047,17 @@ namespace CalveTix
         /// </summary>
         public static string StartCustomColor(string HTMLColor)
         {
-            string tempstring = HTMLColor;
+            string hexColor = HTMLColor;
             // Every '#' is removed before exactly one is put back at the front, so a stray or
             // doubled '#' never reaches the markup.
-            if (tempstring.Contains("#"))
+            if (hexColor.Contains("#"))
             {
-                tempstring = tempstring.Replace("#", "");
+                hexColor = hexColor.Replace("#", "");
             }
-            tempstring = "#" + tempstring;
+            hexColor = "#" + hexColor;
             // The ~w~ prefix resets the text colour to white before the font tag, so a colour left
             // from earlier markup does not bleed into the span.
-            return "~w~" + System.Convert.ToString("<font color=\"" + tempstring + "\">");
+            return "~w~" + System.Convert.ToString("<font color=\"" + hexColor + "\">");
         }
         /// <summary>
         /// Closes the span opened by StartCustomColor. Unbalanced tags would colour the rest of the
