@@ -70,14 +70,13 @@ namespace CalveTix
                         // Components that change the base mesh must be chosen when the object is
                         // created, so they go through the componentModel argument instead of being added
                         // later with GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT.
-                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)heavyRifleCamoHash].Active)
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)heavyRifleCamoHash].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash1 = 3969903833;
-                            componentModel = LoadComponentModel(hash1);
+                            componentModel = LoadComponentModel(3969903833);
                             // The object is spawned at 1000,1000,1000, away from the shop, and is
                             // only put in place when it is attached to the stand further down.
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -85,12 +84,11 @@ namespace CalveTix
                 {
                     if (Game.Player.Character.Weapons.HasWeapon(hash))
                     {
-                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModAppistol].Active)
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)SecurityModAppistol].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash2 = 1657753414;
-                            componentModel = LoadComponentModel(hash2);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(1657753414);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -98,19 +96,17 @@ namespace CalveTix
                 {
                     if (Game.Player.Character.Weapons.HasWeapon(hash))
                     {
-                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModPumpshotgun].Active)
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)SecurityModPumpshotgun].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash3 = 4052644405;
-                            componentModel = LoadComponentModel(hash3);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(4052644405);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                         else if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)330905451].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash4 = 330905451;
-                            componentModel = LoadComponentModel(hash4);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(330905451);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -118,19 +114,17 @@ namespace CalveTix
                 {
                     if (Game.Player.Character.Weapons.HasWeapon(hash))
                     {
-                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)SecurityModMicroSmg].Active)
+                        if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)SecurityModMicroSmg].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash5 = 2012362801;
-                            componentModel = LoadComponentModel(hash5);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(2012362801);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                         else if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2728189138)].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash6 = 2728189138;
-                            componentModel = LoadComponentModel(hash6);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(2728189138);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -141,9 +135,8 @@ namespace CalveTix
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)1400690398].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash7 = 1400690398;
-                            componentModel = LoadComponentModel(hash7);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(1400690398);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -154,9 +147,8 @@ namespace CalveTix
                         if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2275693123)].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash8 = 2275693123;
-                            componentModel = LoadComponentModel(hash8);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(2275693123);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -167,9 +159,8 @@ namespace CalveTix
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)297570058].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash9 = 297570058;
-                            componentModel = LoadComponentModel(hash9);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(297570058);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -180,9 +171,8 @@ namespace CalveTix
                         if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)3621517063)].Active)
                         {
                             createdWithComponentModel = true;
-                            uint hash10 = 3621517063;
-                            componentModel = LoadComponentModel(hash10);
-                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                            componentModel = LoadComponentModel(3621517063);
+                            Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                         }
                     }
                 }
@@ -193,149 +183,149 @@ namespace CalveTix
                     // creates another Gun and the last match in the list wins. The earlier objects
                     // are left without a reference.
                     uint componentHash = 716207715;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     // componentHash is reused for each listed variant. The cast through int keeps hashes
                     // above int.MaxValue valid: for example, 3781598220 becomes -513369076.
                     componentHash = 1045616099;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 1336277129;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 3781598220;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 3847267296;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 4145760117;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 446271089;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 2068729789;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 166784288;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 1761389338;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                 }
                 else if (hash == WeaponHash.Knife)
                 {
                     uint componentHash = 370527443;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 2055456612;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 1690606566;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 2524544839;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 3372082259;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 2661650347;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 2833490983;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 1109907117;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 3014965697;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                     componentHash = 2235227338;
-                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)(uint)componentHash].Active)
+                    if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)componentHash].Active)
                     {
                         createdWithComponentModel = true;
                         componentModel = LoadComponentModel(componentHash);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, componentModel, 0, 1);
                     }
                 }
                 // If no special model was chosen, a plain weapon object is created. Creation can
@@ -344,13 +334,13 @@ namespace CalveTix
                 // not exist.
                 if (!createdWithComponentModel)
                 {
-                    Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, 0);
+                    Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, 0);
                     int attempts = 0;
                     while (!Gun.Exists() && attempts < 25)
                     {
                         ++attempts;
                         Script.Wait(0);
-                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, (int)1, 1000f, 1000f, 1000f, true, 1, 0);
+                        Gun = Function.Call<Prop>(Hash.CREATE_WEAPON_OBJECT, (uint)hash, 1, 1000f, 1000f, 1000f, true, 1, 0);
                     }
                 }
                 // The stand is an invisible, frozen prop placed at GunLockerMarker. It is frozen
@@ -399,14 +389,12 @@ namespace CalveTix
                     {
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)heavyRifleExtendedClipHash].Active)
                         {
-                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)heavyRifleExtendedClipHash;
-                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, ((WeaponComponentHash)(int)heavyRifleExtendedClipHash).GetHashCode());
                         }
                             
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)(int)heavyRifleCamoHash].Active)
                         {
-                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)(int)heavyRifleCamoHash;
-                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, ((WeaponComponentHash)(int)heavyRifleCamoHash).GetHashCode());
                         }
                     }
                     if (Game.Player.Character.Weapons.Current.LocalizedName.Equals("Service Carbine"))
@@ -416,25 +404,21 @@ namespace CalveTix
                             // Each notification shows when that component is copied onto the
                             // display weapon.
                             Notification.Show("Extended Clip On");
-                            WeaponComponentHash weaponComponentHash = unchecked((WeaponComponentHash)2241090895);
-                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, unchecked((WeaponComponentHash)2241090895).GetHashCode());
                         }
                         if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2645680163)].Active)
                         {
                             Notification.Show("Flash On");
-                            WeaponComponentHash weaponComponentHash = unchecked((WeaponComponentHash)2645680163);
-                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, unchecked((WeaponComponentHash)2645680163).GetHashCode());
                         }
                         if (Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)202788691].Active)
                         {
                             Notification.Show("Grip On");
-                            WeaponComponentHash weaponComponentHash = (WeaponComponentHash)202788691;
-                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, ((WeaponComponentHash)202788691).GetHashCode());
                         }
                         if (Game.Player.Character.Weapons.Current.Components[unchecked((WeaponComponentHash)2805810788)].Active)
                         {
-                            WeaponComponentHash weaponComponentHash = unchecked((WeaponComponentHash)2805810788);
-                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, weaponComponentHash.GetHashCode());
+                            Function.Call(Hash.GIVE_WEAPON_COMPONENT_TO_WEAPON_OBJECT, (Entity)Gun, unchecked((WeaponComponentHash)2805810788).GetHashCode());
                         }
                     }
 
