@@ -108,8 +108,7 @@ namespace CalveTix
             var radY = 0.017453292f * rotation.Y;
             var radZ = 0.017453292f * rotation.Z;
             Vector3 radians = new Vector3(radX, radY, radZ);
-            Vector3 vector3 = new Vector3((float)(-System.Math.Sin(radians.Z) * System.Math.Abs(System.Math.Cos(radians.X))), (float)(System.Math.Cos(radians.Z) * System.Math.Abs(System.Math.Cos(radians.X))), (float)System.Math.Sin(radians.X));
-            return vector3;
+            return new Vector3((float)(-System.Math.Sin(radians.Z) * System.Math.Abs(System.Math.Cos(radians.X))), (float)(System.Math.Cos(radians.Z) * System.Math.Abs(System.Math.Cos(radians.X))), (float)System.Math.Sin(radians.X));
         }
 
         /// <summary>
