@@ -341,7 +341,7 @@ namespace CalveTix
                     // already have been created alongside the camera.
                     CameraProp.Opacity = 0;
                     CameraHolder.Opacity = 0;
-                    Function.Call(Hash.DISABLE_CONTROL_ACTION, 2, 27, true);
+                    Function.Call(Hash.DISABLE_CONTROL_ACTION, 2, (int)GTA.Control.Phone, true);
                     Function.Call(Hash.DISABLE_CONTROL_ACTION, 2, 19, true);
                     Game.DisableControlThisFrame(GTA.Control.SelectWeapon);
                     Game.DisableControlThisFrame(GTA.Control.PhoneUp);
