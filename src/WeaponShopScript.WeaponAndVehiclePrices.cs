@@ -22,41 +22,41 @@ namespace CalveTix
         {
             if (NormalWeaponsButtons.Count > 0)
             {
-                foreach (var N in NormalWeaponsButtons)
+                foreach (var componentButton in NormalWeaponsButtons)
                 {
                     // Handlers are added with += each time this method runs, so calling it again
                     // makes one click fire every earlier handler as well.
-                    N.Button.Activated += (sender, item) =>
+                    componentButton.Button.Activated += (sender, item) =>
                     {
                         // Only the affordability check guards both branches, so removing an active
                         // component also requires holding at least its full price, even though it
                         // refunds money.
-                        if (!(Game.Player.Money < N.PriceID))
+                        if (!(Game.Player.Money < componentButton.PriceID))
                         {
-                            if (Game.Player.Character.Weapons.HasWeapon(N.Weapon))
+                            if (Game.Player.Character.Weapons.HasWeapon(componentButton.Weapon))
                             {
                                 // The weapon is selected first because Current is what the
                                 // component lookup and toggle below act on.
-                                Game.Player.Character.Weapons.Select(N.Weapon);
-                                if (Game.Player.Character.Weapons.Current.Components[N.ComponentHashID].Active)
+                                Game.Player.Character.Weapons.Select(componentButton.Weapon);
+                                if (Game.Player.Character.Weapons.Current.Components[componentButton.ComponentHashID].Active)
                                 {
                                     // Removing a component refunds a tenth of its price; integer
                                     // division drops the remainder, so a price of 2550 refunds 255
                                     // and a price under 10 refunds nothing.
-                                    Game.Player.Money = Game.Player.Money + (N.PriceID / 10);
-                                    Game.Player.Character.Weapons.Current.Components[N.ComponentHashID].Active =
+                                    Game.Player.Money = Game.Player.Money + (componentButton.PriceID / 10);
+                                    Game.Player.Character.Weapons.Current.Components[componentButton.ComponentHashID].Active =
                                         false;
                                     CurrentEquippedGun = (uint) Game.Player.Character.Weapons.Current.Hash;
-                                    SetSaveWeaonToMk2AmmoGiverThisFrame(N.Weapon);
-                                    ReloadGunData(N.Weapon);
+                                    SetSaveWeaonToMk2AmmoGiverThisFrame(componentButton.Weapon);
+                                    ReloadGunData(componentButton.Weapon);
                                 }
-                                else if (!Game.Player.Character.Weapons.Current.Components[N.ComponentHashID].Active)
+                                else if (!Game.Player.Character.Weapons.Current.Components[componentButton.ComponentHashID].Active)
                                 {
-                                    Game.Player.Money = Game.Player.Money - N.PriceID;
-                                    Game.Player.Character.Weapons.Current.Components[N.ComponentHashID].Active = true;
+                                    Game.Player.Money = Game.Player.Money - componentButton.PriceID;
+                                    Game.Player.Character.Weapons.Current.Components[componentButton.ComponentHashID].Active = true;
                                     CurrentEquippedGun = (uint) Game.Player.Character.Weapons.Current.Hash;
-                                    SetSaveWeaonToMk2AmmoGiverThisFrame(N.Weapon);
-                                    ReloadGunData(N.Weapon);
+                                    SetSaveWeaonToMk2AmmoGiverThisFrame(componentButton.Weapon);
+                                    ReloadGunData(componentButton.Weapon);
                                 }
                             }
                         }
@@ -99,8 +99,8 @@ namespace CalveTix
                     Notification.Show("You cannot afford this", false);
                     return;
                 }
-                var C = NWTint.SelectedIndex;
-                Game.Player.Character.Weapons.Current.Tint = (WeaponTint) C;
+                var tintIndex = NWTint.SelectedIndex;
+                Game.Player.Character.Weapons.Current.Tint = (WeaponTint) tintIndex;
                 Game.Player.Money = Game.Player.Money - 1000;
                 CurrentEquippedGun = (uint) Game.Player.Character.Weapons.Current.Hash;
                 ReloadGunData((WeaponHash) CurrentEquippedGun);
@@ -134,21 +134,21 @@ namespace CalveTix
         /// </summary>
         public int GetVehiclePrice(string Model)
         {
-            var P = 0;
+            var price = 0;
             // Both sides are upper-cased, making the name match case-insensitive.
             Model = Model.ToUpper();
 
             var prices = new List<dynamic>();
             var Readall = File.ReadAllLines(ListPath);
-            foreach (var VARIABLE in Readall)
+            foreach (var line in Readall)
             {
-                prices.Add(VARIABLE);
+                prices.Add(line);
             }
 
-            foreach (var VARIABLE in prices)
+            foreach (var line in prices)
             {
                 string[] stringSeparators = {" = ", ","};
-                var result = ((string) VARIABLE).Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+                var result = ((string) line).Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
 
                 try
                 {
@@ -160,7 +160,7 @@ namespace CalveTix
                         {
                             // The loop does not stop at a match, so when a model appears more than
                             // once the last parseable line wins; an unlisted model returns 0.
-                            P = int.Parse(result[1]);
+                            price = int.Parse(result[1]);
                         }
                     }
                 }
@@ -169,36 +169,36 @@ namespace CalveTix
                 }
             }
 
-            return P;
+            return price;
         }
 
-        public int GetVehiclePrice(VehicleHash M)
+        public int GetVehiclePrice(VehicleHash model)
         {
-            var mhash = M.ToString();
+            var modelName = model.ToString();
             // Strips any type prefix so the enum name matches the model names in the list.
-            mhash = mhash.Replace("VehicleHash.", "");
+            modelName = modelName.Replace("VehicleHash.", "");
 
-            var P = 0;
-            mhash = mhash.ToUpper();
+            var price = 0;
+            modelName = modelName.ToUpper();
             var prices = new List<dynamic>();
             var Readall = File.ReadAllLines(ListPath);
-            foreach (var VARIABLE in Readall)
+            foreach (var line in Readall)
             {
-                prices.Add(VARIABLE);
+                prices.Add(line);
             }
 
-            foreach (var VARIABLE in prices)
+            foreach (var line in prices)
             {
                 string[] stringSeparators = {" = ", ","};
-                var result = ((string) VARIABLE).Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+                var result = ((string) line).Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
 
                 try
                 {
                     if (!(result.Length < 2))
                     {
-                        if (mhash.Equals(result[0].ToUpper()))
+                        if (modelName.Equals(result[0].ToUpper()))
                         {
-                            P = int.Parse(result[1]);
+                            price = int.Parse(result[1]);
                         }
                     }
                 }
@@ -207,7 +207,7 @@ namespace CalveTix
                 }
             }
 
-            return P;
+            return price;
         }
     }
 }
