@@ -164,9 +164,9 @@ namespace CalveTix
 			// Moving the highlight in Gear calls OnGearSelected, which runs on every index change
 			// and not only when an item is activated.
 			handler.submenuGear.SelectedIndexChanged += handler.OnGearSelected;
-			NativeItem submenuGearitem1 = new NativeItem("Rebreather : $25,000");
-			handler.submenuGear.Add(submenuGearitem1);
-			submenuGearitem1.Activated += delegate(object sender, EventArgs item)
+			NativeItem rebreatherItem = new NativeItem("Rebreather : $25,000");
+			handler.submenuGear.Add(rebreatherItem);
+			rebreatherItem.Activated += delegate(object sender, EventArgs item)
 			{
 				// The balance check runs first on both paths. Turning the rebreather off also
 				// needs at least 25,000, although only turning it on takes the money.
@@ -188,9 +188,9 @@ namespace CalveTix
 					Notification.Show("You cannot afford this", false);
 				}
 			};
-			NativeItem submenuGearitem2 = new NativeItem("100 Health: $1,000");
-			handler.submenuGear.Add(submenuGearitem2);
-			submenuGearitem2.Activated += delegate(object sender, EventArgs item)
+			NativeItem healthItem = new NativeItem("100 Health: $1,000");
+			handler.submenuGear.Add(healthItem);
+			healthItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 1000)
 				{
@@ -204,9 +204,9 @@ namespace CalveTix
 					Notification.Show("You cannot afford this", false);
 				}
 			};
-			NativeItem submenuGearitem3 = new NativeItem("100 Armour: $2,500");
-			handler.submenuGear.Add(submenuGearitem3);
-			submenuGearitem3.Activated += delegate(object sender, EventArgs item)
+			NativeItem armourItem = new NativeItem("100 Armour: $2,500");
+			handler.submenuGear.Add(armourItem);
+			armourItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 2500)
 				{
@@ -225,9 +225,9 @@ namespace CalveTix
 			weaponsMenu.AddSubMenu(handler.submenuThrowables);
 			modLemonUIObjectPool.Add(handler.submenuThrowables);
 			GLemonUIMenusNativeMenus.Add(handler.submenuThrowables);
-			NativeItem submenuthrowables1 = new NativeItem("1x Grenade: $150");
-			handler.submenuThrowables.Add(submenuthrowables1);
-			submenuthrowables1.Activated += delegate(object sender, EventArgs item)
+			NativeItem grenadeItem = new NativeItem("1x Grenade: $150");
+			handler.submenuThrowables.Add(grenadeItem);
+			grenadeItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 150)
 				{
@@ -245,9 +245,9 @@ namespace CalveTix
 					Notification.Show("You cannot afford this", false);
 				}
 			};
-			NativeItem submenuthrowables2 = new NativeItem("1x Sticky Bomb: $400");
-			handler.submenuThrowables.Add(submenuthrowables2);
-			submenuthrowables2.Activated += delegate(object sender, EventArgs item)
+			NativeItem stickyBombItem = new NativeItem("1x Sticky Bomb: $400");
+			handler.submenuThrowables.Add(stickyBombItem);
+			stickyBombItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 400)
 				{
@@ -263,9 +263,9 @@ namespace CalveTix
 					Notification.Show("You cannot afford this", false);
 				}
 			};
-			NativeItem submenuthrowables3 = new NativeItem("1x Proximity Mine: $750");
-			handler.submenuThrowables.Add(submenuthrowables3);
-			submenuthrowables3.Activated += delegate(object sender, EventArgs item)
+			NativeItem proximityMineItem = new NativeItem("1x Proximity Mine: $750");
+			handler.submenuThrowables.Add(proximityMineItem);
+			proximityMineItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 750)
 				{
@@ -281,9 +281,9 @@ namespace CalveTix
 					Notification.Show("You cannot afford this", false);
 				}
 			};
-			NativeItem submenuthrowables5 = new NativeItem("1x Pipe Bomb: $250");
-			handler.submenuThrowables.Add(submenuthrowables5);
-			submenuthrowables5.Activated += delegate(object sender, EventArgs item)
+			NativeItem pipeBombItem = new NativeItem("1x Pipe Bomb: $250");
+			handler.submenuThrowables.Add(pipeBombItem);
+			pipeBombItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 250)
 				{
@@ -298,9 +298,9 @@ namespace CalveTix
 					Notification.Show("You cannot afford this", false);
 				}
 			};
-			NativeItem submenuthrowables6 = new NativeItem("1x Tear Gas: $150");
-			handler.submenuThrowables.Add(submenuthrowables6);
-			submenuthrowables6.Activated += delegate(object sender, EventArgs item)
+			NativeItem tearGasItem = new NativeItem("1x Tear Gas: $150");
+			handler.submenuThrowables.Add(tearGasItem);
+			tearGasItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 150)
 				{
@@ -317,9 +317,9 @@ namespace CalveTix
 					Notification.Show("You cannot afford this", false);
 				}
 			};
-			NativeItem submenuthrowables7 = new NativeItem("1x Molotov: $1,500");
-			handler.submenuThrowables.Add(submenuthrowables7);
-			submenuthrowables7.Activated += delegate(object sender, EventArgs item)
+			NativeItem molotovItem = new NativeItem("1x Molotov: $1,500");
+			handler.submenuThrowables.Add(molotovItem);
+			molotovItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 1500)
 				{
@@ -411,31 +411,31 @@ namespace CalveTix
 			Enable.Activated += handler.OnComponentSelected;
 			Disable.Activated += handler.OnComponentDeselected;
 			
-			// submenu4 only groups the release menus. It has no items of its own apart from the
+			// dlcWeaponsMenu only groups the release menus. It has no items of its own apart from the
 			// submenu entries added below.
-			NativeMenu submenu4 = new NativeMenu(weaponsMenu.BannerText.Text, "Weapons By DLC (2018 -> 2023)");
-			weaponsMenu.AddSubMenu(submenu4);
-			modLemonUIObjectPool.Add(submenu4);
-			GLemonUIMenusNativeMenus.Add(submenu4);
+			NativeMenu dlcWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Weapons By DLC (2018 -> 2023)");
+			weaponsMenu.AddSubMenu(dlcWeaponsMenu);
+			modLemonUIObjectPool.Add(dlcWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(dlcWeaponsMenu);
 			handler.submenu2 = new NativeMenu(weaponsMenu.BannerText.Text, "Arena War Weapons");
-			submenu4.AddSubMenu(handler.submenu2);
+			dlcWeaponsMenu.AddSubMenu(handler.submenu2);
 			modLemonUIObjectPool.Add(handler.submenu2);
 			GLemonUIMenusNativeMenus.Add(handler.submenu2);
 			
-			NativeMenu submenu2_1 = new NativeMenu(weaponsMenu.BannerText.Text, "Up-N-Atomizer");
-			handler.submenu2.AddSubMenu(submenu2_1);
-			modLemonUIObjectPool.Add(submenu2_1);
-			GLemonUIMenusNativeMenus.Add(submenu2_1);
+			NativeMenu upNAtomizerMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Up-N-Atomizer");
+			handler.submenu2.AddSubMenu(upNAtomizerMenu);
+			modLemonUIObjectPool.Add(upNAtomizerMenu);
+			GLemonUIMenusNativeMenus.Add(upNAtomizerMenu);
 			
-			NativeMenu submenu2_2 = new NativeMenu(weaponsMenu.BannerText.Text, "Hell Bringer");
-			handler.submenu2.AddSubMenu(submenu2_2);
-			modLemonUIObjectPool.Add(submenu2_2);
-			GLemonUIMenusNativeMenus.Add(submenu2_2);
+			NativeMenu hellbringerMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Hell Bringer");
+			handler.submenu2.AddSubMenu(hellbringerMenu);
+			modLemonUIObjectPool.Add(hellbringerMenu);
+			GLemonUIMenusNativeMenus.Add(hellbringerMenu);
 			
-			NativeMenu submenu2_3 = new NativeMenu(weaponsMenu.BannerText.Text, "Widowmaker");
-			handler.submenu2.AddSubMenu(submenu2_3);
-			modLemonUIObjectPool.Add(submenu2_3);
-			GLemonUIMenusNativeMenus.Add(submenu2_3);
+			NativeMenu widowmakerMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Widowmaker");
+			handler.submenu2.AddSubMenu(widowmakerMenu);
+			modLemonUIObjectPool.Add(widowmakerMenu);
+			GLemonUIMenusNativeMenus.Add(widowmakerMenu);
 			
 			// A highlight change among the three Arena War entries calls OnPresetGunSelected with
 			// the new index. The order in which the three submenus are added above decides which
@@ -495,11 +495,11 @@ namespace CalveTix
 			// The weapon shown first is bought and tinted like any the list moves to.
 			currenthash = allweaponhashes[handler.WeaponList.SelectedIndex];
 			CheckNormalWeapon(weaponPrice);
-			NativeItem submenu2_1item1 = new NativeItem("Up-N-Atomizer : $399,000");
-			submenu2_1.Add(submenu2_1item1);
+			NativeItem upNAtomizerItem = new NativeItem("Up-N-Atomizer : $399,000");
+			upNAtomizerMenu.Add(upNAtomizerItem);
 			// Selected fires when the item is highlighted, not when it is activated. It sets up
 			// the preview state, and the Activated handler further down does the buying.
-			submenu2_1item1.Selected += delegate(object sender, SelectedEventArgs item)
+			upNAtomizerItem.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				// UpdateGun is cleared and any existing Gun entity is deleted before the preview
 				// data is reloaded. This keeps two preview objects from existing at once.
@@ -523,9 +523,9 @@ namespace CalveTix
 				   ReloadGunData(PackageHash);
 				} 
 			};
-			NativeItem submenu2_1item2 = new NativeItem("X-Mas Tint : $500,000");
-			submenu2_1.Add(submenu2_1item2);
-			submenu2_1item2.Activated += delegate(object sender, EventArgs item)
+			NativeItem upNAtomizerXmasTintItem = new NativeItem("X-Mas Tint : $500,000");
+			upNAtomizerMenu.Add(upNAtomizerXmasTintItem);
+			upNAtomizerXmasTintItem.Activated += delegate(object sender, EventArgs item)
 			{
 
 				// The component toggle below reads Weapons.Current, so Select must come first.
@@ -568,13 +568,13 @@ namespace CalveTix
 			// Each special weapon gets its own tint list built from NormalTints, so its selection
 			// is tracked separately from every other weapon's picker.
 			handler.UpNAttomizerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			submenu2_1.Add(handler.UpNAttomizerTint);
-			NativeItem submenu2_1item4 = new NativeItem("Buy Tint: $1,000");
-			submenu2_1.Add(submenu2_1item4);
-			submenu2_1item4.Activated += handler.ApplyUpNAttomizerTint;
-			NativeItem submenu2_2item1 = new NativeItem("Unholy Hellbringer : $449,000");
-			submenu2_2.Add(submenu2_2item1);
-			submenu2_2item1.Selected += delegate(object sender, SelectedEventArgs item)
+			upNAtomizerMenu.Add(handler.UpNAttomizerTint);
+			NativeItem upNAtomizerBuyTintItem = new NativeItem("Buy Tint: $1,000");
+			upNAtomizerMenu.Add(upNAtomizerBuyTintItem);
+			upNAtomizerBuyTintItem.Activated += handler.ApplyUpNAttomizerTint;
+			NativeItem hellbringerItem = new NativeItem("Unholy Hellbringer : $449,000");
+			hellbringerMenu.Add(hellbringerItem);
+			hellbringerItem.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				// Same highlight behaviour as the Up-N-Atomizer entry. CurrentEquippedGun holds
 				// the same number as the hash cast just below.
@@ -596,13 +596,13 @@ namespace CalveTix
 				}
 			};
 			handler.HellbringerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			submenu2_2.Add(handler.HellbringerTint);
-			NativeItem submenu2_2item4 = new NativeItem("Buy Tint: $1,000");
-			submenu2_2.Add(submenu2_2item4);
-			submenu2_2item4.Activated += handler.ApplyHellbringerTint;
-			NativeItem submenu2_3item1 = new NativeItem("Widowmaker : $499,000");
-			submenu2_3.Add(submenu2_3item1);
-			submenu2_3item1.Selected += delegate(object sender, SelectedEventArgs item)
+			hellbringerMenu.Add(handler.HellbringerTint);
+			NativeItem hellbringerBuyTintItem = new NativeItem("Buy Tint: $1,000");
+			hellbringerMenu.Add(hellbringerBuyTintItem);
+			hellbringerBuyTintItem.Activated += handler.ApplyHellbringerTint;
+			NativeItem widowmakerItem = new NativeItem("Widowmaker : $499,000");
+			widowmakerMenu.Add(widowmakerItem);
+			widowmakerItem.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				// Same highlight behaviour for the Widowmaker, keyed on its own hash.
 				CurrentEquippedGun = 3056410471;
@@ -623,13 +623,13 @@ namespace CalveTix
 				}
 			};
 			handler.WidowmakerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			submenu2_3.Add(handler.WidowmakerTint);
-			NativeItem submenu2_3item4 = new NativeItem("Buy Tint: $1,000");
-			submenu2_3.Add(submenu2_3item4);
-			submenu2_3item4.Activated += handler.ApplyWidowmakerTint;
+			widowmakerMenu.Add(handler.WidowmakerTint);
+			NativeItem widowmakerBuyTintItem = new NativeItem("Buy Tint: $1,000");
+			widowmakerMenu.Add(widowmakerBuyTintItem);
+			widowmakerBuyTintItem.Activated += handler.ApplyWidowmakerTint;
 			// These Activated handlers do the buying for the Arena War items whose Selected
 			// handlers are set above. Both events live on the same NativeItem.
-			submenu2_1item1.Activated += delegate(object sender, EventArgs item)
+			upNAtomizerItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 399000)
 				{
@@ -652,7 +652,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			submenu2_2item1.Activated += delegate(object sender, EventArgs item)
+			hellbringerItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 449000)
 				{
@@ -669,7 +669,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			submenu2_3item1.Activated += delegate(object sender, EventArgs item)
+			widowmakerItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 499000)
 				{
@@ -688,7 +688,7 @@ namespace CalveTix
 			};
 			
 			handler.CarbineVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Cayo Perico Weapons");
-			submenu4.AddSubMenu(handler.CarbineVariantMenu);
+			dlcWeaponsMenu.AddSubMenu(handler.CarbineVariantMenu);
 			modLemonUIObjectPool.Add(handler.CarbineVariantMenu);
 			GLemonUIMenusNativeMenus.Add(handler.CarbineVariantMenu);
 			NativeItem CayoPericoPistolitem = new NativeItem("Perico Pistol : $1,100,000");
@@ -724,23 +724,23 @@ namespace CalveTix
 			NativeItem MilitaryRifleitem = new NativeItem("Military Rifle : $397,500");
 			MilitaryRifle.Add(MilitaryRifleitem);
 
-			NativeItem MilitaryRifleitem1 = new NativeItem("Default Clip : $9,000");
-			MilitaryRifle.Add(MilitaryRifleitem1);
+			NativeItem MilitaryRifleDefaultClipItem = new NativeItem("Default Clip : $9,000");
+			MilitaryRifle.Add(MilitaryRifleDefaultClipItem);
 
-			NativeItem MilitaryRifleitem2 = new NativeItem("Extended Clip : $42,000");
-			MilitaryRifle.Add(MilitaryRifleitem2);
+			NativeItem MilitaryRifleExtendedClipItem = new NativeItem("Extended Clip : $42,000");
+			MilitaryRifle.Add(MilitaryRifleExtendedClipItem);
 
-			NativeItem MilitaryRifleitem3 = new NativeItem("IronSights : $13,000");
-			MilitaryRifle.Add(MilitaryRifleitem3);
+			NativeItem MilitaryRifleIronSightsItem = new NativeItem("IronSights : $13,000");
+			MilitaryRifle.Add(MilitaryRifleIronSightsItem);
 
-			NativeItem MilitaryRifleitem4 = new NativeItem("Scope : $15,000");
-			MilitaryRifle.Add(MilitaryRifleitem4);
+			NativeItem MilitaryRifleScopeItem = new NativeItem("Scope : $15,000");
+			MilitaryRifle.Add(MilitaryRifleScopeItem);
 
-			NativeItem MilitaryRifleitem5 = new NativeItem("Flashlight : $23,000");
-			MilitaryRifle.Add(MilitaryRifleitem5);
+			NativeItem MilitaryRifleFlashlightItem = new NativeItem("Flashlight : $23,000");
+			MilitaryRifle.Add(MilitaryRifleFlashlightItem);
 
-			NativeItem MilitaryRifleitem6 = new NativeItem("Suppressor : $25,000");
-			MilitaryRifle.Add(MilitaryRifleitem6);
+			NativeItem MilitaryRifleSuppressorItem = new NativeItem("Suppressor : $25,000");
+			MilitaryRifle.Add(MilitaryRifleSuppressorItem);
 
 			// The field is named MarksmanRifleTint, but it is the tint picker of the Military
 			// Rifle submenu and is read by ApplyMarksmanRifleTint.
@@ -754,14 +754,14 @@ namespace CalveTix
 			handler.CarbineVariantMenu.AddSubMenu(CombatShotgun);
 			modLemonUIObjectPool.Add(CombatShotgun);
 			GLemonUIMenusNativeMenus.Add(CombatShotgun);
-			NativeItem CombatShotgununitem = new NativeItem("Combat Shotgun : $295,000");
-			CombatShotgun.Add(CombatShotgununitem);
+			NativeItem CombatShotgunItem = new NativeItem("Combat Shotgun : $295,000");
+			CombatShotgun.Add(CombatShotgunItem);
 
-			NativeItem CombatShotgunununitem1 = new NativeItem("Flashlight : $29,000");
-			CombatShotgun.Add(CombatShotgunununitem1);
+			NativeItem CombatShotgunFlashlightItem = new NativeItem("Flashlight : $29,000");
+			CombatShotgun.Add(CombatShotgunFlashlightItem);
 
-			NativeItem CombatShotgunununitem2 = new NativeItem("Suppressor : $35,000");
-			CombatShotgun.Add(CombatShotgunununitem2);
+			NativeItem CombatShotgunSuppressorItem = new NativeItem("Suppressor : $35,000");
+			CombatShotgun.Add(CombatShotgunSuppressorItem);
 
 			
 			handler.CombatShotgunTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
@@ -810,7 +810,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			CombatShotgununitem.Activated += delegate(object sender, EventArgs item)
+			CombatShotgunItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 295000)
 				{
@@ -830,7 +830,7 @@ namespace CalveTix
 			// In this handler and in the Military Rifle attachment handlers below, the price is
 			// taken only when an owned weapon's component is switched on; switching it off is
 			// free, but still has to pass the balance check.
-			CombatShotgunununitem1.Activated += delegate(object sender, EventArgs item)
+			CombatShotgunFlashlightItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 29000)
 				{
@@ -861,7 +861,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			CombatShotgunununitem2.Activated += delegate(object sender, EventArgs item)
+			CombatShotgunSuppressorItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 35000)
 				{
@@ -887,7 +887,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			MilitaryRifleitem1.Activated += delegate(object sender, EventArgs item)
+			MilitaryRifleDefaultClipItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 9000)
 				{
@@ -916,7 +916,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			MilitaryRifleitem2.Activated += delegate(object sender, EventArgs item)
+			MilitaryRifleExtendedClipItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 42000)
 				{
@@ -944,7 +944,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			MilitaryRifleitem3.Activated += delegate(object sender, EventArgs item)
+			MilitaryRifleIronSightsItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 13000)
 				{
@@ -971,7 +971,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			MilitaryRifleitem4.Activated += delegate(object sender, EventArgs item)
+			MilitaryRifleScopeItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 15000)
 				{
@@ -996,7 +996,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			MilitaryRifleitem5.Activated += delegate(object sender, EventArgs item)
+			MilitaryRifleFlashlightItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 23000)
 				{
@@ -1023,7 +1023,7 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			MilitaryRifleitem6.Activated += delegate(object sender, EventArgs item)
+			MilitaryRifleSuppressorItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 25000)
 				{
@@ -1054,7 +1054,7 @@ namespace CalveTix
 			// The Contract items set up their previews on highlight, the same way as the Arena War
 			// entries.
 			handler.TacticalWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Contract Weapons");
-			submenu4.AddSubMenu(handler.TacticalWeaponsMenu);
+			dlcWeaponsMenu.AddSubMenu(handler.TacticalWeaponsMenu);
 			modLemonUIObjectPool.Add(handler.TacticalWeaponsMenu);
 			GLemonUIMenusNativeMenus.Add(handler.TacticalWeaponsMenu);
 			NativeItem StunGunMp = new NativeItem("StunGunMp : $337,500");
@@ -1248,7 +1248,7 @@ namespace CalveTix
 			GripItem.Activated += handler.ToggleHeavyRifleGrip;
 
 			handler.TCEW = new NativeMenu(weaponsMenu.BannerText.Text, "The Criminal Enterprise Weapons");
-			submenu4.AddSubMenu(handler.TCEW);
+			dlcWeaponsMenu.AddSubMenu(handler.TCEW);
 			modLemonUIObjectPool.Add(handler.TCEW);
 			GLemonUIMenusNativeMenus.Add(handler.TCEW);
 			// Highlight changes in this release menu go to OnTierExoticWeaponSelected. Its submenu
@@ -1262,9 +1262,9 @@ namespace CalveTix
 			handler.TCEW.AddSubMenu(ServiceRifle);
 			modLemonUIObjectPool.Add(ServiceRifle);
 			GLemonUIMenusNativeMenus.Add(ServiceRifle);
-			NativeItem PrecisionRifleitem1 = new NativeItem("Precision Rifle : $398,000");
-			PrecisionRifle.Add(PrecisionRifleitem1);
-			PrecisionRifleitem1.Activated += delegate(object sender, EventArgs item)
+			NativeItem PrecisionRifleItem = new NativeItem("Precision Rifle : $398,000");
+			PrecisionRifle.Add(PrecisionRifleItem);
+			PrecisionRifleItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 398000)
 				{
@@ -1287,12 +1287,12 @@ namespace CalveTix
 			// ApplyPrecisionRifleTint.
 			handler.PrecisionRifleT = new NativeListItem<object>("Precision Rifle Tint ", NormalTints.ToArray());
 			PrecisionRifle.Add(handler.PrecisionRifleT);
-			NativeItem PrecisionRiflenewitem2 = new NativeItem("Buy Precision Rifle Tint: $10,000");
-			PrecisionRifle.Add(PrecisionRiflenewitem2);
-			PrecisionRiflenewitem2.Activated += handler.ApplyPrecisionRifleTint;
-			NativeItem ServiceRifleitem1 = new NativeItem("Service Carbine : $660,000");
-			ServiceRifle.Add(ServiceRifleitem1);
-			ServiceRifleitem1.Activated += delegate(object sender, EventArgs item)
+			NativeItem PrecisionRifleBuyTintItem = new NativeItem("Buy Precision Rifle Tint: $10,000");
+			PrecisionRifle.Add(PrecisionRifleBuyTintItem);
+			PrecisionRifleBuyTintItem.Activated += handler.ApplyPrecisionRifleTint;
+			NativeItem ServiceRifleItem = new NativeItem("Service Carbine : $660,000");
+			ServiceRifle.Add(ServiceRifleItem);
+			ServiceRifleItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 660000)
 				{
@@ -1310,9 +1310,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			NativeItem ServiceRifleitem2 = new NativeItem("Extended Clip : $42,000");
-			ServiceRifle.Add(ServiceRifleitem2);
-			ServiceRifleitem2.Activated += delegate(object sender, EventArgs item)
+			NativeItem ServiceRifleExtendedClipItem = new NativeItem("Extended Clip : $42,000");
+			ServiceRifle.Add(ServiceRifleExtendedClipItem);
+			ServiceRifleExtendedClipItem.Activated += delegate(object sender, EventArgs item)
 			{
 				// From here on, most attachment handlers take the price only when switching the
 				// component on. Switching it off is free, but still has to pass the balance check.
@@ -1341,9 +1341,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem ServiceRifleitem3 = new NativeItem("Grip : $23,000");
-			ServiceRifle.Add(ServiceRifleitem3);
-			ServiceRifleitem3.Activated += delegate(object sender, EventArgs item)
+			NativeItem ServiceRifleGripItem = new NativeItem("Grip : $23,000");
+			ServiceRifle.Add(ServiceRifleGripItem);
+			ServiceRifleGripItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 23000)
 				{
@@ -1370,9 +1370,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem ServiceRifleitem4 = new NativeItem("Flashlight : $23,000");
-			ServiceRifle.Add(ServiceRifleitem4);
-			ServiceRifleitem4.Activated += delegate(object sender, EventArgs item)
+			NativeItem ServiceRifleFlashlightItem = new NativeItem("Flashlight : $23,000");
+			ServiceRifle.Add(ServiceRifleFlashlightItem);
+			ServiceRifleFlashlightItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 23000)
 				{
@@ -1399,9 +1399,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem ServiceRifleitem5 = new NativeItem("Suppressor : $25,000");
-			ServiceRifle.Add(ServiceRifleitem5);
-			ServiceRifleitem5.Activated += delegate(object sender, EventArgs item)
+			NativeItem ServiceRifleSuppressorItem = new NativeItem("Suppressor : $25,000");
+			ServiceRifle.Add(ServiceRifleSuppressorItem);
+			ServiceRifleSuppressorItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 25000)
 				{
@@ -1437,7 +1437,7 @@ namespace CalveTix
 			ServiceRifleitemTints_Buy.Activated += handler.ApplyServiceCarbineTint;
 			
 			handler.LscSmgVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Los Santos Drug Wars Weapons");
-			submenu4.AddSubMenu(handler.LscSmgVariantMenu);
+			dlcWeaponsMenu.AddSubMenu(handler.LscSmgVariantMenu);
 			modLemonUIObjectPool.Add(handler.LscSmgVariantMenu);
 			GLemonUIMenusNativeMenus.Add(handler.LscSmgVariantMenu);
 			// Highlight changes in the Drug Wars menu go to OnLscSmgVariantSelected, indexed by
@@ -1447,9 +1447,9 @@ namespace CalveTix
 			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_WM29);
 			modLemonUIObjectPool.Add(LSDWW_WM29);
 			GLemonUIMenusNativeMenus.Add(LSDWW_WM29);
-			NativeItem LSIWW_WM29ARitem1 = new NativeItem("WM29 Pistol : $398,000");
-			LSDWW_WM29.Add(LSIWW_WM29ARitem1);
-			LSIWW_WM29ARitem1.Activated += delegate(object sender, EventArgs item)
+			NativeItem LSDWW_WM29Item = new NativeItem("WM29 Pistol : $398,000");
+			LSDWW_WM29.Add(LSDWW_WM29Item);
+			LSDWW_WM29Item.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 398000)
 				{
@@ -1467,9 +1467,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			NativeItem LSDWW_WM29ARitem2 = new NativeItem("Suppressor : $25,000");
-			LSDWW_WM29.Add(LSDWW_WM29ARitem2);
-			LSDWW_WM29ARitem2.Activated += delegate(object sender, EventArgs item)
+			NativeItem LSDWW_WM29SuppressorItem = new NativeItem("Suppressor : $25,000");
+			LSDWW_WM29.Add(LSDWW_WM29SuppressorItem);
+			LSDWW_WM29SuppressorItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 25000)
 				{
@@ -1500,9 +1500,9 @@ namespace CalveTix
 			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_Railgun);
 			modLemonUIObjectPool.Add(LSDWW_Railgun);
 			GLemonUIMenusNativeMenus.Add(LSDWW_Railgun);
-			NativeItem LSDWW_RailgunARitem1 = new NativeItem("XM3 Railgun : $398,000");
-			LSDWW_Railgun.Add(LSDWW_RailgunARitem1);
-			LSDWW_RailgunARitem1.Activated += delegate(object sender, EventArgs item)
+			NativeItem LSDWW_RailgunItem = new NativeItem("XM3 Railgun : $398,000");
+			LSDWW_Railgun.Add(LSDWW_RailgunItem);
+			LSDWW_RailgunItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 398000)
 				{
@@ -1524,9 +1524,9 @@ namespace CalveTix
 			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_CandyCane);
 			modLemonUIObjectPool.Add(LSDWW_CandyCane);
 			GLemonUIMenusNativeMenus.Add(LSDWW_CandyCane);
-			NativeItem LSDWW_CandyCaneARitem1 = new NativeItem("Candy Cane : $398,000");
-			LSDWW_CandyCane.Add(LSDWW_CandyCaneARitem1);
-			LSDWW_CandyCaneARitem1.Activated += delegate(object sender, EventArgs item)
+			NativeItem LSDWW_CandyCaneItem = new NativeItem("Candy Cane : $398,000");
+			LSDWW_CandyCane.Add(LSDWW_CandyCaneItem);
+			LSDWW_CandyCaneItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 398000)
 				{
@@ -1545,7 +1545,7 @@ namespace CalveTix
 				}
 			};
 			NativeMenu SAMW = new NativeMenu(weaponsMenu.BannerText.Text, "San Andreas Mercanaries Weapons");
-			submenu4.AddSubMenu(SAMW);
+			dlcWeaponsMenu.AddSubMenu(SAMW);
 			modLemonUIObjectPool.Add(SAMW);
 			GLemonUIMenusNativeMenus.Add(SAMW);
 			// Highlight changes in the Mercenaries menu go to OnLscSmgPrimarySelected.
@@ -1554,9 +1554,9 @@ namespace CalveTix
 			SAMW.AddSubMenu(SAMW_Tactical_SMG);
 			modLemonUIObjectPool.Add(SAMW_Tactical_SMG);
 			GLemonUIMenusNativeMenus.Add(SAMW_Tactical_SMG);
-			NativeItem SAMW_Tactical_SMGARitem1 = new NativeItem("Tactical SMG : $325,000");
-			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem1);
-			SAMW_Tactical_SMGARitem1.Activated += delegate(object sender, EventArgs item)
+			NativeItem SAMW_Tactical_SMGItem = new NativeItem("Tactical SMG : $325,000");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGItem);
+			SAMW_Tactical_SMGItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 325000)
 				{
@@ -1574,9 +1574,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			NativeItem SAMW_Tactical_SMGARitem2 = new NativeItem("Default Clip : $0");
-			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem2);
-			SAMW_Tactical_SMGARitem2.Activated += delegate(object sender, EventArgs item)
+			NativeItem SAMW_Tactical_SMGDefaultClipItem = new NativeItem("Default Clip : $0");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGDefaultClipItem);
+			SAMW_Tactical_SMGDefaultClipItem.Activated += delegate(object sender, EventArgs item)
 			{
 				// With a price of 0 this check passes for any balance that is not negative, so the
 				// default clip toggles at no cost.
@@ -1605,9 +1605,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem SAMW_Tactical_SMGARitem3 = new NativeItem("Extended Clip : $27,500");
-			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem3);
-			SAMW_Tactical_SMGARitem3.Activated += delegate(object sender, EventArgs item)
+			NativeItem SAMW_Tactical_SMGExtendedClipItem = new NativeItem("Extended Clip : $27,500");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGExtendedClipItem);
+			SAMW_Tactical_SMGExtendedClipItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 27500)
 				{
@@ -1634,9 +1634,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem SAMW_Tactical_SMGARitem4 = new NativeItem("Suppressor : $25,000");
-			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem4);
-			SAMW_Tactical_SMGARitem4.Activated += delegate(object sender, EventArgs item)
+			NativeItem SAMW_Tactical_SMGSuppressorItem = new NativeItem("Suppressor : $25,000");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGSuppressorItem);
+			SAMW_Tactical_SMGSuppressorItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 25000)
 				{
@@ -1661,9 +1661,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem SAMW_Tactical_SMGARitem5 = new NativeItem("Macro Scope : $32,500");
-			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGARitem5);
-			SAMW_Tactical_SMGARitem5.Activated += delegate(object sender, EventArgs item)
+			NativeItem SAMW_Tactical_SMGMacroScopeItem = new NativeItem("Macro Scope : $32,500");
+			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGMacroScopeItem);
+			SAMW_Tactical_SMGMacroScopeItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 32500)
 				{
@@ -1698,7 +1698,7 @@ namespace CalveTix
 			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGenable_Tint_Buy);
 			SAMW_Tactical_SMGenable_Tint_Buy.Activated += handler.ApplyTacSmgTint;
 			handler.TacticalSuppressedWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Chop Shop Weapons");
-			submenu4.AddSubMenu(handler.TacticalSuppressedWeaponsMenu);
+			dlcWeaponsMenu.AddSubMenu(handler.TacticalSuppressedWeaponsMenu);
 			modLemonUIObjectPool.Add(handler.TacticalSuppressedWeaponsMenu);
 			GLemonUIMenusNativeMenus.Add(handler.TacticalSuppressedWeaponsMenu);
 			handler.TacticalSuppressedWeaponsMenu.SelectedIndexChanged += handler.OnTierSpecialWeaponSelected;
@@ -1706,9 +1706,9 @@ namespace CalveTix
 			handler.TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Battle_Rifle);
 			modLemonUIObjectPool.Add(TCSUW_Battle_Rifle);
 			GLemonUIMenusNativeMenus.Add(TCSUW_Battle_Rifle);
-			NativeItem TCSUW_Battle_RifleAR1 = new NativeItem("Battle Rifle : $497,500");
-			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR1);
-			TCSUW_Battle_RifleAR1.Activated += delegate(object sender, EventArgs item)
+			NativeItem TCSUW_Battle_RifleItem = new NativeItem("Battle Rifle : $497,500");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleItem);
+			TCSUW_Battle_RifleItem.Activated += delegate(object sender, EventArgs item)
 			{
 				// The check and the deduction use the label's 497,500.
 				if (Game.Player.Money >= 497500)
@@ -1727,9 +1727,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon ", false);
 				}
 			};
-			NativeItem TCSUW_Battle_RifleAR2 = new NativeItem("Default Clip : $0");
-			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR2);
-			TCSUW_Battle_RifleAR2.Activated += delegate(object sender, EventArgs item)
+			NativeItem TCSUW_Battle_RifleDefaultClipItem = new NativeItem("Default Clip : $0");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleDefaultClipItem);
+			TCSUW_Battle_RifleDefaultClipItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 0)
 				{
@@ -1756,9 +1756,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem TCSUW_Battle_RifleAR3 = new NativeItem("Extended Clip : $27,500");
-			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR3);
-			TCSUW_Battle_RifleAR3.Activated += delegate(object sender, EventArgs item)
+			NativeItem TCSUW_Battle_RifleExtendedClipItem = new NativeItem("Extended Clip : $27,500");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleExtendedClipItem);
+			TCSUW_Battle_RifleExtendedClipItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 27500)
 				{
@@ -1785,9 +1785,9 @@ namespace CalveTix
 					Notification.Show("Agent 14: You dont have enought money for this weapon attachment ", false);
 				}
 			};
-			NativeItem TCSUW_Battle_RifleAR4 = new NativeItem("Suppressor : $25,000");
-			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleAR4);
-			TCSUW_Battle_RifleAR4.Activated += delegate(object sender, EventArgs item)
+			NativeItem TCSUW_Battle_RifleSuppressorItem = new NativeItem("Suppressor : $25,000");
+			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleSuppressorItem);
+			TCSUW_Battle_RifleSuppressorItem.Activated += delegate(object sender, EventArgs item)
 			{
 				if (Game.Player.Money >= 25000)
 				{
@@ -1823,9 +1823,9 @@ namespace CalveTix
 			handler.TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Snowball_Launcher);
 			modLemonUIObjectPool.Add(TCSUW_Snowball_Launcher);
 			GLemonUIMenusNativeMenus.Add(TCSUW_Snowball_Launcher);
-			NativeItem TCSUW_Snowball_LauncherAR1 = new NativeItem("Snowball Launcher : $497,500");
-			TCSUW_Snowball_Launcher.Add(TCSUW_Snowball_LauncherAR1);
-			TCSUW_Snowball_LauncherAR1.Activated += delegate(object sender, EventArgs item)
+			NativeItem TCSUW_Snowball_LauncherItem = new NativeItem("Snowball Launcher : $497,500");
+			TCSUW_Snowball_Launcher.Add(TCSUW_Snowball_LauncherItem);
+			TCSUW_Snowball_LauncherItem.Activated += delegate(object sender, EventArgs item)
 			{
 				// The Snowball Launcher handler checks and deducts the 497,500 its label shows. The
 				// label and the amount are separate literals.
@@ -1863,11 +1863,11 @@ namespace CalveTix
 				weaponsMenu.Parent.DisableControls = false;
 			}
 			
-			foreach(NativeMenu mp in GLemonUIMenusNativeMenus)
+			foreach(NativeMenu menu in GLemonUIMenusNativeMenus)
 			{
-				mp.ResetCursorWhenOpened = false;
-				mp.UseMouse = false;
-				mp.DisableControls = false;
+				menu.ResetCursorWhenOpened = false;
+				menu.UseMouse = false;
+				menu.DisableControls = false;
 			}
 		}
 		
