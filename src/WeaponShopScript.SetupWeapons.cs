@@ -357,8 +357,7 @@ namespace CalveTix
 			handler.BuyWeapon.Activated += handler.BuyWeapon2;
 			// The dashed items are plain separators. Activating them does nothing because they
 			// have no handlers.
-			NativeItem s = new NativeItem("-------------------------------------------------------------");
-			handler.submenu3.Add(s);
+			handler.submenu3.Add(new NativeItem("-------------------------------------------------------------"));
 
 			ColourSelectList = new NativeListItem<object>("Component  : ", Components.ToArray());
 			handler.submenu3.Add(ColourSelectList);
@@ -374,8 +373,7 @@ namespace CalveTix
 			NativeItem Disable = new NativeItem("Disable Component");
 			handler.submenu3.Add(Disable);
 
-			NativeItem s1 = new NativeItem("-------------------------------------------------------------");
-			handler.submenu3.Add(s1);
+			handler.submenu3.Add(new NativeItem("-------------------------------------------------------------"));
 
 			// The Mk2 tint picker shows the long Tints list. The Normal-weapon pickers use
 			// NormalTints instead, so the indexes mean different tints in the two kinds of list.
@@ -385,8 +383,7 @@ namespace CalveTix
 			NativeItem BuyTint = new NativeItem("Buy Tint: $10,000");
 			handler.submenu3.Add(BuyTint);
 
-			NativeItem s2 = new NativeItem("-------------------------------------------------------------");
-			handler.submenu3.Add(s2);
+			handler.submenu3.Add(new NativeItem("-------------------------------------------------------------"));
 
 			handler.LiveryList = new NativeListItem<object>("Livery Tint ", LiveryTint.ToArray());
 			handler.submenu3.Add(handler.LiveryList);

@@ -139,8 +139,7 @@ namespace CalveTix
             Model = Model.ToUpper();
 
             var prices = new List<dynamic>();
-            var Readall = File.ReadAllLines(ListPath);
-            foreach (var line in Readall)
+            foreach (var line in File.ReadAllLines(ListPath))
             {
                 prices.Add(line);
             }
@@ -181,8 +180,7 @@ namespace CalveTix
             var price = 0;
             modelName = modelName.ToUpper();
             var prices = new List<dynamic>();
-            var Readall = File.ReadAllLines(ListPath);
-            foreach (var line in Readall)
+            foreach (var line in File.ReadAllLines(ListPath))
             {
                 prices.Add(line);
             }
