@@ -21,11 +21,11 @@ namespace CalveTix
             public float GunHeading { get; set; }
             public int Interior { get; set; }
             public ApartmentGunlocker() { }
-            public ApartmentGunlocker(Vector3 G, float H, int I)
+            public ApartmentGunlocker(Vector3 gunLockerMarker, float gunHeading, int interior)
             {
-                this.GunLockerMarker = G;
-                this.GunHeading = H;
-                this.Interior = I;
+                this.GunLockerMarker = gunLockerMarker;
+                this.GunHeading = gunHeading;
+                this.Interior = interior;
             }
         }
         /// <summary>
@@ -37,10 +37,10 @@ namespace CalveTix
             public WeaponHash Weapon { get; set; }
             public List<WeaponModification> WeaponMods { get; set; }
             public PurchaseableWeapon() { }
-            public PurchaseableWeapon(WeaponHash W, List<WeaponModification> WM)
+            public PurchaseableWeapon(WeaponHash weapon, List<WeaponModification> weaponMods)
             {
-                this.Weapon = W;
-                this.WeaponMods = WM;
+                this.Weapon = weapon;
+                this.WeaponMods = weaponMods;
             }
         }
         /// <summary>
@@ -52,10 +52,10 @@ namespace CalveTix
             public WeaponHash WeaponHash { get; set; }
             public int Price { get; set; }
             public WeaponPrice() { }
-            public WeaponPrice(WeaponHash H, int P)
+            public WeaponPrice(WeaponHash weaponHash, int price)
             {
-                this.WeaponHash = H;
-                this.Price = P;
+                this.WeaponHash = weaponHash;
+                this.Price = price;
             }        
         }
         /// <summary>
@@ -70,10 +70,10 @@ namespace CalveTix
             public string ComponentNameID { get; set; }
             public int PriceID { get; set; }
             public WeaponModification() { }
-            public WeaponModification(WeaponHash WPN, string WPN_Name, WeaponComponentHash ComponentHash, string ComponentName, int Price)
+            public WeaponModification(WeaponHash weapon, string weaponName, WeaponComponentHash ComponentHash, string ComponentName, int Price)
             {
-                this.Weapon = WPN;
-                this.WeaponName = WPN_Name;
+                this.Weapon = weapon;
+                this.WeaponName = weaponName;
                 this.ComponentHashID = ComponentHash;
                 this.ComponentNameID = ComponentName;
                 this.PriceID = Price;
@@ -93,7 +93,7 @@ namespace CalveTix
             public int PriceID { get; set; }
             public NativeItem Button { get; set; }
             public WeaponComponentHashButton() { }
-            public WeaponComponentHashButton(NativeItem B, WeaponHash WPN, string WPN_Name, WeaponComponentHash ComponentHash, string ComponentName, int Price) { this.Button = B; this.Weapon = WPN; this.WeaponName = WPN_Name; this.ComponentHashID = ComponentHash; this.ComponentNameID = ComponentName; this.PriceID = Price; }
+            public WeaponComponentHashButton(NativeItem button, WeaponHash weapon, string weaponName, WeaponComponentHash ComponentHash, string ComponentName, int Price) { this.Button = button; this.Weapon = weapon; this.WeaponName = weaponName; this.ComponentHashID = ComponentHash; this.ComponentNameID = ComponentName; this.PriceID = Price; }
         }
         /// <summary>
         /// Groups an ExpandedWeaponHash with its component list. Components can be null if the
@@ -104,7 +104,7 @@ namespace CalveTix
             public ExpandedWeaponHash Weapon { get; set; }
             public List<ExpandedWeaponComponentHash> Components { get; set; }
             public ExpandedWeaponData() { }
-            public ExpandedWeaponData(ExpandedWeaponHash W, List<ExpandedWeaponComponentHash> Comp) { this.Weapon = W; this.Components = Comp; }
+            public ExpandedWeaponData(ExpandedWeaponHash weapon, List<ExpandedWeaponComponentHash> components) { this.Weapon = weapon; this.Components = components; }
         }
 
         private sealed partial class ComponentMenuHandler
