@@ -143,10 +143,9 @@ namespace CalveTix
                         // The gun must be selected first because the component is applied through
                         // Weapons.Current, which is whichever gun is in hand.
                         Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
-                        GTA.WeaponComponentCollection components = Game.Player.Character.Weapons.Current.Components;
                         // Here the selected list entry's value (an enum's GetHashCode) is cast to a
                         // WeaponComponentHash, so the entry itself identifies the component.
-                        components[(WeaponComponentHash)Owner.Components[Owner.ColourSelectList.SelectedIndex].GetHashCode()].Active = true;
+                        Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Owner.Components[Owner.ColourSelectList.SelectedIndex].GetHashCode()].Active = true;
                         // This is recorded after Select so it holds the hash of the gun now in
                         // hand.
                         WeaponShopScript.CurrentEquippedGun = (uint)Game.Player.Character.Weapons.Current.Hash;

@@ -70,9 +70,8 @@ namespace CalveTix
                     Function.Call(Hash.SET_PED_WEAPON_TINT_INDEX, Game.Player.Character, Game.Player.Character.Weapons.Current.Hash, selectedIndex);
 
                     GTA.Game.Player.Character.Weapons.Current.Tint = (WeaponTint)selectedIndex;
-                    Player player = GTA.Game.Player;
                     // The tint charges a fixed 10000.
-                    player.Money = player.Money - 10000;
+                    GTA.Game.Player.Money -= 10000;
                     ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                     SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
                 }
