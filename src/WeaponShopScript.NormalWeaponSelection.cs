@@ -20,16 +20,15 @@ namespace CalveTix
             /// </summary>
             internal void OnItemChanged2(object sender, ItemChangedEventArgs<object> item)
             {
-                int index = 0;
-                index = WeaponList.SelectedIndex;
+                int index = WeaponList.SelectedIndex;
                 // 10000 is the fallback price when no WeaponPrices entry matches; if several
                 // entries match, the last one wins.
                 WeaponPrice = 10000;
-                foreach (WeaponShopScript.WeaponPrice item2 in WeaponPrices)
+                foreach (WeaponShopScript.WeaponPrice priceEntry in WeaponPrices)
                 {
-                    if ((WeaponHash)listofweapons[index] == item2.WeaponHash)
+                    if ((WeaponHash)listofweapons[index] == priceEntry.WeaponHash)
                     {
-                        WeaponPrice = item2.Price;
+                        WeaponPrice = priceEntry.Price;
                     }
                 }
 
@@ -51,26 +50,25 @@ namespace CalveTix
                 }
                 if (Owner.NormalWeaponsButtons.Count > 0)
                 {
-                    foreach(WeaponComponentHashButton item3 in Owner.NormalWeaponsButtons)
+                    foreach(WeaponComponentHashButton button in Owner.NormalWeaponsButtons)
                     {
-                        Owner.submenu1.Remove(item3.Button);
+                        Owner.submenu1.Remove(button.Button);
                     }
                 }
                 // Emptied after the old buttons leave the menu so that it only ever lists buttons
                 // currently shown.
                 Owner.NormalWeaponsButtons.Clear();
-                foreach (PurchaseableWeapon purchaseableWeapon2 in WeaponMods)
+                foreach (PurchaseableWeapon purchaseableWeapon in WeaponMods)
                 {
-                    if (purchaseableWeapon2.Weapon == (WeaponHash)listofweapons[WeaponList.SelectedIndex])
+                    if (purchaseableWeapon.Weapon == (WeaponHash)listofweapons[WeaponList.SelectedIndex])
                     {
-                        foreach (WeaponModification weaponModification in purchaseableWeapon2.WeaponMods)
+                        foreach (WeaponModification weaponModification in purchaseableWeapon.WeaponMods)
                         {
-                            if (purchaseableWeapon2.Weapon == (WeaponHash)listofweapons[WeaponList.SelectedIndex])
+                            if (purchaseableWeapon.Weapon == (WeaponHash)listofweapons[WeaponList.SelectedIndex])
                             {
                                 NativeItem nativeItem = new NativeItem("Buy " + weaponModification.ComponentNameID + " for ~g~$" + weaponModification.PriceID.ToString("N"));
                                 Owner.submenu1.Add(nativeItem);
-                                WeaponComponentHashButton weaponComponentHashButton = new WeaponComponentHashButton(nativeItem, purchaseableWeapon2.Weapon, weaponModification.WeaponName, weaponModification.ComponentHashID, weaponModification.ComponentNameID, weaponModification.PriceID);
-                                Owner.NormalWeaponsButtons.Add(weaponComponentHashButton);
+                                Owner.NormalWeaponsButtons.Add(new WeaponComponentHashButton(nativeItem, purchaseableWeapon.Weapon, weaponModification.WeaponName, weaponModification.ComponentHashID, weaponModification.ComponentNameID, weaponModification.PriceID));
                             }
                         }
                     }
