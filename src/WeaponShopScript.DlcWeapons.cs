@@ -453,7 +453,7 @@ namespace CalveTix
                         Function.Call(Hash.SET_PED_WEAPON_TINT_INDEX, Game.Player.Character, Game.Player.Character.Weapons.Current.GetHashCode(), value);
                         Game.Player.Character.Weapons.Current.Tint = (WeaponTint)value;
                         Game.Player.Money = Game.Player.Money - (10000);
-                        ReloadGunData((WeaponHash)(WeaponHash)94989220);
+                        ReloadGunData((WeaponHash)94989220);
                     }
                 }
                 catch (System.Exception)
@@ -483,7 +483,7 @@ namespace CalveTix
                         Function.Call(Hash.SET_PED_WEAPON_TINT_INDEX, Game.Player.Character, Game.Player.Character.Weapons.Current.GetHashCode(), value);
                         Game.Player.Character.Weapons.Current.Tint = (WeaponTint)value;
                         Game.Player.Money = Game.Player.Money - (10000);
-                        ReloadGunData((WeaponHash)(WeaponHash)3347935668);
+                        ReloadGunData((WeaponHash)3347935668);
                     }
                 }
                 catch (System.Exception)
