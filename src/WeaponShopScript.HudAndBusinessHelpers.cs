@@ -101,14 +101,14 @@ public partial class WeaponShopScript : Script
     public void TEXT(string text, System.Drawing.PointF Pos, float Size, System.Drawing.Color Colour, GTA.UI.Font font)
     {
         // Like TEXTURE, a new element is drawn once per call, so this must be called each frame.
-        LemonUI.Elements.ScaledText text1 = new LemonUI.Elements.ScaledText(Pos, "");
-        text1.Text = text;
-        text1.Color = Colour;
-        text1.Font = font;
-        text1.Scale = Size;
+        LemonUI.Elements.ScaledText scaledText = new LemonUI.Elements.ScaledText(Pos, "");
+        scaledText.Text = text;
+        scaledText.Color = Colour;
+        scaledText.Font = font;
+        scaledText.Scale = Size;
         // The text is centred on Pos, not left-aligned from it.
-        text1.Alignment = GTA.UI.Alignment.Center;
-        text1.Draw();
+        scaledText.Alignment = GTA.UI.Alignment.Center;
+        scaledText.Draw();
     }
 
     /// <summary>
@@ -323,10 +323,10 @@ public partial class WeaponShopScript : Script
 
     /// <summary>
     /// Rebuilds the locker display: it deletes the old weapon, anchor and component props, then
-    /// spawns the model named by hash at GunLockerMarker. Nothing happens unless DisplayGun is set.
+    /// spawns the model named by modelName at GunLockerMarker. Nothing happens unless DisplayGun is set.
     /// Deleting first stops a new prop from piling up on each reload.
     /// </summary>
-    public static void ReloadGunData(string hash)
+    public static void ReloadGunData(string modelName)
     {
         if (DisplayGun)
         {
@@ -350,11 +350,11 @@ public partial class WeaponShopScript : Script
             }
 
 
-            foreach (Prop i in GunComponents)
+            foreach (Prop component in GunComponents)
             {
-                if (i != null)
+                if (component != null)
                 {
-                    i.Delete();
+                    component.Delete();
                 }
             }
 
@@ -363,7 +363,7 @@ public partial class WeaponShopScript : Script
 
             if (!Toggle)
             {
-                Gun = World.CreateProp(RequestModel(hash), GunLockerMarker, false, false);
+                Gun = World.CreateProp(RequestModel(modelName), GunLockerMarker, false, false);
             }
 
 
@@ -377,20 +377,20 @@ public partial class WeaponShopScript : Script
           
 
 
-            if (hash.Equals("reh_prop_reh_rebreather_01a"))
+            if (modelName.Equals("reh_prop_reh_rebreather_01a"))
             {
                 Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, Gun, GunObject, 0, 0f + GunOffset.X, 0f + GunOffset.Y, 0f + GunOffset.Z, 0f, 0f, GunHeading, 0f, 0, 0, 0, 0, 2, 1);
                 GunObject.Opacity = 0;
             }
 
-            else if (hash.Equals("w_ex_apmine"))
+            else if (modelName.Equals("w_ex_apmine"))
             {
                 // These two models are tipped 90 degrees on X and turned 180 degrees in heading
                 // compared with the other models.
                 Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, Gun, GunObject, 0, 0f + GunOffset.X, 0f + GunOffset.Y, 0f + GunOffset.Z, GunObject.Rotation.X - 90f, 0, GunHeading - 180.00f, 0f, 0, 0, 0, 0, 2, 1);
                 GunObject.Opacity = 0;
             }
-            else if (hash.Equals("w_ex_pe"))
+            else if (modelName.Equals("w_ex_pe"))
             {
                 Function.Call(Hash.ATTACH_ENTITY_TO_ENTITY, Gun, GunObject, 0, 0f + GunOffset.X, 0f + GunOffset.Y, 0f + GunOffset.Z, GunObject.Rotation.X - 90f, 0, GunHeading - 180.00f, 0f, 0, 0, 0, 0, 2, 1);
                 GunObject.Opacity = 0;
@@ -470,7 +470,7 @@ public partial class WeaponShopScript : Script
         }
 
 
-        bool RemainingLives = false;
+        bool outOfLives = false;
 
         // LivesLeft is seeded from Lives only when the system starts. Later calls show the Lives
         // argument but count down LivesLeft. For example, Lives 3 with three deaths returns true
@@ -500,14 +500,14 @@ public partial class WeaponShopScript : Script
 
                 if (LivesLeft <= 0)
                 {
-                    RemainingLives = true;
+                    outOfLives = true;
                     LivesSystemRunning = false;
                 }
                     
             }
         }
 
-        return RemainingLives;
+        return outOfLives;
     }
 
     
@@ -788,9 +788,9 @@ public partial class WeaponShopScript : Script
     }
 
     
-    public float GetDistance(Vector3 _1, Vector3 _2)
+    public float GetDistance(Vector3 from, Vector3 to)
     {
-        return _1.DistanceTo(_2);
+        return from.DistanceTo(to);
     }
 
     public static bool TimeLeftSystemRunning { get; set; }
