@@ -19,7 +19,7 @@ namespace CalveTix
                 // value. Every matching block runs, so when a name contains more than one key, the
                 // last matching block below sets the final price. A name that matches none costs
                 // the starting 34,000.
-                string componentName = Owner.Components[Owner.ColourSelectList.SelectedIndex].ToString();
+                string componentName = Owner.Components[Owner.ComponentSelectList.SelectedIndex].ToString();
                 Owner.CPrice = 34000f;
                 Owner.Enable.Title = "Enable Component : $" + Owner.CPrice.ToString("N");
                 if (componentName.Contains("Muzzle"))
@@ -137,19 +137,19 @@ namespace CalveTix
                 // is not told when the balance is too low.
                 if (Game.Player.Money >= Owner.CPrice)
                 {
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]))
                     {
                         Game.Player.Money -= (int)Owner.CPrice;
                         // The gun must be selected first because the component is applied through
                         // Weapons.Current, which is whichever gun is in hand.
-                        Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                        Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex], true);
                         // Here the selected list entry's value (an enum's GetHashCode) is cast to a
                         // WeaponComponentHash, so the entry itself identifies the component.
-                        Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Owner.Components[Owner.ColourSelectList.SelectedIndex].GetHashCode()].Active = true;
+                        Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Owner.Components[Owner.ComponentSelectList.SelectedIndex].GetHashCode()].Active = true;
                         // This is recorded after Select so it holds the hash of the gun now in
                         // hand.
                         WeaponShopScript.CurrentEquippedGun = (uint)Game.Player.Character.Weapons.Current.Hash;
-                        WeaponShopScript.ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
+                        WeaponShopScript.ReloadGunData((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
                     }
                     else
                     {
@@ -158,7 +158,7 @@ namespace CalveTix
                 }
                 // This reload runs on every selection, including when the player could not afford
                 // the part or does not own the gun.
-                WeaponShopScript.ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
+                WeaponShopScript.ReloadGunData((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
             }
 
             /// <summary>
@@ -166,16 +166,16 @@ namespace CalveTix
             /// </summary>
             internal void OnComponentDeselected(object sender, EventArgs item)
             {
-                if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]))
                 {
                     // As in the buy path, the gun is brought into hand so that Weapons.Current
                     // refers to it.
-                    Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                    Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex], true);
                     // As in the buy path, the selected list entry's value identifies the component.
-                    Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Owner.Components[Owner.ColourSelectList.SelectedIndex].GetHashCode()].Active = false;
-                    WeaponShopScript.ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
+                    Game.Player.Character.Weapons.Current.Components[(WeaponComponentHash)Owner.Components[Owner.ComponentSelectList.SelectedIndex].GetHashCode()].Active = false;
+                    WeaponShopScript.ReloadGunData((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
                     // Only the remove path makes this call after reloading the gun data.
-                    WeaponShopScript.SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
+                    WeaponShopScript.SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
                 }
                 else
                 {
@@ -189,7 +189,7 @@ namespace CalveTix
             /// </summary>
             internal void OnPresetGunSelected(object sender, SelectedEventArgs item)
             {
-                if (submenu2.SelectedIndex == 0)
+                if (ArenaWarWeaponsMenu.SelectedIndex == 0)
                 {
                     // CurrentEquippedGun is set and UpdateGun is cleared before the existing Gun
                     // is deleted and the data reloaded, so the reload sees the new choice.
@@ -214,7 +214,7 @@ namespace CalveTix
                         WeaponShopScript.ReloadGunData(weapon);
                     }
                 }
-                if (submenu2.SelectedIndex == 1)
+                if (ArenaWarWeaponsMenu.SelectedIndex == 1)
                 {
                     WeaponShopScript.CurrentEquippedGun = (uint)WeaponHash.UnholyHellbringer;
                     WeaponShopScript.UpdateGun = false;
@@ -233,7 +233,7 @@ namespace CalveTix
                         WeaponShopScript.ReloadGunData(weapon);
                     }
                 }
-                if (submenu2.SelectedIndex == 2)
+                if (ArenaWarWeaponsMenu.SelectedIndex == 2)
                 {
                     WeaponShopScript.CurrentEquippedGun = (uint)WeaponHash.Widowmaker;
                     WeaponShopScript.UpdateGun = false;

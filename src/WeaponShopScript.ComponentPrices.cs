@@ -15,19 +15,19 @@ namespace CalveTix
         public static NativeMenu submenu0 { get; set; }
 
         /// <summary>
-        /// Subscribes the price handler on the colour list. Each call adds one more handler, so
+        /// Subscribes the price handler on the component list. Each call adds one more handler, so
         /// this should run once per list.
         /// </summary>
-        public void CheckC()
+        public void AddComponentPriceHandler()
         {
             // Runs whenever the highlighted entry changes. The price is taken from the component
             // at the same index in Components, so Components and the list items must stay in the
             // same order.
-            ColourSelectList.ItemChanged += (sender, item) =>
+            ComponentSelectList.ItemChanged += (sender, item) =>
             {
                 // Matching is by substring of the component's name, not by exact value, so any
                 // name containing a key below gets that key's price.
-                string componentName = Components[ColourSelectList.SelectedIndex].ToString();
+                string componentName = Components[ComponentSelectList.SelectedIndex].ToString();
                 // The checks are separate ifs, not else-ifs. Every matching block runs in turn, so
                 // when a name contains two keys, the one checked later sets the final price. A name
                 // that matches no key costs the starting 34,000.

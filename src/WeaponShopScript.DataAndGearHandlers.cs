@@ -112,23 +112,23 @@ namespace CalveTix
             public NativeMenu submenuGear;
             public NativeMenu submenuThrowables;
             public WeaponShopScript Owner;
-            public NativeListItem<object> WeaponList2;
+            public NativeListItem<object> Mk2WeaponList;
             public float weaponCost;
             public NativeItem BuyWeapon;
             public NativeListItem<object> TintList;
             public NativeListItem<object> LiveryList;
-            public NativeMenu submenu3;
-            public NativeMenu submenu2;
+            public NativeMenu Mk2WeaponsMenu;
+            public NativeMenu ArenaWarWeaponsMenu;
             public NativeListItem<object> WeaponList;
             public float WeaponPrice;
             public List<object> listofweapons;
-            public NativeListItem<object> UpNAttomizerTint;
+            public NativeListItem<object> UpNAtomizerTint;
             public NativeListItem<object> HellbringerTint;
             public NativeListItem<object> WidowmakerTint;
-            public NativeMenu CarbineVariantMenu;
-            public NativeListItem<object> MarksmanRifleTint;
+            public NativeMenu CayoPericoWeaponsMenu;
+            public NativeListItem<object> MilitaryRifleTint;
             public NativeListItem<object> CombatShotgunTint;
-            public NativeMenu TacticalWeaponsMenu;
+            public NativeMenu ContractWeaponsMenu;
             public NativeListItem<object> HeavyRifleTint;
             public uint heavyRifle;
             public uint DefaultClip;
@@ -142,10 +142,10 @@ namespace CalveTix
             public NativeMenu TCEW;
             public NativeListItem<object> PrecisionRifleT;
             public NativeListItem<object> ServiceCarbineT;
-            public NativeMenu LscSmgVariantMenu;
+            public NativeMenu DrugWarsWeaponsMenu;
             public NativeListItem<object> TacSMGTint;
             public NativeListItem<object> BattleRifleWT;
-            public NativeMenu TacticalSuppressedWeaponsMenu;
+            public NativeMenu ChopShopWeaponsMenu;
 
             public ComponentMenuHandler() { }
 

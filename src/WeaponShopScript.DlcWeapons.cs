@@ -275,12 +275,12 @@ namespace CalveTix
             }
 
             /// <summary>
-            /// Runs when an entry in TacticalWeaponsMenu is highlighted. Only index 3 is handled,
+            /// Runs when an entry in ContractWeaponsMenu is highlighted. Only index 3 is handled,
             /// and it shows weapon 3347935668.
             /// </summary>
-            internal void OnTierCarbineSelected(object sender, SelectedEventArgs item)
+            internal void OnContractWeaponSelected(object sender, SelectedEventArgs item)
             {
-                if (TacticalWeaponsMenu.SelectedIndex == 3)
+                if (ContractWeaponsMenu.SelectedIndex == 3)
                 {
 
                     // UpdateGun is cleared and any existing preview Gun is deleted before the data
@@ -303,10 +303,10 @@ namespace CalveTix
             }
 
             /// <summary>
-            /// Applies the tint chosen in UpNAttomizerTint to weapon 2939590305 for 1000. The tint
+            /// Applies the tint chosen in UpNAtomizerTint to weapon 2939590305 for 1000. The tint
             /// handlers charge only when the weapon is owned and the player can afford it.
             /// </summary>
-            internal void ApplyUpNAttomizerTint(object sender, System.EventArgs item)
+            internal void ApplyUpNAtomizerTint(object sender, System.EventArgs item)
             {
                 try
                 {
@@ -319,7 +319,7 @@ namespace CalveTix
                         Game.Player.Character.Weapons.Select((WeaponHash)2939590305, true);
                         // The tint is the list's SelectedIndex, cast straight to WeaponTint, so
                         // the list order must match the tint index order.
-                        int value = UpNAttomizerTint.SelectedIndex;
+                        int value = UpNAtomizerTint.SelectedIndex;
                         // The tint is set twice, once through the native call and once through the
                         // Tint property. Both receive the same index.
                         Function.Call(Hash.SET_PED_WEAPON_TINT_INDEX, Game.Player.Character, Game.Player.Character.Weapons.Current.GetHashCode(), value);
@@ -407,10 +407,10 @@ namespace CalveTix
             }
 
             /// <summary>
-            /// Applies the tint chosen in MarksmanRifleTint to weapon 2636060646 for 10000. There
+            /// Applies the tint chosen in MilitaryRifleTint to weapon 2636060646 for 10000. There
             /// is no "not owned" notification here, so nothing is shown when the weapon is missing.
             /// </summary>
-            internal void ApplyMarksmanRifleTint(object sender, System.EventArgs item)
+            internal void ApplyMilitaryRifleTint(object sender, System.EventArgs item)
             {
                 try
                 {
@@ -421,7 +421,7 @@ namespace CalveTix
                     else if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)2636060646))
                     {
                         Game.Player.Character.Weapons.Select((WeaponHash)2636060646, true);
-                        int value = MarksmanRifleTint.SelectedIndex;
+                        int value = MilitaryRifleTint.SelectedIndex;
                         Function.Call(Hash.SET_PED_WEAPON_TINT_INDEX, Game.Player.Character, Game.Player.Character.Weapons.Current.GetHashCode(), value);
                         Game.Player.Character.Weapons.Current.Tint = (WeaponTint)value;
                         Game.Player.Money = Game.Player.Money - (10000);
@@ -495,12 +495,12 @@ namespace CalveTix
             }
 
             /// <summary>
-            /// Handles highlighted entries in CarbineVariantMenu. Index 1 shows 2636060646 and
+            /// Handles highlighted entries in CayoPericoWeaponsMenu. Index 1 shows 2636060646 and
             /// index 2 shows 94989220; any other index does nothing.
             /// </summary>
-            internal void OnCarbineVariantSelected(object sender, SelectedEventArgs item)
+            internal void OnCayoPericoWeaponSelected(object sender, SelectedEventArgs item)
             {
-                if (CarbineVariantMenu.SelectedIndex == 1)
+                if (CayoPericoWeaponsMenu.SelectedIndex == 1)
                 {
 
                     UpdateGun = false;
@@ -518,7 +518,7 @@ namespace CalveTix
                 }
                 // The checks are separate ifs on the same SelectedIndex, so at most one branch
                 // runs per call.
-                if (CarbineVariantMenu.SelectedIndex == 2)
+                if (CayoPericoWeaponsMenu.SelectedIndex == 2)
                 {
 
                     UpdateGun = false;
@@ -539,7 +539,7 @@ namespace CalveTix
             /// Handles highlighted entries in TCEW. Index 0 shows 1853742572 and index 1 shows
             /// 3520460075.
             /// </summary>
-            internal void OnTierExoticWeaponSelected(object sender, SelectedEventArgs item)
+            internal void OnCriminalEnterpriseWeaponSelected(object sender, SelectedEventArgs item)
             {
                 if (TCEW.SelectedIndex == 0)
                 {
@@ -635,12 +635,12 @@ namespace CalveTix
             }
 
             /// <summary>
-            /// Handles highlighted entries in LscSmgVariantMenu. Indexes 0, 1 and 2 show 465894841,
+            /// Handles highlighted entries in DrugWarsWeaponsMenu. Indexes 0, 1 and 2 show 465894841,
             /// 4272043364 and 1703483498.
             /// </summary>
-            internal void OnLscSmgVariantSelected(object sender, SelectedEventArgs item)
+            internal void OnDrugWarsWeaponSelected(object sender, SelectedEventArgs item)
             {
-                if (LscSmgVariantMenu.SelectedIndex == 0)
+                if (DrugWarsWeaponsMenu.SelectedIndex == 0)
                 {
 
                     UpdateGun = false;
@@ -656,7 +656,7 @@ namespace CalveTix
                         ReloadGunData((gunToUse));
                     }
                 }
-                if (LscSmgVariantMenu.SelectedIndex == 1)
+                if (DrugWarsWeaponsMenu.SelectedIndex == 1)
                 {
 
                     UpdateGun = false;
@@ -672,7 +672,7 @@ namespace CalveTix
                         ReloadGunData((gunToUse));
                     }
                 }
-                if (LscSmgVariantMenu.SelectedIndex == 2)
+                if (DrugWarsWeaponsMenu.SelectedIndex == 2)
                 {
 
                     UpdateGun = false;
@@ -690,12 +690,12 @@ namespace CalveTix
                 }
             }
             /// <summary>
-            /// This also reads LscSmgVariantMenu.SelectedIndex. At index 0 it shows 350597077, so
+            /// This also reads DrugWarsWeaponsMenu.SelectedIndex. At index 0 it shows 350597077, so
             /// its result depends on that menu's selection.
             /// </summary>
-            internal void OnLscSmgPrimarySelected(object sender, SelectedEventArgs item)
+            internal void OnMercenariesWeaponSelected(object sender, SelectedEventArgs item)
             {
-                if (LscSmgVariantMenu.SelectedIndex == 0)
+                if (DrugWarsWeaponsMenu.SelectedIndex == 0)
                 {
 
                     UpdateGun = false;
@@ -744,12 +744,12 @@ namespace CalveTix
             }
 
             /// <summary>
-            /// Handles highlighted entries in TacticalSuppressedWeaponsMenu. Index 0 shows
+            /// Handles highlighted entries in ChopShopWeaponsMenu. Index 0 shows
             /// 1924557585 and index 1 shows 62870901.
             /// </summary>
-            internal void OnTierSpecialWeaponSelected(object sender, SelectedEventArgs item)
+            internal void OnChopShopWeaponSelected(object sender, SelectedEventArgs item)
             {
-                if (TacticalSuppressedWeaponsMenu.SelectedIndex == 0)
+                if (ChopShopWeaponsMenu.SelectedIndex == 0)
                 {
 
                     UpdateGun = false;
@@ -765,7 +765,7 @@ namespace CalveTix
                         ReloadGunData((gunToUse));
                     }
                 }
-                if (TacticalSuppressedWeaponsMenu.SelectedIndex == 1)
+                if (ChopShopWeaponsMenu.SelectedIndex == 1)
                 {
 
                     UpdateGun = false;
@@ -785,7 +785,7 @@ namespace CalveTix
             /// <summary>
             /// Applies the tint chosen in BattleRifleWT to the Battle Rifle, 1924557585, for 10000.
             /// </summary>
-            internal void ApplyTacSmgTintSecond(object sender, System.EventArgs item)
+            internal void ApplyBattleRifleTint(object sender, System.EventArgs item)
             {
                 try
                 {

@@ -354,7 +354,7 @@ namespace CalveTix
                 DisplayGun = true;
             }
 
-            // This pass sets offset (0.2, 0, 0.2), but the pass at 335 repeats the same match and
+            // This pass sets offset (0.2, 0, 0.2), but the pass below repeats the same match and
             // replaces it with (0, -0.2, 0). So for apartments only the later offset is ever seen.
             // Of two entries for one interior, the one whose locker is nearest the player is taken.
             ApartmentGunlocker apartment = NearestApartmentGunlocker(interiorvar, Coords);

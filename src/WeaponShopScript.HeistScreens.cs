@@ -33,9 +33,9 @@ namespace CalveTix
                 // true.
                 if (Slot == 1)
                 {
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
                     // The remaining time is shown as minutes, a dot, then seconds. For example,
                     // 75500 ms gives ts.Minutes 1 and ts.Seconds 15, which reads "1.15"; 65000 ms
                     // gives "1.05" through the zero-padded branch below.
@@ -53,9 +53,9 @@ namespace CalveTix
                 }
                 if (Slot == 2)
                 {
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
                     var ts = TimeSpan.FromMilliseconds(TimeLeft - Game.GameTime);
                     if (ts.Seconds > 9)
                     {
@@ -68,9 +68,9 @@ namespace CalveTix
                 }
                 if (Slot == 3)
                 {
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
-                    drawSprite2("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
+                    drawSprite("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
                     var ts = TimeSpan.FromMilliseconds(TimeLeft - Game.GameTime);
                     if (ts.Seconds > 9)
                     {

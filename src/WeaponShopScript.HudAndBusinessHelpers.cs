@@ -415,7 +415,7 @@ public partial class WeaponShopScript : Script
         Function.Call(Hash.END_TEXT_COMMAND_DISPLAY_TEXT, x, y, 0.1f);
     }
 
-    private static void drawSprite2(string textureDict, string textureName, float screenX, float screenY, 
+    private static void drawSprite(string textureDict, string textureName, float screenX, float screenY, 
         float width, float height, int r, int g, int b, int alpha)
     {
         // The dictionary is requested on every call, and the sprite is skipped until it has
@@ -447,25 +447,25 @@ public partial class WeaponShopScript : Script
         // Slot 1 is the bottom-most and slot 3 is the top.
         if (Slot == 1)
         {
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.97f, 0.21f, 0.04f, 255, 255, 255, 130);
             drawText("Lives " + Lives.ToString(), 0.905f, 0.961f, 0.35f, 255, 255, 255);
         }
 
         if (Slot == 2)
         {
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.93f, 0.21f, 0.04f, 255, 255, 255, 130);
             drawText("Lives " + Lives.ToString(), 0.905f, 0.93f, 0.35f, 255, 255, 255);
         }
 
         if (Slot == 3)
         {
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
-            drawSprite2("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
+            drawSprite("timerbars", "all_black_bg", 0.89f, 0.91f, 0.21f, 0.04f, 255, 255, 255, 130);
             drawText("Lives " + Lives.ToString(), 0.905f, 0.90f, 0.35f, 255, 255, 255);
         }
 
@@ -530,12 +530,12 @@ public partial class WeaponShopScript : Script
                 Scale = Function.Call<int>(Hash.REQUEST_SCALEFORM_MOVIE, "MIDSIZED_MESSAGE");
                 // Waits at least 300 ms after the request before the movie is checked, so the text
                 // is never pushed into a movie that is still loading.
-                timen = Game.GameTime + 300;
+                messageTime = Game.GameTime + 300;
                 Passed_Index = 1;
                 break;
             case 1:
                 // If the movie never loads, this stays in state 1 and retries on every frame.
-                if (Game.GameTime > timen)
+                if (Game.GameTime > messageTime)
                 {
                     if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, Scale))
                     {
@@ -561,7 +561,7 @@ public partial class WeaponShopScript : Script
                         Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
                         // The banner is drawn in full for 7500 ms from here before it starts to
                         // leave.
-                        timen = Game.GameTime + 7500;
+                        messageTime = Game.GameTime + 7500;
 
                         Passed_Index = 2;
                     }
@@ -570,15 +570,15 @@ public partial class WeaponShopScript : Script
             case 2:
                 if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, Scale))
                 {
-                    // With timen at T, the banner is drawn up to T. On the first frame after T
-                    // (before T+100), SHARD_ANIM_OUT is sent and timen drops to T-100. That makes
+                    // With messageTime at T, the banner is drawn up to T. On the first frame after T
+                    // (before T+100), SHARD_ANIM_OUT is sent and messageTime drops to T-100. That makes
                     // T+100 into T, so the animation-out branch cannot match again, and the banner
                     // keeps drawing until T+1900 before release.
-                    if (Game.GameTime <= timen)
+                    if (Game.GameTime <= messageTime)
                     {
                         Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN, Scale, 255, 255, 255, 255);
                     }
-                    else if (Game.GameTime < timen + 100)
+                    else if (Game.GameTime < messageTime + 100)
                     {
                         Function.Call(Hash.BEGIN_SCALEFORM_MOVIE_METHOD, Scale, "SHARD_ANIM_OUT");
                         // The colour is sent as its enum's integer value, so the enum values must
@@ -586,9 +586,9 @@ public partial class WeaponShopScript : Script
                         Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, (int)COLOUR);
                         Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_FLOAT, 0.33f);
                         Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
-                        timen -= 100;
+                        messageTime -= 100;
                     }
-                    else if (Game.GameTime < timen + 2000)
+                    else if (Game.GameTime < messageTime + 2000)
                     {
                         Function.Call(Hash.DRAW_SCALEFORM_MOVIE_FULLSCREEN, Scale, 255, 255, 255, 255);
                     }
@@ -616,7 +616,7 @@ public partial class WeaponShopScript : Script
 
     /// <summary>
     /// Plays a 3, 2, 1, GO countdown, one state per frame call, using the same Passed_Index, Scale
-    /// and timen statics as scaleformmsg. Only one of the two can run at a time. Each number is
+    /// and messageTime statics as scaleformmsg. Only one of the two can run at a time. Each number is
     /// shown for 1000 ms and GO for 4000 ms, so the whole run takes about 7 s once loaded.
     /// </summary>
     public static unsafe void scaleformCountdown(ScaleformSound Sound, string TITLE, ScaleformColour COLOUR)
@@ -644,7 +644,7 @@ public partial class WeaponShopScript : Script
                 Passed_Index = 1;
                 break;
             case 1:
-                if (Game.GameTime > timen)
+                if (Game.GameTime > messageTime)
                 {
                     if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, Scale))
                     {
@@ -662,7 +662,7 @@ public partial class WeaponShopScript : Script
                         Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, countblue);
                         Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL, true);
                         Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
-                        timen = Game.GameTime + 1000;
+                        messageTime = Game.GameTime + 1000;
                         Passed_Index = 2;
                     }
                 }
@@ -671,7 +671,7 @@ public partial class WeaponShopScript : Script
 
             case 2:
 
-                if (Game.GameTime > timen)
+                if (Game.GameTime > messageTime)
                 {
                     if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, Scale))
                     {
@@ -690,7 +690,7 @@ public partial class WeaponShopScript : Script
                             Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, countblue);
                             Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL, true);
                             Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
-                            timen = Game.GameTime + 1000;
+                            messageTime = Game.GameTime + 1000;
                           
                             Passed_Index = 3;
                         }        
@@ -701,7 +701,7 @@ public partial class WeaponShopScript : Script
 
             case 3:
 
-                if (Game.GameTime > timen)
+                if (Game.GameTime > messageTime)
                 {
 
                     if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, Scale))
@@ -721,7 +721,7 @@ public partial class WeaponShopScript : Script
                             Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_INT, countblue);
                             Function.Call(Hash.SCALEFORM_MOVIE_METHOD_ADD_PARAM_BOOL, true);
                             Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
-                            timen = Game.GameTime + 1000;
+                            messageTime = Game.GameTime + 1000;
 
                             Passed_Index = 4;
                         }
@@ -732,7 +732,7 @@ public partial class WeaponShopScript : Script
 
             case 4:
 
-                if (Game.GameTime > timen)
+                if (Game.GameTime > messageTime)
                 {
                     if (Function.Call<bool>(Hash.HAS_SCALEFORM_MOVIE_LOADED, Scale))
                     {
@@ -753,7 +753,7 @@ public partial class WeaponShopScript : Script
                             Function.Call(Hash.END_SCALEFORM_MOVIE_METHOD);
                             // GO stays on screen for 4000 ms before the movie is released in state
                             // 5.
-                            timen = Game.GameTime + 4000;
+                            messageTime = Game.GameTime + 4000;
                             
                             Passed_Index = 5;
                         }
@@ -763,7 +763,7 @@ public partial class WeaponShopScript : Script
                 break;
 
             case 5:
-                if (Game.GameTime > timen)
+                if (Game.GameTime > messageTime)
                 {
                     int scaleHandle = Scale;
                     // Same as the banner: the handle is passed by the address of a local copy.

@@ -18,21 +18,21 @@ namespace CalveTix
         private sealed partial class ComponentMenuHandler
         {
             /// <summary>
-            /// Menu handler for buying the MK2 weapon selected in WeaponList2; the price is
+            /// Menu handler for buying the MK2 weapon selected in Mk2WeaponList; the price is
             /// weaponCost cast to int.
             /// </summary>
-            internal void BuyWeapon2(object sender, EventArgs item)
+            internal void BuyMk2Weapon(object sender, EventArgs item)
             {
                 if (GTA.Game.Player.Money >= (int)weaponCost)
                 {
                     // If the weapon is already owned, no money is taken, but the purchase message
                     // is still shown and the save still runs.
-                    if (!GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                    if (!GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]))
                     {
                         GTA.Game.Player.Money -= (int)weaponCost;
-                        GTA.Game.Player.Character.Weapons.Give((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], 9999, true, true);
+                        GTA.Game.Player.Character.Weapons.Give((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex], 9999, true, true);
                     }
-                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex], true);
                     // This reads the current weapon rather than the list entry, so after the
                     // Select above it is the chosen weapon, new or owned.
                     CurrentEquippedGun = (uint)GTA.Game.Player.Character.Weapons.Current.Hash;
@@ -56,13 +56,13 @@ namespace CalveTix
             {
                 // Tinting requires ownership and 10000, and the weapon is equipped first so that
                 // Weapons.Current refers to it.
-                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]) && GTA.Game.Player.Money < 10000)
+                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]) && GTA.Game.Player.Money < 10000)
                 {
                     GTA.UI.Notification.Show("You cannot afford this", false);
                 }
-                else if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                else if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]))
                 {
-                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex], true);
                     CurrentEquippedGun = (uint)GTA.Game.Player.Character.Weapons.Current.Hash;
                     int selectedIndex = TintList.SelectedIndex;
                     // The tint is set both by native call and through the wrapper's Tint property,
@@ -72,8 +72,8 @@ namespace CalveTix
                     GTA.Game.Player.Character.Weapons.Current.Tint = (WeaponTint)selectedIndex;
                     // The tint charges a fixed 10000.
                     GTA.Game.Player.Money -= 10000;
-                    ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
-                    SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
+                    ReloadGunData((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
+                    SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
                 }
                 else
                 {
@@ -83,9 +83,9 @@ namespace CalveTix
 
             internal void ApplyWeaponLivery(object sender, EventArgs item)
             {
-                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                if (GTA.Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]))
                 {
-                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                    GTA.Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex], true);
                     // LiveryColor is stored before SetWeaponLivery runs, which implies that call
                     // reads it.
                     LiveryColor = LiveryList.SelectedIndex;
@@ -95,8 +95,8 @@ namespace CalveTix
                     }
                     // This runs even when Current was null in the check above.
                     CurrentEquippedGun = (uint)GTA.Game.Player.Character.Weapons.Current.Hash;
-                    ReloadGunData((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
-                    SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]);
+                    ReloadGunData((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
+                    SetSaveWeaonToMk2AmmoGiverThisFrame((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]);
                 }
                 else
                 {

@@ -14,11 +14,11 @@ namespace CalveTix
         private sealed partial class ComponentMenuHandler
         {
             /// <summary>
-            /// Rebuilds the weapon's part of submenu1 whenever the highlighted weapon changes:
+            /// Rebuilds the weapon's part of AllWeaponsMenu whenever the highlighted weapon changes:
             /// removes the previous weapon's items, then adds this weapon's price, attachment
             /// buttons and tint pickers.
             /// </summary>
-            internal void OnItemChanged2(object sender, ItemChangedEventArgs<object> item)
+            internal void OnAllWeaponsListChanged(object sender, ItemChangedEventArgs<object> item)
             {
                 int index = WeaponList.SelectedIndex;
                 // 10000 is the fallback price when no WeaponPrices entry matches; if several
@@ -35,24 +35,24 @@ namespace CalveTix
                 // The same index drives allweaponhashes and listofweapons, so both lists must stay
                 // in the same order as WeaponList.
                 Owner.currenthash = Owner.allweaponhashes[index];
-                Owner.submenu1.Remove(Owner.getWeapon);
-                Owner.submenu1.Remove(Owner.Devider);
-                Owner.submenu1.Remove(Owner.Divider);
-                Owner.submenu1.Remove(Owner.NWBuyTint);
-                Owner.submenu1.Remove(Owner.NWTint);
+                Owner.AllWeaponsMenu.Remove(Owner.getWeapon);
+                Owner.AllWeaponsMenu.Remove(Owner.TintDivider);
+                Owner.AllWeaponsMenu.Remove(Owner.Divider);
+                Owner.AllWeaponsMenu.Remove(Owner.NWBuyTint);
+                Owner.AllWeaponsMenu.Remove(Owner.NWTint);
                 if (Owner.LWTint != null)
                 {
-                    Owner.submenu1.Remove(Owner.LWTint);
+                    Owner.AllWeaponsMenu.Remove(Owner.LWTint);
                 }
                 if (Owner.LWBuyTint != null)
                 {
-                    Owner.submenu1.Remove(Owner.LWBuyTint);
+                    Owner.AllWeaponsMenu.Remove(Owner.LWBuyTint);
                 }
                 if (Owner.NormalWeaponsButtons.Count > 0)
                 {
                     foreach(WeaponComponentHashButton button in Owner.NormalWeaponsButtons)
                     {
-                        Owner.submenu1.Remove(button.Button);
+                        Owner.AllWeaponsMenu.Remove(button.Button);
                     }
                 }
                 // Emptied after the old buttons leave the menu so that it only ever lists buttons
@@ -67,7 +67,7 @@ namespace CalveTix
                             if (purchaseableWeapon.Weapon == (WeaponHash)listofweapons[WeaponList.SelectedIndex])
                             {
                                 NativeItem nativeItem = new NativeItem("Buy " + weaponModification.ComponentNameID + " for ~g~$" + weaponModification.PriceID.ToString("N"));
-                                Owner.submenu1.Add(nativeItem);
+                                Owner.AllWeaponsMenu.Add(nativeItem);
                                 Owner.NormalWeaponsButtons.Add(new WeaponComponentHashButton(nativeItem, purchaseableWeapon.Weapon, weaponModification.WeaponName, weaponModification.ComponentHashID, weaponModification.ComponentNameID, weaponModification.PriceID));
                             }
                         }
@@ -76,22 +76,22 @@ namespace CalveTix
                 Owner.getWeapon = new NativeItem("Buy Weapon : ~g~$" + WeaponPrice.ToString("N"));
                 // Fixed positions 1 and 2 put the buy item and the disabled divider just after the
                 // first entry, ahead of the attachment buttons added above.
-                Owner.submenu1.Add(1, Owner.getWeapon);
+                Owner.AllWeaponsMenu.Add(1, Owner.getWeapon);
                 Owner.Divider = new NativeItem("");
-                Owner.submenu1.Add(2, Owner.Divider);
+                Owner.AllWeaponsMenu.Add(2, Owner.Divider);
                 Owner.Divider.Enabled = false;
                 // Only these Mk2 models get the Tints list plus a livery tint picker; every other
                 // weapon gets NormalTints and no livery items.
                 if ((WeaponHash)listofweapons[index] == WeaponHash.AssaultrifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.BullpupRifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.CarbineRifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.CombatMGMk2 || (WeaponHash)listofweapons[index] == WeaponHash.HeavySniperMk2 || (WeaponHash)listofweapons[index] == WeaponHash.MarksmanRifleMk2 || (WeaponHash)listofweapons[index] == WeaponHash.PistolMk2 || (WeaponHash)listofweapons[index] == WeaponHash.PumpShotgunMk2 || (WeaponHash)listofweapons[index] == WeaponHash.RevolverMk2 || (WeaponHash)listofweapons[index] == WeaponHash.SMGMk2 || (WeaponHash)listofweapons[index] == WeaponHash.SNSPistolMk2 || (WeaponHash)listofweapons[index] == WeaponHash.SpecialCarbineMk2)
                 {
                     Owner.NWTint = new NativeListItem<object>("Tint ", Owner.Tints.ToArray());
-                    Owner.submenu1.Add(Owner.NWTint);
+                    Owner.AllWeaponsMenu.Add(Owner.NWTint);
                     Owner.NWBuyTint = new NativeItem("Buy Tint: $1,000");
-                    Owner.submenu1.Add(Owner.NWBuyTint);
+                    Owner.AllWeaponsMenu.Add(Owner.NWBuyTint);
                     Owner.LWTint = new NativeListItem<object>("Livery Tint ", Owner.LiveryTint.ToArray());
-                    Owner.submenu1.Add(Owner.LWTint);
+                    Owner.AllWeaponsMenu.Add(Owner.LWTint);
                     Owner.LWBuyTint = new NativeItem("Buy Livery Tint: $1,000");
-                    Owner.submenu1.Add(Owner.LWBuyTint);
+                    Owner.AllWeaponsMenu.Add(Owner.LWBuyTint);
                 }
                 else
                 {
@@ -100,9 +100,9 @@ namespace CalveTix
                     // on an item that is no longer in the menu.
                     Owner.LWBuyTint = null;
                     Owner.NWTint = new NativeListItem<object>("Tint ", Owner.NormalTints.ToArray());
-                    Owner.submenu1.Add(Owner.NWTint);
+                    Owner.AllWeaponsMenu.Add(Owner.NWTint);
                     Owner.NWBuyTint = new NativeItem("Buy Tint: $1,000");
-                    Owner.submenu1.Add(Owner.NWBuyTint);
+                    Owner.AllWeaponsMenu.Add(Owner.NWBuyTint);
                 }
                 if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)listofweapons[WeaponList.SelectedIndex]))
                 {

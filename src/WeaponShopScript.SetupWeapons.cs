@@ -337,73 +337,73 @@ namespace CalveTix
 			// This handler is attached after all throwable items exist. Changing the highlight in
 			// this menu calls OnThrowableSelected.
 			handler.submenuThrowables.SelectedIndexChanged += handler.OnThrowableSelected;
-			handler.submenu3 = new NativeMenu(weaponsMenu.BannerText.Text, "Mk2 Weapons (Advanced)");
-			weaponsMenu.AddSubMenu(handler.submenu3);
-			modLemonUIObjectPool.Add(handler.submenu3);
-			GLemonUIMenusNativeMenus.Add(handler.submenu3);
+			handler.Mk2WeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Mk2 Weapons (Advanced)");
+			weaponsMenu.AddSubMenu(handler.Mk2WeaponsMenu);
+			modLemonUIObjectPool.Add(handler.Mk2WeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.Mk2WeaponsMenu);
 			// weaponCost is the number the Mk2 purchase handler works with. The label on BuyWeapon
 			// is a separate literal, so the two must be edited together.
 			handler.weaponCost = 98750;
 			// The list holds boxed WeaponHash values taken from Mk2Weapons. Handlers that read the
 			// selected item must cast it back to WeaponHash.
-			handler.WeaponList2 = new NativeListItem<object>("Weapon : ", Mk2Weapons.ToArray());
+			handler.Mk2WeaponList = new NativeListItem<object>("Weapon : ", Mk2Weapons.ToArray());
 
 			handler.BuyWeapon = new NativeItem("Buy Weapon ~g~$98,750");
-			handler.submenu3.Add(handler.BuyWeapon);
-			handler.submenu3.Add(handler.WeaponList2);
-			// WeaponList2 gets a second ItemChanged subscriber further down (HandleWeaponChanged).
-			// Both run on every change, in subscription order, with OnItemChanged first.
-			handler.WeaponList2.ItemChanged += handler.OnItemChanged;
-			handler.BuyWeapon.Activated += handler.BuyWeapon2;
+			handler.Mk2WeaponsMenu.Add(handler.BuyWeapon);
+			handler.Mk2WeaponsMenu.Add(handler.Mk2WeaponList);
+			// Mk2WeaponList gets a second ItemChanged subscriber further down (HandleWeaponChanged).
+			// Both run on every change, in subscription order, with OnMk2WeaponChanged first.
+			handler.Mk2WeaponList.ItemChanged += handler.OnMk2WeaponChanged;
+			handler.BuyWeapon.Activated += handler.BuyMk2Weapon;
 			// The dashed items are plain separators. Activating them does nothing because they
 			// have no handlers.
-			handler.submenu3.Add(new NativeItem("-------------------------------------------------------------"));
+			handler.Mk2WeaponsMenu.Add(new NativeItem("-------------------------------------------------------------"));
 
-			ColourSelectList = new NativeListItem<object>("Component  : ", Components.ToArray());
-			handler.submenu3.Add(ColourSelectList);
+			ComponentSelectList = new NativeListItem<object>("Component  : ", Components.ToArray());
+			handler.Mk2WeaponsMenu.Add(ComponentSelectList);
 
 			// ToString("N") uses the current culture with two decimals, so a CPrice of 5000 shows
 			// as "5,000.00" under en-US. The label is built once here and does not follow later
 			// changes to CPrice unless other code rewrites it.
 			Enable = new NativeItem("Enable Component : $" + CPrice.ToString("N"));
-			handler.submenu3.Add(Enable);
+			handler.Mk2WeaponsMenu.Add(Enable);
 
 			// Disable is local, but its handler is attached below, so the item stays reachable
 			// through the menu.
 			NativeItem Disable = new NativeItem("Disable Component");
-			handler.submenu3.Add(Disable);
+			handler.Mk2WeaponsMenu.Add(Disable);
 
-			handler.submenu3.Add(new NativeItem("-------------------------------------------------------------"));
+			handler.Mk2WeaponsMenu.Add(new NativeItem("-------------------------------------------------------------"));
 
 			// The Mk2 tint picker shows the long Tints list. The Normal-weapon pickers use
 			// NormalTints instead, so the indexes mean different tints in the two kinds of list.
 			handler.TintList = new NativeListItem<object>("Tint ", Tints.ToArray());
-			handler.submenu3.Add(handler.TintList);
+			handler.Mk2WeaponsMenu.Add(handler.TintList);
 
 			NativeItem BuyTint = new NativeItem("Buy Tint: $10,000");
-			handler.submenu3.Add(BuyTint);
+			handler.Mk2WeaponsMenu.Add(BuyTint);
 
-			handler.submenu3.Add(new NativeItem("-------------------------------------------------------------"));
+			handler.Mk2WeaponsMenu.Add(new NativeItem("-------------------------------------------------------------"));
 
 			handler.LiveryList = new NativeListItem<object>("Livery Tint ", LiveryTint.ToArray());
-			handler.submenu3.Add(handler.LiveryList);
+			handler.Mk2WeaponsMenu.Add(handler.LiveryList);
 
 			NativeItem BuyLTint = new NativeItem("Buy Livery Tint: $10,000");
-			handler.submenu3.Add(BuyLTint);
+			handler.Mk2WeaponsMenu.Add(BuyLTint);
 
 			// BuyTint has two Activated subscribers: ApplyWeaponTint and the empty delegate added
 			// a few lines below. They run in subscription order.
 			BuyTint.Activated += handler.ApplyWeaponTint;
 			BuyLTint.Activated += handler.ApplyWeaponLivery;
-			// Subscribed after OnItemChanged, so any state that handler sets is already in place
+			// Subscribed after OnMk2WeaponChanged, so any state that handler sets is already in place
 			// when HandleWeaponChanged runs.
-			handler.WeaponList2.ItemChanged += handler.HandleWeaponChanged;
-			ColourSelectList.ItemChanged += handler.HandleComponentChanged;
+			handler.Mk2WeaponList.ItemChanged += handler.HandleWeaponChanged;
+			ComponentSelectList.ItemChanged += handler.HandleComponentChanged;
 			BuyTint.Activated += delegate (object sender, EventArgs item) 
 			{
                   	
 			};
-			// Enable and Disable share the component chosen in ColourSelectList. The selected list
+			// Enable and Disable share the component chosen in ComponentSelectList. The selected list
 			// entry decides which hash they act on.
 			Enable.Activated += handler.OnComponentSelected;
 			Disable.Activated += handler.OnComponentDeselected;
@@ -414,37 +414,37 @@ namespace CalveTix
 			weaponsMenu.AddSubMenu(dlcWeaponsMenu);
 			modLemonUIObjectPool.Add(dlcWeaponsMenu);
 			GLemonUIMenusNativeMenus.Add(dlcWeaponsMenu);
-			handler.submenu2 = new NativeMenu(weaponsMenu.BannerText.Text, "Arena War Weapons");
-			dlcWeaponsMenu.AddSubMenu(handler.submenu2);
-			modLemonUIObjectPool.Add(handler.submenu2);
-			GLemonUIMenusNativeMenus.Add(handler.submenu2);
+			handler.ArenaWarWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Arena War Weapons");
+			dlcWeaponsMenu.AddSubMenu(handler.ArenaWarWeaponsMenu);
+			modLemonUIObjectPool.Add(handler.ArenaWarWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.ArenaWarWeaponsMenu);
 			
 			NativeMenu upNAtomizerMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Up-N-Atomizer");
-			handler.submenu2.AddSubMenu(upNAtomizerMenu);
+			handler.ArenaWarWeaponsMenu.AddSubMenu(upNAtomizerMenu);
 			modLemonUIObjectPool.Add(upNAtomizerMenu);
 			GLemonUIMenusNativeMenus.Add(upNAtomizerMenu);
 			
 			NativeMenu hellbringerMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Hell Bringer");
-			handler.submenu2.AddSubMenu(hellbringerMenu);
+			handler.ArenaWarWeaponsMenu.AddSubMenu(hellbringerMenu);
 			modLemonUIObjectPool.Add(hellbringerMenu);
 			GLemonUIMenusNativeMenus.Add(hellbringerMenu);
 			
 			NativeMenu widowmakerMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Widowmaker");
-			handler.submenu2.AddSubMenu(widowmakerMenu);
+			handler.ArenaWarWeaponsMenu.AddSubMenu(widowmakerMenu);
 			modLemonUIObjectPool.Add(widowmakerMenu);
 			GLemonUIMenusNativeMenus.Add(widowmakerMenu);
 			
 			// A highlight change among the three Arena War entries calls OnPresetGunSelected with
 			// the new index. The order in which the three submenus are added above decides which
 			// index stands for which weapon.
-			handler.submenu2.SelectedIndexChanged += handler.OnPresetGunSelected;
+			handler.ArenaWarWeaponsMenu.SelectedIndexChanged += handler.OnPresetGunSelected;
 			
 			
 			
-			submenu1 = new NativeMenu(weaponsMenu.BannerText.Text, "All Weapons");
-			weaponsMenu.AddSubMenu(submenu1);
-			modLemonUIObjectPool.Add(submenu1);
-			GLemonUIMenusNativeMenus.Add(submenu1);
+			AllWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "All Weapons");
+			weaponsMenu.AddSubMenu(AllWeaponsMenu);
+			modLemonUIObjectPool.Add(AllWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(AllWeaponsMenu);
 
 			handler.listofweapons = new List<object>();
 			// Enum.GetValues returns every value WeaponHash declares, in ascending order of the
@@ -458,7 +458,7 @@ namespace CalveTix
 			}
 			
 			handler.WeaponList = new NativeListItem<object>("Weapon: ", handler.listofweapons.ToArray());
-			submenu1.Add(handler.WeaponList);
+			AllWeaponsMenu.Add(handler.WeaponList);
 			// This price is the fallback for weapons with no WeaponPrices entry. The lookup below
 			// runs once, during construction, against the item that is initially selected.
 			float weaponPrice = 10000;
@@ -475,20 +475,20 @@ namespace CalveTix
 			// weaponPrice is a float formatted with "N", so the default of 10000 appears as
 			// "~g~$10,000.00" under en-US. The ~g~ prefix is the game's green text code.
 			getWeapon = new NativeItem("Buy Weapon : ~g~$" + weaponPrice.ToString("N"));
-			submenu1.Add(getWeapon);
+			AllWeaponsMenu.Add(getWeapon);
 			Divider = new NativeItem("");
-			submenu1.Add(Divider);
+			AllWeaponsMenu.Add(Divider);
 			// The blank divider is disabled so it cannot be activated and reads only as spacing.
 			Divider.Enabled = false;
 			NWTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			submenu1.Add(NWTint);
+			AllWeaponsMenu.Add(NWTint);
 			NWBuyTint = new NativeItem("Buy Tint: $1,000");
-			submenu1.Add(NWBuyTint);
-			Devider = new NativeItem("-----------------------------------------------------------");
-			submenu1.Add(Devider);
-			// Subscribed after the Buy item exists, so OnItemChanged2 can rely on getWeapon
+			AllWeaponsMenu.Add(NWBuyTint);
+			TintDivider = new NativeItem("-----------------------------------------------------------");
+			AllWeaponsMenu.Add(TintDivider);
+			// Subscribed after the Buy item exists, so OnAllWeaponsListChanged can rely on getWeapon
 			// already being set.
-			handler.WeaponList.ItemChanged += handler.OnItemChanged2;
+			handler.WeaponList.ItemChanged += handler.OnAllWeaponsListChanged;
 			// The weapon shown first is bought and tinted like any the list moves to.
 			currenthash = allweaponhashes[handler.WeaponList.SelectedIndex];
 			CheckNormalWeapon(weaponPrice);
@@ -564,11 +564,11 @@ namespace CalveTix
 			};
 			// Each special weapon gets its own tint list built from NormalTints, so its selection
 			// is tracked separately from every other weapon's picker.
-			handler.UpNAttomizerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			upNAtomizerMenu.Add(handler.UpNAttomizerTint);
+			handler.UpNAtomizerTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			upNAtomizerMenu.Add(handler.UpNAtomizerTint);
 			NativeItem upNAtomizerBuyTintItem = new NativeItem("Buy Tint: $1,000");
 			upNAtomizerMenu.Add(upNAtomizerBuyTintItem);
-			upNAtomizerBuyTintItem.Activated += handler.ApplyUpNAttomizerTint;
+			upNAtomizerBuyTintItem.Activated += handler.ApplyUpNAtomizerTint;
 			NativeItem hellbringerItem = new NativeItem("Unholy Hellbringer : $449,000");
 			hellbringerMenu.Add(hellbringerItem);
 			hellbringerItem.Selected += delegate(object sender, SelectedEventArgs item)
@@ -684,14 +684,14 @@ namespace CalveTix
 				}
 			};
 			
-			handler.CarbineVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Cayo Perico Weapons");
-			dlcWeaponsMenu.AddSubMenu(handler.CarbineVariantMenu);
-			modLemonUIObjectPool.Add(handler.CarbineVariantMenu);
-			GLemonUIMenusNativeMenus.Add(handler.CarbineVariantMenu);
+			handler.CayoPericoWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Cayo Perico Weapons");
+			dlcWeaponsMenu.AddSubMenu(handler.CayoPericoWeaponsMenu);
+			modLemonUIObjectPool.Add(handler.CayoPericoWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.CayoPericoWeaponsMenu);
 			NativeItem CayoPericoPistolitem = new NativeItem("Perico Pistol : $1,100,000");
-			handler.CarbineVariantMenu.Add(CayoPericoPistolitem);
+			handler.CayoPericoWeaponsMenu.Add(CayoPericoPistolitem);
 			// Highlighting the Perico Pistol loads its preview. The same menu also holds submenu
-			// entries, whose highlight goes to OnCarbineVariantSelected instead.
+			// entries, whose highlight goes to OnCayoPericoWeaponSelected instead.
 			CayoPericoPistolitem.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				CurrentEquippedGun = 1470379660;
@@ -712,12 +712,12 @@ namespace CalveTix
 				}
 			};
 			NativeMenu MilitaryRifle = new NativeMenu(weaponsMenu.BannerText.Text, "Military Rifle");
-			handler.CarbineVariantMenu.AddSubMenu(MilitaryRifle);
+			handler.CayoPericoWeaponsMenu.AddSubMenu(MilitaryRifle);
 			modLemonUIObjectPool.Add(MilitaryRifle);
 			GLemonUIMenusNativeMenus.Add(MilitaryRifle);
 			// This handler sees every highlight change in the Cayo Perico menu, including the
 			// pistol item and the two weapon submenus added after it.
-			handler.CarbineVariantMenu.SelectedIndexChanged += handler.OnCarbineVariantSelected;
+			handler.CayoPericoWeaponsMenu.SelectedIndexChanged += handler.OnCayoPericoWeaponSelected;
 			NativeItem MilitaryRifleitem = new NativeItem("Military Rifle : $397,500");
 			MilitaryRifle.Add(MilitaryRifleitem);
 
@@ -739,16 +739,16 @@ namespace CalveTix
 			NativeItem MilitaryRifleSuppressorItem = new NativeItem("Suppressor : $25,000");
 			MilitaryRifle.Add(MilitaryRifleSuppressorItem);
 
-			// The field is named MarksmanRifleTint, but it is the tint picker of the Military
-			// Rifle submenu and is read by ApplyMarksmanRifleTint.
-			handler.MarksmanRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
-			MilitaryRifle.Add(handler.MarksmanRifleTint);
+			// The field is named MilitaryRifleTint, but it is the tint picker of the Military
+			// Rifle submenu and is read by ApplyMilitaryRifleTint.
+			handler.MilitaryRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
+			MilitaryRifle.Add(handler.MilitaryRifleTint);
 			NativeItem MilitaryRifleitemtint = new NativeItem("Buy Tint: $10,000");
 			MilitaryRifle.Add(MilitaryRifleitemtint);
-			MilitaryRifleitemtint.Activated += handler.ApplyMarksmanRifleTint;
+			MilitaryRifleitemtint.Activated += handler.ApplyMilitaryRifleTint;
 			
 			NativeMenu CombatShotgun = new NativeMenu(weaponsMenu.BannerText.Text, "Combat Shotgun");
-			handler.CarbineVariantMenu.AddSubMenu(CombatShotgun);
+			handler.CayoPericoWeaponsMenu.AddSubMenu(CombatShotgun);
 			modLemonUIObjectPool.Add(CombatShotgun);
 			GLemonUIMenusNativeMenus.Add(CombatShotgun);
 			NativeItem CombatShotgunItem = new NativeItem("Combat Shotgun : $295,000");
@@ -1050,12 +1050,12 @@ namespace CalveTix
 
 			// The Contract items set up their previews on highlight, the same way as the Arena War
 			// entries.
-			handler.TacticalWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Contract Weapons");
-			dlcWeaponsMenu.AddSubMenu(handler.TacticalWeaponsMenu);
-			modLemonUIObjectPool.Add(handler.TacticalWeaponsMenu);
-			GLemonUIMenusNativeMenus.Add(handler.TacticalWeaponsMenu);
+			handler.ContractWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Contract Weapons");
+			dlcWeaponsMenu.AddSubMenu(handler.ContractWeaponsMenu);
+			modLemonUIObjectPool.Add(handler.ContractWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.ContractWeaponsMenu);
 			NativeItem StunGunMp = new NativeItem("StunGunMp : $337,500");
-			handler.TacticalWeaponsMenu.Add(StunGunMp);
+			handler.ContractWeaponsMenu.Add(StunGunMp);
 			StunGunMp.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				// CurrentEquippedGun is set to a literal, while the preview loads the hash cast on
@@ -1078,7 +1078,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem EMPLauncher = new NativeItem("EMP Launcher : $472,000");
-			handler.TacticalWeaponsMenu.Add(EMPLauncher);
+			handler.ContractWeaponsMenu.Add(EMPLauncher);
 			EMPLauncher.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				CurrentEquippedGun = 3676729658;
@@ -1099,7 +1099,7 @@ namespace CalveTix
 				}
 			};
 			NativeItem FertilizerCan = new NativeItem("Fertilizer Can : $100,000");
-			handler.TacticalWeaponsMenu.Add(FertilizerCan);
+			handler.ContractWeaponsMenu.Add(FertilizerCan);
 			FertilizerCan.Selected += delegate(object sender, SelectedEventArgs item)
 			{
 				CurrentEquippedGun = 406929569;
@@ -1120,12 +1120,12 @@ namespace CalveTix
 				}
 			};
 			NativeMenu Heavy_Rifle = new NativeMenu(weaponsMenu.BannerText.Text, "Heavy Rifle");
-			handler.TacticalWeaponsMenu.AddSubMenu(Heavy_Rifle);
+			handler.ContractWeaponsMenu.AddSubMenu(Heavy_Rifle);
 			modLemonUIObjectPool.Add(Heavy_Rifle);
 			GLemonUIMenusNativeMenus.Add(Heavy_Rifle);
-			// OnTierCarbineSelected sees every highlight change in this menu, covering the three
+			// OnContractWeaponSelected sees every highlight change in this menu, covering the three
 			// weapon items and the Heavy Rifle submenu entry.
-			handler.TacticalWeaponsMenu.SelectedIndexChanged += handler.OnTierCarbineSelected;
+			handler.ContractWeaponsMenu.SelectedIndexChanged += handler.OnContractWeaponSelected;
 			NativeItem HRifle = new NativeItem("Heavy Rifle : $405,000");
 			Heavy_Rifle.Add(HRifle);
 
@@ -1248,9 +1248,9 @@ namespace CalveTix
 			dlcWeaponsMenu.AddSubMenu(handler.TCEW);
 			modLemonUIObjectPool.Add(handler.TCEW);
 			GLemonUIMenusNativeMenus.Add(handler.TCEW);
-			// Highlight changes in this release menu go to OnTierExoticWeaponSelected. Its submenu
+			// Highlight changes in this release menu go to OnCriminalEnterpriseWeaponSelected. Its submenu
 			// entries are indexed in the order they are added.
-			handler.TCEW.SelectedIndexChanged += handler.OnTierExoticWeaponSelected;
+			handler.TCEW.SelectedIndexChanged += handler.OnCriminalEnterpriseWeaponSelected;
 			NativeMenu PrecisionRifle = new NativeMenu(weaponsMenu.BannerText.Text, "PrecisionRifle");
 			handler.TCEW.AddSubMenu(PrecisionRifle);
 			modLemonUIObjectPool.Add(PrecisionRifle);
@@ -1433,15 +1433,15 @@ namespace CalveTix
 			ServiceRifle.Add(ServiceRifleitemTints_Buy);
 			ServiceRifleitemTints_Buy.Activated += handler.ApplyServiceCarbineTint;
 			
-			handler.LscSmgVariantMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Los Santos Drug Wars Weapons");
-			dlcWeaponsMenu.AddSubMenu(handler.LscSmgVariantMenu);
-			modLemonUIObjectPool.Add(handler.LscSmgVariantMenu);
-			GLemonUIMenusNativeMenus.Add(handler.LscSmgVariantMenu);
-			// Highlight changes in the Drug Wars menu go to OnLscSmgVariantSelected, indexed by
+			handler.DrugWarsWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "Los Santos Drug Wars Weapons");
+			dlcWeaponsMenu.AddSubMenu(handler.DrugWarsWeaponsMenu);
+			modLemonUIObjectPool.Add(handler.DrugWarsWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.DrugWarsWeaponsMenu);
+			// Highlight changes in the Drug Wars menu go to OnDrugWarsWeaponSelected, indexed by
 			// the order of the three submenus added below.
-			handler.LscSmgVariantMenu.SelectedIndexChanged += handler.OnLscSmgVariantSelected;
+			handler.DrugWarsWeaponsMenu.SelectedIndexChanged += handler.OnDrugWarsWeaponSelected;
 			NativeMenu LSDWW_WM29 = new NativeMenu(weaponsMenu.BannerText.Text, "WM29 Pistol");
-			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_WM29);
+			handler.DrugWarsWeaponsMenu.AddSubMenu(LSDWW_WM29);
 			modLemonUIObjectPool.Add(LSDWW_WM29);
 			GLemonUIMenusNativeMenus.Add(LSDWW_WM29);
 			NativeItem LSDWW_WM29Item = new NativeItem("WM29 Pistol : $398,000");
@@ -1494,7 +1494,7 @@ namespace CalveTix
 				}
 			};
 			NativeMenu LSDWW_Railgun = new NativeMenu(weaponsMenu.BannerText.Text, "Railgun XM3");
-			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_Railgun);
+			handler.DrugWarsWeaponsMenu.AddSubMenu(LSDWW_Railgun);
 			modLemonUIObjectPool.Add(LSDWW_Railgun);
 			GLemonUIMenusNativeMenus.Add(LSDWW_Railgun);
 			NativeItem LSDWW_RailgunItem = new NativeItem("XM3 Railgun : $398,000");
@@ -1518,7 +1518,7 @@ namespace CalveTix
 				}
 			};
 			NativeMenu LSDWW_CandyCane = new NativeMenu(weaponsMenu.BannerText.Text, "Candy Cane");
-			handler.LscSmgVariantMenu.AddSubMenu(LSDWW_CandyCane);
+			handler.DrugWarsWeaponsMenu.AddSubMenu(LSDWW_CandyCane);
 			modLemonUIObjectPool.Add(LSDWW_CandyCane);
 			GLemonUIMenusNativeMenus.Add(LSDWW_CandyCane);
 			NativeItem LSDWW_CandyCaneItem = new NativeItem("Candy Cane : $398,000");
@@ -1545,8 +1545,8 @@ namespace CalveTix
 			dlcWeaponsMenu.AddSubMenu(SAMW);
 			modLemonUIObjectPool.Add(SAMW);
 			GLemonUIMenusNativeMenus.Add(SAMW);
-			// Highlight changes in the Mercenaries menu go to OnLscSmgPrimarySelected.
-			SAMW.SelectedIndexChanged += handler.OnLscSmgPrimarySelected;
+			// Highlight changes in the Mercenaries menu go to OnMercenariesWeaponSelected.
+			SAMW.SelectedIndexChanged += handler.OnMercenariesWeaponSelected;
 			NativeMenu SAMW_Tactical_SMG = new NativeMenu(weaponsMenu.BannerText.Text, "Tactical SMG");
 			SAMW.AddSubMenu(SAMW_Tactical_SMG);
 			modLemonUIObjectPool.Add(SAMW_Tactical_SMG);
@@ -1688,19 +1688,19 @@ namespace CalveTix
 				}
 			};
 			// TacSMGTint is read by ApplyTacSmgTint. The Battle Rifle below uses its own list,
-			// BattleRifleWT, with ApplyTacSmgTintSecond.
+			// BattleRifleWT, with ApplyBattleRifleTint.
 			handler.TacSMGTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
 			SAMW_Tactical_SMG.Add(handler.TacSMGTint);
 			NativeItem SAMW_Tactical_SMGenable_Tint_Buy = new NativeItem("Buy Tint: $10,000");
 			SAMW_Tactical_SMG.Add(SAMW_Tactical_SMGenable_Tint_Buy);
 			SAMW_Tactical_SMGenable_Tint_Buy.Activated += handler.ApplyTacSmgTint;
-			handler.TacticalSuppressedWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Chop Shop Weapons");
-			dlcWeaponsMenu.AddSubMenu(handler.TacticalSuppressedWeaponsMenu);
-			modLemonUIObjectPool.Add(handler.TacticalSuppressedWeaponsMenu);
-			GLemonUIMenusNativeMenus.Add(handler.TacticalSuppressedWeaponsMenu);
-			handler.TacticalSuppressedWeaponsMenu.SelectedIndexChanged += handler.OnTierSpecialWeaponSelected;
+			handler.ChopShopWeaponsMenu = new NativeMenu(weaponsMenu.BannerText.Text, "The Chop Shop Weapons");
+			dlcWeaponsMenu.AddSubMenu(handler.ChopShopWeaponsMenu);
+			modLemonUIObjectPool.Add(handler.ChopShopWeaponsMenu);
+			GLemonUIMenusNativeMenus.Add(handler.ChopShopWeaponsMenu);
+			handler.ChopShopWeaponsMenu.SelectedIndexChanged += handler.OnChopShopWeaponSelected;
 			NativeMenu TCSUW_Battle_Rifle = new NativeMenu(weaponsMenu.BannerText.Text, "Battle Rifle");
-			handler.TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Battle_Rifle);
+			handler.ChopShopWeaponsMenu.AddSubMenu(TCSUW_Battle_Rifle);
 			modLemonUIObjectPool.Add(TCSUW_Battle_Rifle);
 			GLemonUIMenusNativeMenus.Add(TCSUW_Battle_Rifle);
 			NativeItem TCSUW_Battle_RifleItem = new NativeItem("Battle Rifle : $497,500");
@@ -1815,9 +1815,9 @@ namespace CalveTix
 			TCSUW_Battle_Rifle.Add(handler.BattleRifleWT);
 			NativeItem TCSUW_Battle_RifleWeapon_Tint_Buy = new NativeItem("Buy Tint: $10,000");
 			TCSUW_Battle_Rifle.Add(TCSUW_Battle_RifleWeapon_Tint_Buy);
-			TCSUW_Battle_RifleWeapon_Tint_Buy.Activated += handler.ApplyTacSmgTintSecond;
+			TCSUW_Battle_RifleWeapon_Tint_Buy.Activated += handler.ApplyBattleRifleTint;
 			NativeMenu TCSUW_Snowball_Launcher = new NativeMenu(weaponsMenu.BannerText.Text, "Snowball Launcher");
-			handler.TacticalSuppressedWeaponsMenu.AddSubMenu(TCSUW_Snowball_Launcher);
+			handler.ChopShopWeaponsMenu.AddSubMenu(TCSUW_Snowball_Launcher);
 			modLemonUIObjectPool.Add(TCSUW_Snowball_Launcher);
 			GLemonUIMenusNativeMenus.Add(TCSUW_Snowball_Launcher);
 			NativeItem TCSUW_Snowball_LauncherItem = new NativeItem("Snowball Launcher : $497,500");

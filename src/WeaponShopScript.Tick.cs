@@ -337,7 +337,7 @@ namespace CalveTix
                 if (WeaponCamera != null)
                 {
                     // Both helper props are hidden each frame. They exist only as pivot and anchor
-                    // points. This dereferences them before the null check at 295, so they must
+                    // points. This dereferences them before the null check below, so they must
                     // already have been created alongside the camera.
                     CameraProp.Opacity = 0;
                     CameraHolder.Opacity = 0;

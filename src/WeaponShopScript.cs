@@ -338,7 +338,7 @@ namespace CalveTix
         #region HEIST VARIABLES
 
         public static bool LastMarkDeath;
-        private static int timen;
+        private static int messageTime;
         
 
         public enum ScaleformSound
@@ -767,7 +767,7 @@ namespace CalveTix
         public static Prop Rebreather;
         public bool AwaitingInitialMenu;
         public static int LiveryColor;
-        public NativeListItem<object> ColourSelectList;
+        public NativeListItem<object> ComponentSelectList;
         public NativeItem Enable;
 
         public static uint SecurityModMicroSmg;
@@ -841,14 +841,14 @@ namespace CalveTix
         public static List<ObjectPool> GunlockerPools = new List<ObjectPool>();
         public static List<NativeMenu> GunlockerInitialMenus = new List<NativeMenu>();
 
-        public NativeMenu submenu1;
+        public NativeMenu AllWeaponsMenu;
         public NativeItem getWeapon;
         public NativeItem Divider;
         public NativeListItem<object> LWTint;
         public NativeItem LWBuyTint;
         public NativeListItem<object> NWTint;
         public NativeItem NWBuyTint;
-        public NativeItem Devider;
+        public NativeItem TintDivider;
         public NativeListItem<object> WeaponList;
         public WeaponHash[] allweaponhashes;
         public WeaponHash currenthash;

@@ -41,7 +41,7 @@ namespace CalveTix.Tests
 
         /// <summary>Moves the Mk2 menu's component list (at its place) to the component so named.</summary>
         static void PickComponent(TestGame game, string name) =>
-            Move(game, Control.FrontendRight, game.Script<WeaponShopScript>().Components.FindIndex(c => c.ToString() == name) - game.Script<WeaponShopScript>().ColourSelectList.SelectedIndex);
+            Move(game, Control.FrontendRight, game.Script<WeaponShopScript>().Components.FindIndex(c => c.ToString() == name) - game.Script<WeaponShopScript>().ComponentSelectList.SelectedIndex);
 
         static Weapon Owned(uint hash) => Game.Player.Character.Weapons[(WeaponHash)hash];
 

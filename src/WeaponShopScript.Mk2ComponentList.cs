@@ -15,7 +15,7 @@ namespace CalveTix
             /// </summary>
             internal void HandleWeaponChanged(object sender, ItemChangedEventArgs<object> item)
             {
-                string weaponName = Owner.Mk2Weapons[WeaponList2.SelectedIndex].ToString();
+                string weaponName = Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex].ToString();
                 // "None Selected" is a placeholder entry. When it is chosen, nothing is rebuilt,
                 // and the old component list and price stay as they were.
                 if (!weaponName.Equals("None Selected"))
@@ -26,9 +26,9 @@ namespace CalveTix
 
                     // The weapon is equipped only if the player already owns it. Unowned weapons
                     // can still be browsed and priced.
-                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex]))
+                    if (Game.Player.Character.Weapons.HasWeapon((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex]))
                     {
-                        Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[WeaponList2.SelectedIndex], true);
+                        Game.Player.Character.Weapons.Select((WeaponHash)Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex], true);
                     }
 
                     // Enum.GetValues yields one entry per named constant, so two names that share
@@ -43,7 +43,7 @@ namespace CalveTix
                             // enum, GetHashCode returns that same integer, which is what the
                             // native call receives.
                             WeaponComponentHash componentHash = (WeaponComponentHash)component;
-                            if (Function.Call<bool>(Hash.DOES_WEAPON_TAKE_WEAPON_COMPONENT, Owner.Mk2Weapons[WeaponList2.SelectedIndex].GetHashCode(), componentHash.GetHashCode()) == true)
+                            if (Function.Call<bool>(Hash.DOES_WEAPON_TAKE_WEAPON_COMPONENT, Owner.Mk2Weapons[Mk2WeaponList.SelectedIndex].GetHashCode(), componentHash.GetHashCode()) == true)
                             {
                                 Owner.Components.Add(component);
                             }
@@ -56,14 +56,14 @@ namespace CalveTix
                     // The list item gets its entries when it is constructed. It is therefore
                     // replaced rather than refilled: the old item is removed and a new one is
                     // inserted at position 3, which keeps its place in the submenu.
-                    submenu3.Remove(Owner.ColourSelectList);
-                    Owner.ColourSelectList = new NativeListItem<object>("Component  : ", Owner.Components.ToArray());
-                    submenu3.Add(3, Owner.ColourSelectList);
-                    Owner.CheckC();
+                    Mk2WeaponsMenu.Remove(Owner.ComponentSelectList);
+                    Owner.ComponentSelectList = new NativeListItem<object>("Component  : ", Owner.Components.ToArray());
+                    Mk2WeaponsMenu.Add(3, Owner.ComponentSelectList);
+                    Owner.AddComponentPriceHandler();
 
                     // A freshly built list starts on its first entry, so the price shown is the
                     // price of the first component this weapon accepts.
-                    string componentName = Owner.Components[Owner.ColourSelectList.SelectedIndex].ToString();
+                    string componentName = Owner.Components[Owner.ComponentSelectList.SelectedIndex].ToString();
 
                     // The checks below are independent ifs, not else-ifs. Each test matches a
                     // substring of the enum name, and if several keys match, the last one checked
@@ -191,12 +191,12 @@ namespace CalveTix
 
             /// <summary>
             /// Runs when the component list's selection changes and updates the price to match. The
-            /// current item is read from Owner.ColourSelectList rather than from the event
+            /// current item is read from Owner.ComponentSelectList rather than from the event
             /// arguments.
             /// </summary>
             internal void HandleComponentChanged(object sender, ItemChangedEventArgs<object> item)
             {
-                string componentName = Owner.Components[Owner.ColourSelectList.SelectedIndex].ToString();
+                string componentName = Owner.Components[Owner.ComponentSelectList.SelectedIndex].ToString();
 
                 // Same substring rules as in HandleWeaponChanged: later matches override earlier
                 // ones, and a name that matches no key costs the starting 34,000.
