@@ -1,6 +1,6 @@
 // Stand-in for the script host's model and weapon enums (ScriptHookVDotNet v3): the members that
 // this project's files name, with the game's hash where a file pairs one with the name (weapons:
-// WeaponShopScript.22.cs), else the one-at-a-time hash of the name (for a weapon, of WEAPON_NAME).
+// WeaponShopScript.Enums.cs), else the one-at-a-time hash of the name (for a weapon, of WEAPON_NAME).
 namespace GTA
 {
     public enum PedHash : uint

@@ -1,5 +1,6 @@
 // Stand-in for the script host's WeaponComponentHash enum (ScriptHookVDotNet v3): the members that
-// WeaponShopScript.10.cs names, with the game's hashes that 8.cs and 9.cs give at the same places.
+// WeaponShopScript.GetWeaponLivery.cs names, with the game's hashes that CamoCheck.cs and
+// SetWeaponLivery.cs give at the same places.
 namespace GTA
 {
     public enum WeaponComponentHash

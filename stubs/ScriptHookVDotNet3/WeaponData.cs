@@ -1,5 +1,5 @@
 // Stand-in game data: the weapons and weapon components that the game knows, by name and hash,
-// as WeaponShopScript.22.cs pairs them. The stand-in uses it to name weapons and components and to
+// as WeaponShopScript.Enums.cs pairs them. The stand-in uses it to name weapons and components and to
 // tell which components a weapon takes.
 using System.Collections.Generic;
 

@@ -1,5 +1,5 @@
-// Stand-in for LemonUI's timer bars: WeaponShopScript.23.cs imports the namespace and calls
-// nothing in it.
+// Stand-in for LemonUI's timer bars: WeaponShopScript.HudAndBusinessHelpers.cs imports the
+// namespace and calls nothing in it.
 namespace LemonUI.TimerBars
 {
     public class TimerBar
