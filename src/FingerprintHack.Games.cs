@@ -287,7 +287,7 @@ namespace CalveTix
 		/// Requests the dictionary on every call and draws only once it is loaded, so the first
 		/// frames may draw nothing.
 		/// </summary>
-		private void drawSpriteUncorrected(string textureDict, string textureName, float screenX, float screenY, float width, float height, int r, int g, int b, int alpha)
+		private void drawSprite(string textureDict, string textureName, float screenX, float screenY, float width, float height, int r, int g, int b, int alpha)
 		{
 			Function.Call(Hash.REQUEST_STREAMED_TEXTURE_DICT, new InputArgument[]
 			{
