@@ -739,8 +739,6 @@ namespace CalveTix
 			NativeItem MilitaryRifleSuppressorItem = new NativeItem("Suppressor : $25,000");
 			MilitaryRifle.Add(MilitaryRifleSuppressorItem);
 
-			// The field is named MilitaryRifleTint, but it is the tint picker of the Military
-			// Rifle submenu and is read by ApplyMilitaryRifleTint.
 			handler.MilitaryRifleTint = new NativeListItem<object>("Tint ", NormalTints.ToArray());
 			MilitaryRifle.Add(handler.MilitaryRifleTint);
 			NativeItem MilitaryRifleitemtint = new NativeItem("Buy Tint: $10,000");
